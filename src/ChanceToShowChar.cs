@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class ChanceToShowChar : MonoBehaviour
+{
+    public float chance;
+    void Start()
+    {
+        float z = UnityEngine.Random.value;
+    }
+}

@@ -1,0 +1,9 @@
+/*
+ * Holds one action object reference as a serialized field, with no behaviour of its own.
+ */
+using UnityEngine;
+
+public class GuardObjAction : MonoBehaviour
+{
+    public GameObject ActionObj;
+}

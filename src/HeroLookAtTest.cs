@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class HeroLookAtTest : MonoBehaviour
+{
+   public Transform hero;
+   public Transform pos;
+
+   private void Update()
+   {
+      if (Input.GetKeyDown(KeyCode.B))
+      {
+         var       lookPos = pos.position - hero.position;
+         var           rotation = Quaternion.LookRotation(lookPos,Vector3.up);
+         hero.rotation      = rotation;
+      }
+   }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class LightPool : MonoBehaviour, InterfaceDistractObj
+{
+	public GameObject lightObj;
+
+	public void DoAction()
+	{
+		lightObj.SetActive(!lightObj.activeSelf);
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class RemoveObj : MonoBehaviour{
+
+    public int type;
+
+    private void Start(){
+
+    }
+
+}
