@@ -68,7 +68,7 @@ public static class SaveSystem {
             typeof(Dictionary<string, int>), typeof(Dictionary<string, float>), typeof(Dictionary<string, string>),
             typeof(KeyValuePair<string, int>), typeof(KeyValuePair<string, float>), typeof(KeyValuePair<string, string>),
             typeof(KeyValuePair<string, int>[]), typeof(KeyValuePair<string, float>[]), typeof(KeyValuePair<string, string>[]),
-            EqualityComparer<string>.Default.GetType()
+            typeof(EqualityComparer<string>).Assembly.GetType("System.Collections.Generic.GenericEqualityComparer`1").MakeGenericType(typeof(string))
         };
 
         public override Type BindToType(string assemblyName, string typeName) {

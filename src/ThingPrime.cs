@@ -43,7 +43,7 @@ public class ThingPrime : DataObj, InterfaceObj, InterfaceThing{
 
     public virtual void DoAction(){//при взятии объекта клавишей Space
 
-            hero.TakeThing(thingFace, isThingPlay);
+            hero.TakeThing(thingFace, isThingPlay, false);
 
     }
 

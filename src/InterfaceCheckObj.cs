@@ -1,0 +1,6 @@
+/*
+ * An object whose task can be finished; IsDone tells whether it has been.
+ */
+public interface InterfaceCheckObj {
+   bool IsDone();
+}

@@ -1,0 +1,6 @@
+/*
+ * An object that a guard's route or a distraction triggers; DoAction runs its effect.
+ */
+public interface InterfaceDistractObj {
+   void DoAction();
+}
