@@ -9,6 +9,32 @@ using Xunit;
 
 public class BootTests {
    [Fact]
+   public void J1_PreloaderShowsLoaderAndAsksForMenu() {
+      Kit.Booted();
+      string english = TorvotoTranslate.use.gMain(36);
+      Saves.use.keep("languageGame", 2);
+      Saves.use.SaveData();
+      Kit.Restart(false);
+      string dir = Application.persistentDataPath;
+      new GameObject("Preloader").AddComponent<Preloader>();
+      Kit.Frames(4, 0.02f);
+      Assert.Equal("Ru", Main.typeLanguage);
+      Assert.Equal(TorvotoTranslate.use.gMain(36), LoaderBg.use.loaderText.text);
+      Assert.NotEqual(english, LoaderBg.use.loaderText.text);
+      Assert.Empty(Loop.ScenesRequested);
+      Kit.Frames(3, 0.02f);
+      Assert.Equal(new[] { "Menu" }, Loop.ScenesRequested);
+      Assert.True(LoaderBg.use.gameObject.activeInHierarchy);
+
+      new GameObject("Preloader").AddComponent<Preloader>();
+      Assert.Single(Object.FindObjectsOfType<Saves>());
+      File.Delete(Path.Combine(dir, "playerData.deq"));
+      Application.Quit();
+      Assert.True(File.Exists(Path.Combine(dir, "playerData.deq")));
+      Kit.NoErrors();
+   }
+
+   [Fact]
    public void J2_InitSaveWritesDefaultsAndKeptValuesComeBack() {
       string dir = Kit.Fresh();
       ScriptableObject.CreateInstance<InitiatorGame>().Init();

@@ -28,12 +28,12 @@ static class Kit {
    }
 
    /// <summary>A new start of the player that keeps the save folder (the game run again).</summary>
-   public static void Restart() {
+   public static void Restart(bool setUp = true) {
       string dir = Environment.GetEnvironmentVariable("GAME_DATA_PATH");
       Loop.Reset();
       ResetMain();
       Environment.SetEnvironmentVariable("GAME_DATA_PATH", dir);
-      ScriptableObject.CreateInstance<InitiatorGame>().Init();
+      if (setUp) ScriptableObject.CreateInstance<InitiatorGame>().Init();
    }
 
    /// <summary>Main's static state as a new run of the game has it.</summary>
