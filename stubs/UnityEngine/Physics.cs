@@ -1,8 +1,9 @@
 // Stand-in for Unity's physics (Unity cannot run here; its physics engine is not rebuilt): colliders
 // are boxes in world space (a BoxCollider by its center and size, a sphere or capsule by its radius,
-// any other by its object's scale), Raycast and OverlapSphere test the enabled ones, trigger
-// messages are sent when two begin or stop overlapping (one of them a trigger, one with a
-// Rigidbody, as Unity asks), and the mouse messages go to the collider under Camera.main's mouse ray.
+// any other by its object's scale), Raycast and OverlapSphere test the enabled ones (a ray misses the
+// colliders it starts inside, as Unity's does), trigger messages are sent when two begin or stop
+// overlapping (one of them a trigger, one with a Rigidbody, not both on the same Rigidbody, as Unity
+// asks), and the mouse messages go to the collider under Camera.main's mouse ray.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -80,7 +81,7 @@ namespace UnityEngine {
       public Vector3 point { get; internal set; }
       public Vector3 normal { get; internal set; }
       public float distance { get; internal set; }
-      public Transform transform { get { return collider != null ? collider.transform : null; } }
+      public Transform transform { get { return rigidbody != null ? rigidbody.transform : collider != null ? collider.transform : null; } }
       public Rigidbody rigidbody { get { return collider != null ? collider.attachedRigidbody : null; } }
    }
 
@@ -111,7 +112,7 @@ namespace UnityEngine {
 
       internal static bool RaycastOne(Collider c, Ray ray, float max, out RaycastHit hit) {
          hit = default(RaycastHit);
-         if (!c.bounds.IntersectRay(ray, out float d) || d > max) return false;
+         if (c.bounds.Contains(ray.origin) || !c.bounds.IntersectRay(ray, out float d) || d > max) return false;
          hit = new RaycastHit { collider = c, distance = d, point = ray.GetPoint(d), normal = -ray.direction };
          return true;
       }
@@ -160,7 +161,7 @@ namespace UnityEngine {
                Collider a = all[i], b = all[j];
                if (!a.isTrigger && !b.isTrigger) continue;
                if (a.attachedRigidbody == null && b.attachedRigidbody == null) continue;
-               if (a.transform.IsChildOf(b.transform.root) && b.transform.IsChildOf(a.transform.root)) continue;
+               if (a.attachedRigidbody == b.attachedRigidbody) continue;
                if (a.bounds.Intersects(b.bounds)) now.Add(a.GetInstanceID() < b.GetInstanceID() ? (a, b) : (b, a));
             }
          }
