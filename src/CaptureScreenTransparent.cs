@@ -82,6 +82,7 @@ public class CaptureScreenTransparent : MonoBehaviour {
 
 	void CreateNewFolderForScreenshots() {
 		this.folderName = folderBaseName;
+		Directory.CreateDirectory(this.folderName);
 	}
 
 	/// <summary>
