@@ -384,9 +384,9 @@ public class Menu: MonoBehaviour
 			resLevel = Main.WindowedResolutions.Count - 1;
 		}
 		UpdateFullIcon();
-		ShowCurrentResText();
 
 		resolutionS.SetResolution(resLevel, isFull);
+		ShowCurrentResText();
 
         if (isFull)
         {
