@@ -371,8 +371,8 @@ public class Menu: MonoBehaviour
 	}
 	public void SwitchFullBT()
     {
-		// Switching mode selects the last entry of the new mode's list, applies it, and saves the
-		// mode as 1 or 0.
+		// Switching mode selects the last entry of the new mode's list, applies and saves it, and
+		// saves the mode as 1 or 0.
 		isFull = !isFull;
 
         if (isFull)
@@ -387,6 +387,7 @@ public class Menu: MonoBehaviour
 
 		resolutionS.SetResolution(resLevel, isFull);
 		ShowCurrentResText();
+        Singleton<Saves>.use.keep("settings_currentRes",resLevel);
 
         if (isFull)
         {
