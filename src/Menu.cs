@@ -367,6 +367,7 @@ public class Menu: MonoBehaviour
 			}
 		}
 
+		UpdateFullIcon();
 		ShowCurrentResText();
 	}
 	public void SwitchFullBT()
