@@ -60,7 +60,8 @@ namespace UnityEngine {
       public static bool GetMouseButton(int b) { return held.Contains(Mouse(b)); }
       public static bool GetMouseButtonDown(int b) { return held.Contains(Mouse(b)) && !wasHeld.Contains(Mouse(b)); }
       public static bool GetMouseButtonUp(int b) { return !held.Contains(Mouse(b)) && wasHeld.Contains(Mouse(b)); }
-      public static float GetAxis(string name) { return axes.TryGetValue(name, out float v) ? v : 0f; }
+      /// <summary>An axis set with SetAxis, or else a virtual button's axis: 1 while the button is held.</summary>
+      public static float GetAxis(string name) { return axes.TryGetValue(name, out float v) ? v : held.Contains(Button(name)) ? 1f : 0f; }
       public static float GetAxisRaw(string name) { return GetAxis(name); }
       public static bool anyKey { get { return held.Count > 0; } }
       public static bool anyKeyDown { get { foreach (string h in held) if (!wasHeld.Contains(h)) return true; return false; } }
