@@ -367,12 +367,13 @@ public class Menu: MonoBehaviour
 			}
 		}
 
+		UpdateFullIcon();
 		ShowCurrentResText();
 	}
 	public void SwitchFullBT()
     {
-		// Switching mode selects the last entry of the new mode's list, applies it, and saves the
-		// mode as 1 or 0.
+		// Switching mode selects the last entry of the new mode's list, applies and saves it, and
+		// saves the mode as 1 or 0.
 		isFull = !isFull;
 
         if (isFull)
@@ -384,9 +385,10 @@ public class Menu: MonoBehaviour
 			resLevel = Main.WindowedResolutions.Count - 1;
 		}
 		UpdateFullIcon();
-		ShowCurrentResText();
 
 		resolutionS.SetResolution(resLevel, isFull);
+		ShowCurrentResText();
+        Singleton<Saves>.use.keep("settings_currentRes",resLevel);
 
         if (isFull)
         {
