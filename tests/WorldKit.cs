@@ -161,7 +161,7 @@ static class WorldKit {
    }
 
    /// <summary>The home and its street: house with toilet paper wall, homeless man, desk, a city
-   /// with a walkable ground (x -60..40, z -45..80), a wall at (-10, -30) and, past the city's edge,
+   /// with a walkable ground (x -60..40, z -45..80), a wall at (-32, -8) and, past the city's edge,
    /// a sea (x 50..90) the hero cannot walk on.</summary>
    static void Home(GameObject g) {
       House house = Fill(g.AddComponent<House>());
@@ -171,7 +171,7 @@ static class WorldKit {
       house.homesNav = Many(g.transform, "homeNav", 5);
       house.surface = Nav(g.transform);
       Floor(g.transform, new Vector3(-10f, 0f, 17.5f), new Vector3(100f, 1f, 125f));
-      Floor(g.transform, new Vector3(-10f, 3f, -30f), new Vector3(4f, 3f, 4f), "Untagged").name = "Wall";
+      Floor(g.transform, new Vector3(-32f, 3f, -8f), new Vector3(4f, 3f, 4f), "Untagged").name = "Wall";
       Floor(g.transform, new Vector3(70f, 0f, 17.5f), new Vector3(40f, 1f, 125f), "Untagged").name = "Sea";
       Usable<Desk>(g.transform, "Desk", new Vector3(-20f, 0.5f, -7.6f), typeof(MouseConnect));
       HomelessCity homeless = Usable<HomelessCity>(g.transform, "Homeless", new Vector3(-35f, 0.5f, 5f), typeof(MouseConnect));
@@ -183,13 +183,15 @@ static class WorldKit {
       house.toiletPaper = paper;
    }
 
-   /// <summary>Registers the mission level "Prefabs/Houses/" + title: a walkable ground (x -20..20,
-   /// z -20..20), the mission border (x -10..10, z -10..10), the hero's start at the origin, the car
-   /// and copter start, the police car way and a nav room; content adds the objects a test needs.</summary>
+   /// <summary>Registers the mission level "Prefabs/Houses/" + title: a walkable ground inside the
+   /// mission border (x -10..10, z -10..10) and a street around it (to 40) the hero cannot walk on,
+   /// the hero's start at the origin, the car and copter start, the police car way and a nav room;
+   /// content adds the objects a test needs.</summary>
    public static GameObject Level(string title, Action<Transform> content = null) {
       return Prefab("Prefabs/Houses/" + title, g => {
          Nav(g.transform);
-         Floor(g.transform, Vector3.zero, new Vector3(40f, 1f, 40f));
+         Floor(g.transform, Vector3.zero, new Vector3(20f, 1f, 20f));
+         Floor(g.transform, new Vector3(0f, -0.01f, 0f), new Vector3(80f, 1f, 80f), "Untagged").name = "Street";
          GameObject border = Child(g.transform, "Border");
          border.AddComponent<LineRenderer>();
          foreach (Vector3 p in new[] { new Vector3(-10f, 0f, -10f), new Vector3(-10f, 0f, 10f), new Vector3(10f, 0f, 10f), new Vector3(10f, 0f, -10f) }) Child(border.transform, "p", p);

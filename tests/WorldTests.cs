@@ -21,4 +21,39 @@ public class WorldTests {
       Assert.Equal("classic", g.GetComponent<MyCursor>().currentCursor);
       Assert.True(WorldKit.world.isActive);
    }
+
+   [Fact]
+   public void J15_ClickOnTheFloorSendsTheHeroWalkingThere() {
+      WorldKit.Boot();
+      Hero h = WorldKit.hero;
+      Vector3 to = h.transform.position + new Vector3(4f, 0f, 3f);
+      WorldKit.Click(to);
+      Assert.Equal("Walking", h.an.CurrentState());
+      Kit.Run(2f);
+      Assert.True(Vector3.Distance(to, h.transform.position) < 0.5f);
+      Assert.Equal("Idle", h.an.CurrentState());
+      WorldKit.Click(new Vector3(-32f, 3f, -8f));
+      Assert.Equal(TorvotoTranslate.use.gMain(19), Main.gameplay.heroTab.heroSayText.text);
+      Assert.True(Vector3.Distance(to, h.transform.position) < 0.5f);
+      Kit.NoErrors();
+   }
+
+   [Fact]
+   public void ClickWhereTheHeroCannotWalkSays23PastTheCityAnd19Or55ByTheMissionBorder() {
+      WorldKit.Boot();
+      WorldKit.hero.SetPos(new Vector3(38f, 0f, 10f), Vector3.zero);
+      Kit.Frames(2);
+      WorldKit.Click(new Vector3(55f, 0f, 10f));
+      Assert.Equal(TorvotoTranslate.use.gMain(23), Main.gameplay.heroTab.heroSayText.text);
+
+      WorldKit.EnterMission(1, t => WorldKit.Floor(t, new Vector3(5f, 2f, 5f), new Vector3(2f, 2f, 2f), "Untagged"));
+      MissionUI ui = Main.gameplay.mission;
+      WorldKit.Click(new Vector3(5f, 2f, 5f));
+      Assert.Equal(TorvotoTranslate.use.gMain(19), ui.heroSayText.text);
+      WorldKit.Click(new Vector3(-14f, 0f, 0f));
+      Assert.Equal(TorvotoTranslate.use.gMain(55), ui.heroSayText.text);
+      Assert.True(ui.talkPanel.activeSelf);
+      Assert.Equal(Vector3.zero, WorldKit.hero.transform.position);
+      Kit.NoErrors();
+   }
 }
