@@ -185,7 +185,7 @@ static class WorldKit {
 
    /// <summary>Registers the mission level "Prefabs/Houses/" + title: a walkable ground inside the
    /// mission border (x -10..10, z -10..10) and a street around it (to 40) the hero cannot walk on,
-   /// the hero's start at the origin, the car and copter start, the police car way and a nav room;
+   /// the hero's and camera's start at the origin, the car and copter start, the police car way and a nav room;
    /// content adds the objects a test needs.</summary>
    public static GameObject Level(string title, Action<Transform> content = null) {
       return Prefab("Prefabs/Houses/" + title, g => {
@@ -197,6 +197,7 @@ static class WorldKit {
          foreach (Vector3 p in new[] { new Vector3(-10f, 0f, -10f), new Vector3(-10f, 0f, 10f), new Vector3(10f, 0f, 10f), new Vector3(10f, 0f, -10f) }) Child(border.transform, "p", p);
          border.AddComponent<BorderLevel>();
          Add<StartPos>(g.transform, "StartPos", Vector3.zero);
+         Add<StartCamPos>(g.transform, "StartCamPos", Vector3.zero).r = -2.581f;
          Add<StartPosCar>(g.transform, "StartPosCar", new Vector3(6f, 0f, -6f));
          PoliceCar police = Add<PoliceCar>(g.transform, "Police", new Vector3(-30f, 0f, -30f));
          police.surface = Nav(g.transform);

@@ -56,4 +56,27 @@ public class WorldTests {
       Assert.Equal(Vector3.zero, WorldKit.hero.transform.position);
       Kit.NoErrors();
    }
+
+   [Fact]
+   public void J16_ClickedMoneyIsTakenByTheHeroAndRightClickShowsInfo() {
+      WorldKit.Boot();
+      WorldKit.EnterMission(1, t => WorldKit.Usable<Money>(t, "Money", new Vector3(3f, 0.3f, 3f)).numberOfMoney = 250);
+      Money money = Object.FindObjectOfType<Money>();
+      MyCursor cursor = Main.gameplay.GetComponent<MyCursor>();
+      WorldKit.PointAt(money.transform.position);
+      Kit.Frames(1);
+      Assert.Equal("take", cursor.currentCursor);
+      WorldKit.Click(money.transform.position);
+      Kit.Run(2.5f);
+      Assert.False(money.gameObject.activeSelf);
+      Assert.True(Vector3.Distance(new Vector3(3f, 0f, 1.5f), WorldKit.hero.transform.position) < 0.5f);
+      Assert.Equal("50%", Main.gameplay.mission.moneyTx.text);
+      Assert.Equal(TorvotoTranslate.use.gMain(73) + " $250", Object.FindObjectOfType<ActionInfo>().infoTx.text);
+
+      WorldKit.Click(Main.gameplay.car.transform.position, 1);
+      Assert.True(Main.gameplay.infoS.gameObject.activeSelf);
+      Assert.Equal(TorvotoTranslate.use.gMain(80), Main.gameplay.infoS.infoTx.text);
+      Assert.Equal("drive", cursor.currentCursor);
+      Kit.NoErrors();
+   }
 }
