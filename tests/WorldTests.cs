@@ -79,4 +79,47 @@ public class WorldTests {
       Assert.Equal("drive", cursor.currentCursor);
       Kit.NoErrors();
    }
+
+   [Fact]
+   public void J17_DeskOpensTheMapAndAPickedMissionIsBuilt() {
+      WorldKit.Boot();
+      WorldKit.Level("TOM");
+      Map map = Main.gameplay.map;
+      WorldKit.Click(GameObject.Find("Desk").transform.position);
+      Kit.Run(2f);
+      Assert.True(map.gameObject.activeSelf);
+      Assert.True(map.levels.transform.GetChild(0).gameObject.activeSelf);
+      Assert.False(map.levels.transform.GetChild(1).gameObject.activeSelf);
+      map.levels.transform.GetChild(0).GetComponent<SlotMission>().ToClick();
+      Assert.Equal(TorvotoTranslate.use.gMain(1), map.previewMission.nameTx.text);
+      map.previewMission.StartMission();
+      Kit.Run(2.5f);
+      Assert.True(Main.missionMode);
+      Assert.False(map.gameObject.activeSelf || LoaderBg.use.gameObject.activeSelf);
+      Assert.True(Main.gameplay.mission.gameObject.activeSelf);
+      Assert.NotNull(GameObject.Find("TOM(Clone)"));
+      Assert.False(GameObject.Find("HOME(Clone)"));
+      Assert.Equal(Vector3.zero, WorldKit.hero.transform.position);
+      Assert.Equal("Music/missionMusic", Music.use.musicSource.clip.name);
+      Kit.NoErrors();
+   }
+
+   [Fact]
+   public void MapShowsTheOfficesOnlyOnceTutorial2IsOneAndOnlyTheAgencyOnTheFinalGo() {
+      WorldKit.Boot();
+      Map map = Main.gameplay.map;
+      map.OpenMap();
+      Assert.False(map.office.activeSelf);
+      Kit.Press(KeyCode.Escape);
+      Assert.False(map.gameObject.activeSelf);
+      Saves.use.keep("tutorial2", 1);
+      map.OpenMap();
+      Assert.True(map.office.activeSelf && map.levels.activeSelf && !map.agency2Icon.activeSelf);
+      Kit.Press(KeyCode.Escape);
+      Saves.use.keep("onFinalGo", 1);
+      map.OpenMap();
+      Assert.True(map.agency2Icon.activeSelf);
+      Assert.False(map.office.activeSelf || map.levels.activeSelf);
+      Kit.NoErrors();
+   }
 }
