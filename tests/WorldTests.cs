@@ -122,4 +122,66 @@ public class WorldTests {
       Assert.False(map.office.activeSelf || map.levels.activeSelf);
       Kit.NoErrors();
    }
+
+   [Fact]
+   public void J14_HotkeysOpenTheHeroTabAndPauseAndQuitGoesToTheMenu() {
+      WorldKit.Boot();
+      Gameplay g = Main.gameplay;
+      Saves.use.keep("overallmoney", 1500);
+      Kit.Press(KeyCode.F);
+      Assert.True(g.heroTab.tab.activeSelf);
+      Assert.Equal("$ 1,500", g.heroTab.money.text);
+      Kit.Press(KeyCode.Escape);
+      Assert.False(g.heroTab.tab.activeSelf || g.pauseS.gameObject.activeSelf);
+      Kit.Press(KeyCode.Escape);
+      Assert.True(g.pauseS.gameObject.activeSelf && ManagerFunctions.use.isPause);
+      Assert.True(WorldKit.world.renderMain.GetSetting<UnityEngine.Rendering.PostProcessing.DepthOfField>().active);
+      Assert.Equal(TorvotoTranslate.use.gMain(71), g.pauseS.restartText.text);
+      Assert.False(g.pauseS.endBT.activeSelf);
+      Kit.Press(KeyCode.Escape);
+      Assert.False(g.pauseS.gameObject.activeSelf || ManagerFunctions.use.isPause);
+      Kit.Press(KeyCode.Escape);
+      g.pauseS.RestartMission();
+      Kit.Run(0.3f);
+      Assert.Equal(new[] { "Menu" }, Loop.ScenesRequested);
+      Kit.NoErrors();
+   }
+
+   [Fact]
+   public void MissionPauseAsksBeforeRestartingOrQuittingAndDoesIt() {
+      WorldKit.Boot();
+      WorldKit.EnterMission(1, t => WorldKit.Usable<Money>(t, "Money", new Vector3(3f, 0.3f, 3f)).numberOfMoney = 250);
+      Gameplay g = Main.gameplay;
+      PauseMenu pause = g.pauseS;
+      Object.FindObjectOfType<Money>().gameObject.SetActive(false);
+      Kit.Press(KeyCode.Escape);
+      Assert.True(pause.gameObject.activeSelf && pause.endBT.activeSelf);
+      Assert.False(g.mission.gameObject.activeSelf);
+      pause.RestartMission();
+      Assert.Equal(TorvotoTranslate.use.gMain(121), pause.sureText.text);
+      pause.EndNo();
+      Assert.False(pause.gameObject.activeSelf || g.isPause);
+      Assert.True(g.mission.gameObject.activeSelf);
+
+      Kit.Press(KeyCode.Escape);
+      pause.RestartMission();
+      pause.EndYes();
+      Kit.Run(3f);
+      Assert.True(Main.missionMode && g.mission.gameObject.activeSelf);
+      Assert.True(Object.FindObjectOfType<Money>().gameObject.activeSelf);
+      Assert.False(LoaderBg.use.gameObject.activeSelf);
+
+      Kit.Press(KeyCode.Escape);
+      pause.EndMission();
+      Assert.Equal(TorvotoTranslate.use.gMain(56), pause.sureText.text);
+      pause.EndYes();
+      Kit.Run(1f);
+      Assert.True(Main.openMode && !Main.missionMode);
+      Assert.NotNull(GameObject.Find("HOME(Clone)"));
+      Assert.Null(GameObject.Find("TOM(Clone)"));
+      Assert.Equal(new Vector3(-25.5f, 0f, -7.63f), WorldKit.hero.transform.position);
+      Assert.True(g.heroTab.gameObject.activeSelf && !g.results.gameObject.activeSelf);
+      Assert.Equal("Music/bgWorld", Music.use.musicSource.clip.name);
+      Kit.NoErrors();
+   }
 }
