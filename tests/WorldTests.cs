@@ -184,4 +184,51 @@ public class WorldTests {
       Assert.Equal("Music/bgWorld", Music.use.musicSource.clip.name);
       Kit.NoErrors();
    }
+
+   static Vector3 Orbit(float r, float a) { return new Vector3(-r * Mathf.Sin(a), 70f + (100f - r) * 0.3f, -r * Mathf.Cos(a)); }
+   static void Near(Vector3 want, Vector3 got) { Assert.True(Vector3.Distance(want, got) < 0.05f, want + " != " + got); }
+
+   [Fact]
+   public void J13_CameraFollowsTheHeroZoomsAndOrbitsByTheMouse() {
+      WorldKit.Boot();
+      Transform cam = WorldKit.Cam.transform, hero = WorldKit.hero.transform;
+      Near(hero.position + Orbit(100f, -2.581f), cam.position);
+      WorldKit.Click(hero.position + new Vector3(4f, 0f, 3f));
+      Kit.Run(2f);
+      Near(hero.position + Orbit(100f, -2.581f), cam.position);
+
+      Input.SetAxis("Mouse ScrollWheel", 0.1f);
+      Kit.Frames(2);
+      Input.SetAxis("Mouse ScrollWheel", 0f);
+      Assert.Equal(10f, WorldKit.Cam.fieldOfView);
+
+      Input.mousePosition = new Vector3(960f, 540f, 0f);
+      Input.HoldMouse(1);
+      Kit.Frames(1);
+      Input.mousePosition = new Vector3(860f, 440f, 0f);
+      Kit.Frames(1);
+      Input.ReleaseMouse(1);
+      Kit.Frames(1);
+      Near(hero.position + Orbit(70f, -3.281f), cam.position);
+      Kit.NoErrors();
+   }
+
+   [Fact]
+   public void MissionCameraPansByKeysWithinTheBordersWidenedByZoomAndFReturnsToTheHero() {
+      WorldKit.Boot();
+      WorldKit.EnterMission(6);
+      Transform cam = WorldKit.Cam.transform;
+      Near(Orbit(100f, -2.581f), cam.position);
+      Input.SetAxis("Mouse ScrollWheel", 0.1f);
+      Kit.Frames(1);
+      Input.SetAxis("Mouse ScrollWheel", 0f);
+      Input.Hold(KeyCode.D);
+      Kit.Run(2f);
+      Input.Release(KeyCode.D);
+      Near(new Vector3(-11.8f, 0f, 11.8f) + Orbit(100f, -2.581f), cam.position);
+      Kit.Press(KeyCode.F);
+      Kit.Run(1f);
+      Near(WorldKit.hero.transform.position + Orbit(100f, -2.581f), cam.position);
+      Kit.NoErrors();
+   }
 }
