@@ -231,4 +231,35 @@ public class WorldTests {
       Near(WorldKit.hero.transform.position + Orbit(100f, -2.581f), cam.position);
       Kit.NoErrors();
    }
+
+   [Fact]
+   public void J25_CopterModeByEShowsEveryOutlineAndAClickLeavesIt() {
+      WorldKit.Boot();
+      WorldKit.EnterMission(1, t => {
+         CameraSecure cs = WorldKit.Add<CameraSecure>(t, "CameraSecure", new Vector3(-5f, 3f, 5f));
+         WorldKit.Child(cs.transform, "Zone").AddComponent<MeshRenderer>();
+         cs.CameraBox.AddComponent<CameraBox>();
+         cs.CameraBox.AddComponent<MouseConnect>();
+         cs.CameraBox.AddComponent<MeshRenderer>();
+      });
+      Gameplay g = Main.gameplay;
+      CameraSecure cam = Object.FindObjectOfType<CameraSecure>();
+      Material box = cam.CameraBox.GetComponent<MeshRenderer>().material;
+      BorderLevel border = Resources.FindObjectsOfTypeAll<BorderLevel>()[0];
+      Assert.Equal(3, g.arrOutline.Count);
+      Assert.False(cam.zoneCamera.activeSelf || border.gameObject.activeSelf || box.IsKeywordEnabled("_EMISSION"));
+
+      Kit.Press(KeyCode.E);
+      Assert.True(g.copterMode && WorldKit.hero.gamepadCopter.activeSelf);
+      Assert.False(g.mission.gameObject.activeSelf);
+      Assert.Same(WorldKit.world.renderCopter, WorldKit.world.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessVolume>().profile);
+      Assert.True(cam.zoneCamera.activeSelf && border.gameObject.activeSelf && box.IsKeywordEnabled("_EMISSION"));
+
+      WorldKit.Click(WorldKit.hero.transform.position + new Vector3(2f, 0f, 2f));
+      Assert.False(g.copterMode || WorldKit.hero.gamepadCopter.activeSelf);
+      Assert.True(g.mission.gameObject.activeSelf);
+      Assert.Same(WorldKit.world.renderMain, WorldKit.world.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessVolume>().profile);
+      Assert.False(cam.zoneCamera.activeSelf || border.gameObject.activeSelf || box.IsKeywordEnabled("_EMISSION"));
+      Kit.NoErrors();
+   }
 }
