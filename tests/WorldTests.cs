@@ -262,4 +262,29 @@ public class WorldTests {
       Assert.False(cam.zoneCamera.activeSelf || border.gameObject.activeSelf || box.IsKeywordEnabled("_EMISSION"));
       Kit.NoErrors();
    }
+
+   static GameObject Nested(Transform t, string holder, string name) {
+      return WorldKit.Child(WorldKit.Child(WorldKit.Child(t, holder).transform, "Skin").transform, name);
+   }
+
+   [Fact]
+   public void J26_UpperFloorAndItsGuardsAndDoorsShowOnlyWhileTheHeroIsUpThere() {
+      WorldKit.Boot();
+      WorldKit.EnterMission(1, t => {
+         WorldKit.Add<Floor2Mode>(t, "Floor2Mode").guards = new[] { WorldKit.Child(t, "Guard2") };
+         Nested(WorldKit.Child(t, "Doors").AddComponent<Floor2Doors>().transform, "Door", "DoorObj");
+         Nested(WorldKit.Child(t, "Enemies").AddComponent<Floor2Enemy>().transform, "Enemy", "guardMesh");
+         WorldKit.Floor(t, new Vector3(5f, 3f, -5f), new Vector3(3f, 3f, 3f)).name = "Upstairs";
+      });
+      GameObject[] up = System.Array.ConvertAll(new[] { "floor2", "Guard2", "DoorObj", "guardMesh" }, n => System.Array.Find(Resources.FindObjectsOfTypeAll<GameObject>(), o => o.name == n));
+      Assert.All(up, o => Assert.False(o.activeSelf));
+      WorldKit.Click(new Vector3(5f, 3f, -5f));
+      Kit.Run(2f);
+      Assert.True(WorldKit.hero.transform.position.y > 2.5f);
+      Assert.All(up, o => Assert.True(o.activeSelf));
+      WorldKit.Click(new Vector3(-3f, 0f, -3f));
+      Kit.Run(2f);
+      Assert.All(up, o => Assert.False(o.activeSelf));
+      Kit.NoErrors();
+   }
 }
