@@ -132,6 +132,7 @@ static class WorldKit {
       Prefab("Prefabs/UI/PauseMenu", g => Fill(g.AddComponent<PauseMenu>()));
       Prefab("Prefabs/UI/ResultTab", g => Kids(Fill(g.AddComponent<ResultTab>()).missionsPhotos, 13));
       Prefab("Prefabs/UI/DefeatTab", g => Fill(g.AddComponent<DefeatTab>()));
+      Prefab("Prefabs/UI/TutorialRight", g => Fill(g.AddComponent<TutorialRight>()));
       Prefab("Prefabs/UI/ActionInfo", g => { Fill(g.AddComponent<ActionInfo>()); Child(g.transform, "icon").AddComponent<Image>(); });
       Prefab("Prefabs/UI/Alert", g => { Fill(g.AddComponent<AlertPanel>()); Child(g.transform, "desTx").AddComponent<TMPro.TextMeshProUGUI>(); });
       Prefab("Prefabs/UI/PoliceTable", g => {

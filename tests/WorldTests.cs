@@ -287,4 +287,30 @@ public class WorldTests {
       Assert.All(up, o => Assert.False(o.activeSelf));
       Kit.NoErrors();
    }
+
+   [Fact]
+   public void LockCursorShowsKeyThenLockThenOpenAndClassicOffTheObject() {
+      WorldKit.Boot();
+      WorldKit.EnterMission(1, t => {
+         WindowDoor w = WorldKit.Usable<WindowDoor>(t, "Window", new Vector3(-5f, 1f, -5f), typeof(MouseLockConnect));
+         foreach (string n in new[] { "Inside", "Inside2", "Outside", "Outside2", "d1", "d2" }) WorldKit.Child(w.transform, n);
+         w.locked = true;
+         w.needKey = 5;
+      });
+      WindowDoor win = Object.FindObjectOfType<WindowDoor>();
+      MyCursor cursor = Main.gameplay.GetComponent<MyCursor>();
+      WorldKit.PointAt(win.transform.position);
+      Kit.Frames(1);
+      Assert.Equal("key", cursor.currentCursor);
+      win.needKey = 0;
+      Kit.Frames(1);
+      Assert.Equal("lock", cursor.currentCursor);
+      win.locked = false;
+      Kit.Frames(1);
+      Assert.Equal("open", cursor.currentCursor);
+      WorldKit.PointAt(new Vector3(3f, 0f, 3f));
+      Kit.Frames(1);
+      Assert.Equal("classic", cursor.currentCursor);
+      Kit.NoErrors();
+   }
 }
