@@ -288,4 +288,52 @@ static class WorldKit {
       gameplay.map.previewMission.StartMission();
       Kit.Run(2.5f);
    }
+
+   // ---- offices ----
+   /// <summary>Registers the offices "Prefabs/Office/" + PAWN, AUTO, REPAIR, AGENCY, PUB and STRIP, each
+   /// with its arrival (OfficeLoader: the car starts at x -20 heading +x and stops past x 0), and the UI
+   /// prefabs offices, relax scene, homeless man and tutorial open: Dialog, Dialog2, CloseUI, the car
+   /// dealer's panel, the renovation and travel panels (four slots each), FinalTitle, TutorialMove,
+   /// TutorialObjects.</summary>
+   public static void Offices() {
+      Prefab("Prefabs/Office/PAWN", g => Kids(Office<Pawn>(g).newDevice, 6));
+      Prefab("Prefabs/Office/AUTO", g => Office<AutoDealer>(g));
+      Prefab("Prefabs/Office/REPAIR", g => Office<RepairOffice>(g));
+      Prefab("Prefabs/Office/AGENCY", g => Office<AgencyRelax>(g));
+      Prefab("Prefabs/Office/PUB", g => Office<Pub>(g).views = new[] { Child(g.transform, "view1").transform, Child(g.transform, "view2").transform });
+      Prefab("Prefabs/Office/STRIP", g => Office<StripClub>(g).views = new[] { Child(g.transform, "view1").transform, Child(g.transform, "view2").transform });
+      Prefab("Prefabs/UI/Dialog", g => Fill(g.AddComponent<Dialog>()));
+      Prefab("Prefabs/UI/Dialog2", g => Fill(g.AddComponent<Dialog2>()));
+      Prefab("Prefabs/UI/CloseUI", g => Fill(g.AddComponent<CloseUI>()));
+      Prefab("Prefabs/UI/Office/AutoUI", g => Fill(g.AddComponent<AutoUI>()));
+      Prefab("Prefabs/UI/Office/repairUI", g => {
+         g.AddComponent<RepairUI>();
+         RepairSlot[] s = new RepairSlot[4];
+         for (int i = 0; i < 4; i++) { s[i] = Add<RepairSlot>(g.transform, "Slot" + (i + 1)); s[i].id = i + 1; s[i].slots = s; }
+      });
+      Prefab("Prefabs/UI/Office/RelaxUI", g => {
+         g.AddComponent<RelaxUI>();
+         TravelSlot[] s = new TravelSlot[4];
+         for (int i = 0; i < 4; i++) { s[i] = Add<TravelSlot>(g.transform, "Slot" + (i + 1)); s[i].id = i + 1; s[i].slots = s; }
+      });
+      Prefab("Prefabs/UI/Office/FinalTitle", g => { });
+      Prefab("Prefabs/UI/TutorialMove", g => Fill(g.AddComponent<TutorialMove>()));
+      Prefab("Prefabs/UI/TutorialObjects", g => Fill(g.AddComponent<TutorialObjects>()));
+   }
+
+   static T Office<T>(GameObject g) where T : Component {
+      OfficeLoader arrival = Fill(g.AddComponent<OfficeLoader>());
+      arrival.carT.position = new Vector3(-20f, 0f, 0f);
+      arrival.carT.eulerAngles = new Vector3(0f, 90f, 0f);
+      return Fill(g.AddComponent<T>());
+   }
+
+   /// <summary>Opens the map, picks the office (as its map icon does) and drives there, until the arrival
+   /// has faded out and the office is active.</summary>
+   public static void EnterOffice(string title) {
+      gameplay.map.OpenMap();
+      gameplay.map.OpenOfficePreview(title);
+      gameplay.map.previewOffice.StartMission();
+      Kit.Run(8f);
+   }
 }
