@@ -34,7 +34,7 @@ public class Relax : MonoBehaviour
         {
             Singleton<Saves>.use.keep("onFinalGo", 2);
             GameObject s = Instantiate(Resources.Load("Prefabs/UI/Office/FinalTitle"), canvasUI.transform, false) as GameObject;
-            population.transform.localScale = new Vector3(1, 1, 0);
+            s.transform.localScale = new Vector3(1, 1, 0);
            
         }
 
