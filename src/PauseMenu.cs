@@ -75,6 +75,8 @@ public class PauseMenu : MonoBehaviour {
 				sureEnd = true;
 			}
 		} else {
+			Main.openMode = true;
+			Main.officeMode = false;
 			Singleton<ManagerFunctions>.use.ClearAll ();
 			StartCoroutine (GoToScene ("Menu"));
 		}
