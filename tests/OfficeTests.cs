@@ -60,4 +60,156 @@ public class OfficeTests {
       Assert.Equal(5000, Saves.use.save("overallmoney"));
       Kit.NoErrors();
    }
+   [Fact]
+   public void PawnshopAfterAMissionGivesTheNextMissionAndANewTool() {
+      WorldKit.Boot(WorldKit.Offices);
+      Saves.use.keep("tutorial1", 1);
+      Saves.use.keep("tutorial2", 1);
+      Saves.use.keep("pawnshop", 3);
+      Saves.use.keep("slotMission3", 1);
+      WorldKit.EnterOffice("PAWN");
+      Dialog dialog = Find<Dialog>();
+      Assert.Equal(TorvotoTranslate.use.gDialog(30), dialog.text.text);
+      Assert.True(dialog.iconPawn.activeSelf && !dialog.iconHero.activeSelf);
+      for (int i = 31; i <= 37; i++) {
+         Kit.Press(KeyCode.Space);
+         Kit.Run(0.3f);
+         if (i <= 36) Assert.Equal(TorvotoTranslate.use.gDialog(i), dialog.text.text);
+      }
+      Assert.False(dialog.gameObject.activeSelf);
+      Kit.Run(2f);
+      Assert.Equal("New tool: drill", Find<ActionInfo>().infoTx.text);
+      Kit.Run(5f);
+      Kit.NoErrors();
+      Assert.True(Main.openMode && !Main.officeMode);
+      Assert.Equal(1, Saves.use.save("device3"));
+      Assert.Contains(Object.FindObjectsOfType<ActionInfo>(), a => a.infoTx.text == "Received a new mission:Cinema");
+      Map map = WorldKit.gameplay.map;
+      map.OpenMap();
+      Assert.True(map.levels.transform.GetChild(3).gameObject.activeSelf);
+      Assert.False(map.levels.transform.GetChild(4).gameObject.activeSelf || map.iconNewLevel.activeSelf);
+   }
+   [Fact]
+   public void RenovationAgencyRenovatesTheHome() {
+      WorldKit.Boot(WorldKit.Offices);
+      Saves.use.keep("overallmoney", 5000);
+      WorldKit.EnterOffice("REPAIR");
+      RepairSlot[] slots = Find<RepairUI>().GetComponentsInChildren<RepairSlot>();
+      Assert.Equal("$ 4,000", slots[1].priceTx.text);
+      Assert.Equal("BUY", slots[1].desTx.text);
+      Assert.True(slots[1].b1.activeSelf && slots[2].b2.activeSelf);
+      slots[1].BuyHome();
+      Assert.Equal("$ 1,000", slots[1].moneyTx.text);
+      Assert.Equal("CURRENT DESIGN", slots[1].desTx.text);
+      Assert.True(Facepunch.Steamworks.SteamUserStats.IsAchievementUnlocked("ACH_4"));
+      Find<RepairUI>().CloseBT();
+      Kit.Run(2f);
+      Kit.NoErrors();
+      House house = Find<House>();
+      Assert.True(house.homes[2].activeSelf && house.homesNav[2].activeSelf && !house.homes[0].activeSelf);
+   }
+
+   [Fact]
+   public void PubShowsItsViewsAndLeavesOnAHeldKeyStripClubOnEscape() {
+      WorldKit.Boot(WorldKit.Offices);
+      WorldKit.EnterOffice("PUB");
+      Transform cam = WorldKit.Cam.transform;
+      Assert.Equal("Music/jazzMusic", Music.use.musicSource.clip.name);
+      Assert.Equal(new Vector3(0f, 5f, -10f), cam.position);
+      Input.Hold(KeyCode.Space);
+      Kit.Run(1f);
+      Input.Release(KeyCode.Space);
+      Kit.Run(1f);
+      Assert.True(Main.officeMode);
+      Assert.True(Find<CloseUI>().scaleClose.fillAmount > 0f);
+      Kit.Run(1f);
+      Assert.Equal(new Vector3(10f, 5f, -10f), cam.position);
+      Input.Hold(KeyCode.Space);
+      Kit.Run(2.5f);
+      Input.Release(KeyCode.Space);
+      Kit.Run(2f);
+      Assert.True(Main.openMode && !Main.officeMode);
+      Assert.Null(Find<CloseUI>());
+
+      WorldKit.EnterOffice("STRIP");
+      Assert.Equal(58f, WorldKit.Cam.fieldOfView);
+      Kit.Press(KeyCode.Escape);
+      Kit.Run(2f);
+      Kit.NoErrors();
+      Assert.True(Main.openMode && !Main.officeMode);
+      Assert.Equal("Music/bgWorld", Music.use.musicSource.clip.name);
+   }
+
+   static Relax RelaxScene() {
+      GameObject canvas = new GameObject("Canvas");
+      canvas.AddComponent<Canvas>();
+      Relax relax = new GameObject("Relax").AddComponent<Relax>();
+      relax.canvasUI = canvas;
+      Kit.Run(0.5f);
+      return relax;
+   }
+
+   [Fact]
+   public void J19_RelaxShowsTheFinalTitleOnceAndGoesBackToWork() {
+      Kit.Booted();
+      WorldKit.Prefabs();
+      WorldKit.Offices();
+      Saves.use.keep("onRelax", 2);
+      Saves.use.keep("onFinalGo", 1);
+      Relax relax = RelaxScene();
+      Transform canvas = relax.canvasUI.transform;
+      PauseMenu pause = canvas.GetComponentInChildren<PauseMenu>(true);
+      Assert.Equal("Music/relaxMusic", Music.use.musicSource.clip.name);
+      Assert.False(LoaderBg.use.gameObject.activeSelf || pause.gameObject.activeSelf);
+      Assert.True(relax.gameObject.activeSelf);
+      Transform title = canvas.Find("FinalTitle(Clone)");
+      Assert.Equal(pause.transform.localScale, title.localScale);
+      Assert.Equal(2, Saves.use.save("onFinalGo"));
+
+      Kit.Press(KeyCode.Escape);
+      Assert.True(pause.gameObject.activeSelf && pause.endBT.activeSelf);
+      Assert.Equal("Return to work", pause.restartText.text);
+      Assert.Equal("QUIT", pause.endText.text);
+      pause.BackToGame();
+      Assert.False(pause.gameObject.activeSelf);
+      Kit.Press(KeyCode.Escape);
+      pause.RestartMission();
+      Kit.Run(0.3f);
+      Kit.NoErrors();
+      Assert.Equal("Game", Loop.ScenesRequested.Last());
+      Assert.Equal(0, Saves.use.save("onRelax"));
+   }
+
+   [Fact]
+   public void TravelAgencyFliesToRelaxAndQuittingThereLeavesANewGameItsMapAndPause() {
+      WorldKit.Boot(WorldKit.Offices);
+      Saves.use.keep("overallmoney", 130000);
+      WorldKit.EnterOffice("AGENCY");
+      TravelSlot[] slots = Find<RelaxUI>().GetComponentsInChildren<TravelSlot>();
+      Assert.Equal("Mexico, Cancun", slots[0].namePlace.text);
+      Assert.Equal("$ 120,000", slots[0].price.text);
+      Assert.True(slots[0].b1.activeSelf && slots[1].b2.activeSelf);
+      slots[0].BuyHome();
+      Assert.Equal("FLY TO", slots[0].desTx.text);
+      Assert.Equal(10000, Saves.use.save("overallmoney"));
+      slots[0].BuyHome();
+      Kit.Run(0.3f);
+      Assert.Equal("Relax1", Loop.ScenesRequested.Last());
+
+      PauseMenu pause = RelaxScene().canvasUI.GetComponentInChildren<PauseMenu>(true);
+      Kit.Press(KeyCode.Escape);
+      pause.EndMission();
+      Kit.Run(0.3f);
+      Assert.Equal("Menu", Loop.ScenesRequested.Last());
+
+      Saves.use.ClearData();
+      WorldKit.Scene();
+      Kit.Run(1.5f);
+      WorldKit.gameplay.map.OpenMap();
+      Assert.True(WorldKit.gameplay.map.gameObject.activeSelf);
+      WorldKit.gameplay.map.CloseMap();
+      Kit.Press(KeyCode.Escape);
+      Kit.NoErrors();
+      Assert.True(WorldKit.gameplay.pauseS.gameObject.activeSelf);
+   }
 }

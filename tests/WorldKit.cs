@@ -300,8 +300,8 @@ static class WorldKit {
       Prefab("Prefabs/Office/AUTO", g => Office<AutoDealer>(g));
       Prefab("Prefabs/Office/REPAIR", g => Office<RepairOffice>(g));
       Prefab("Prefabs/Office/AGENCY", g => Office<AgencyRelax>(g));
-      Prefab("Prefabs/Office/PUB", g => Office<Pub>(g).views = new[] { Child(g.transform, "view1").transform, Child(g.transform, "view2").transform });
-      Prefab("Prefabs/Office/STRIP", g => Office<StripClub>(g).views = new[] { Child(g.transform, "view1").transform, Child(g.transform, "view2").transform });
+      Prefab("Prefabs/Office/PUB", g => Office<Pub>(g).views = Views(g));
+      Prefab("Prefabs/Office/STRIP", g => Office<StripClub>(g).views = Views(g));
       Prefab("Prefabs/UI/Dialog", g => Fill(g.AddComponent<Dialog>()));
       Prefab("Prefabs/UI/Dialog2", g => Fill(g.AddComponent<Dialog2>()));
       Prefab("Prefabs/UI/CloseUI", g => Fill(g.AddComponent<CloseUI>()));
@@ -326,6 +326,11 @@ static class WorldKit {
       arrival.carT.position = new Vector3(-20f, 0f, 0f);
       arrival.carT.eulerAngles = new Vector3(0f, 90f, 0f);
       return Fill(g.AddComponent<T>());
+   }
+
+   /// <summary>The camera spots an office shows in turn: (0, 5, -10) and (10, 5, -10).</summary>
+   static Transform[] Views(GameObject g) {
+      return new[] { Child(g.transform, "view1", new Vector3(0f, 5f, -10f)).transform, Child(g.transform, "view2", new Vector3(10f, 5f, -10f)).transform };
    }
 
    /// <summary>Opens the map, picks the office (as its map icon does) and drives there, until the arrival
