@@ -22,9 +22,10 @@ public class DeviceSlot : MonoBehaviour {
         name.text = "";
 
         des.text = Singleton<TorvotoTranslate>.use.gMain (61 + id);
-        level.text = Singleton<Saves>.use.save ("heroState" + id.ToString () + "level").ToString ();
+        int state = id == 1 ? 1 : 5 - id; // slot 2 shows the safe tool (heroState3), slot 3 the electronics tool (heroState2)
+        level.text = Singleton<Saves>.use.save ("heroState" + state.ToString () + "level").ToString ();
 
-        levelScale.fillAmount = Singleton<Saves>.use.saveF ("heroState" + id.ToString () + "exp") / Singleton<Saves>.use.saveF ("heroState" + id.ToString () + "exp2");
+        levelScale.fillAmount = Singleton<Saves>.use.saveF ("heroState" + state.ToString () + "exp") / Singleton<Saves>.use.saveF ("heroState" + state.ToString () + "exp2");
 
         if (id == 1) {
             if (Singleton<Saves>.use.save ("device1") > 0) {
