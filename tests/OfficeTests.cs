@@ -212,4 +212,29 @@ public class OfficeTests {
       Kit.NoErrors();
       Assert.True(WorldKit.gameplay.pauseS.gameObject.activeSelf);
    }
+   [Fact]
+   public void J20_HeroTabShowsRecordsAndEachToolWithItsOwnSkillLevel() {
+      WorldKit.Boot();
+      Saves s = Saves.use;
+      s.keep("overallmoney", 12345); s.keep("crime", 7); s.keep("policeCatch", 2);
+      s.keep("money1", 500); s.keep("things1", 3815); s.keep("money2", 3000);
+      s.keep("device1", 2); s.keep("device3", 1);
+      s.keep("heroState1level", 4); s.keep("heroState2level", 6); s.keep("heroState3level", 9);
+      s.keepF("heroState3exp", 5f);
+      Kit.Press(KeyCode.F);
+      HeroTab tab = WorldKit.gameplay.heroTab;
+      Assert.True(tab.tab.activeSelf);
+      Assert.Equal(new[] { "$ 12,345", "7", "2", "1" }, new[] { tab.money.text, tab.crime.text, tab.cops.text, tab.perfect.text });
+      DeviceSlot[] d = tab.devices;
+      Assert.Equal(new[] { "lockpick", "drill", "" }, d.Select(x => x.name.text));
+      Assert.Equal(new[] { "picks the locks", "cracks the safe", "" }, d.Select(x => x.des.text));
+      Assert.Equal("No tool found", d[2].noDeviceText.text);
+      Assert.Equal(new[] { "4", "9", "6" }, d.Select(x => x.level.text));
+      Assert.Equal(new[] { 0f, 0.5f, 0f }, d.Select(x => x.levelScale.fillAmount));
+      Assert.True(d[0].devices.transform.GetChild(1).gameObject.activeSelf && d[1].devices.transform.GetChild(2).gameObject.activeSelf);
+      Kit.Press(KeyCode.Escape);
+      Kit.NoErrors();
+      Assert.False(tab.tab.activeSelf);
+      Assert.False(WorldKit.gameplay.pauseS.gameObject.activeSelf);
+   }
 }
