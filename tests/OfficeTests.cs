@@ -237,4 +237,44 @@ public class OfficeTests {
       Assert.False(tab.tab.activeSelf);
       Assert.False(WorldKit.gameplay.pauseS.gameObject.activeSelf);
    }
+   [Fact]
+   public void J21_HomeItemsPayBonusesCollectPaperAndUnlockAchievements() {
+      Thing cash = null, paper = null;
+      WorldKit.Boot(() => {
+         foreach (int n in new[] { 6, 8, 10, 13, 18, 19, 21, 22 }) Saves.use.keep("homething" + n, 1);
+         foreach (int n in Saves.use.paper) if (n != 17) Saves.use.keep("toiletPaper" + n, 1);
+         cash = WorldKit.Usable<Thing>(null, "it23", new Vector3(-22f, 0.5f, -4f));
+         paper = WorldKit.Usable<Thing>(null, "it17", new Vector3(-18f, 0.5f, -4f));
+      });
+      WorldKit.Click(cash.transform.position);
+      Kit.Run(3f);
+      Assert.False(cash.gameObject.activeSelf);
+      Assert.Equal(10000, Saves.use.save("overallmoney"));
+      Assert.Equal("Stolen suitcase of cash of $10000", Find<ActionInfo>().infoTx.text);
+      Assert.False(Facepunch.Steamworks.SteamUserStats.IsAchievementUnlocked("ACH_2"));
+      WorldKit.Click(paper.transform.position);
+      Kit.Run(3f);
+      Assert.Equal(1, Saves.use.save("toiletPaper17"));
+      Assert.Equal(10000, Saves.use.save("overallmoney"));
+      Assert.True(Facepunch.Steamworks.SteamUserStats.IsAchievementUnlocked("ACH_1") && Facepunch.Steamworks.SteamUserStats.IsAchievementUnlocked("ACH_2"));
+
+      ToiletPaper wall = Find<ToiletPaper>();
+      Assert.Equal(14, Enumerable.Range(0, 15).Count(i => wall.papers.transform.GetChild(i).gameObject.activeSelf));
+      WorldKit.Click(wall.transform.position);
+      Kit.Run(5f);
+      HeroTab tab = WorldKit.gameplay.heroTab;
+      Assert.True(tab.talkPanel.activeSelf);
+      Assert.StartsWith("It`s my collection", tab.heroSayText.text);
+      Assert.Equal(52f, WorldKit.Cam.fieldOfView);
+      Kit.Run(2.5f);
+      Assert.False(tab.talkPanel.activeSelf);
+      Kit.Press(KeyCode.Space);
+      Assert.Equal(12f, WorldKit.Cam.fieldOfView);
+
+      GameObject again = new GameObject("it23");
+      again.AddComponent<RemoveHomeObj>();
+      Kit.Frames(1);
+      Kit.NoErrors();
+      Assert.True(again == null);
+   }
 }
