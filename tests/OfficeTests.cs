@@ -277,4 +277,60 @@ public class OfficeTests {
       Kit.NoErrors();
       Assert.True(again == null);
    }
+   [Fact]
+   public void J22_CityLivesTheHomelessManTalksAndTheHeroStepsOffTheRoad() {
+      Random.InitState(7);
+      WorldKit.Boot(() => { WorldKit.Offices(); Saves.use.keep("slotMission10", 1); });
+      Man caller = Find<Man>();
+      Assert.True(caller.phone.activeSelf);
+      Assert.Equal(new Vector3(-40f, 0f, 10f), caller.transform.position);
+      HomelessCity homeless = Find<HomelessCity>();
+      WorldKit.Click(homeless.transform.position);
+      Kit.Run(6f);
+      Dialog dialog = Find<Dialog>();
+      Assert.Equal("Hey, buddy, you wanna earn a hundred bucks?", dialog.text.text);
+      Assert.True(dialog.iconHero.activeSelf && !WorldKit.gameplay.heroTab.gameObject.activeSelf);
+      for (int i = 141; i <= 143; i++) {
+         Kit.Press(KeyCode.Space);
+         Assert.Equal(TorvotoTranslate.use.gMain(i), dialog.text.text);
+      }
+      Assert.True(dialog.iconHomeless.activeSelf);
+      Kit.Press(KeyCode.Space);
+      Assert.True(dialog == null && WorldKit.gameplay.heroTab.gameObject.activeSelf);
+      Assert.Equal(1, Saves.use.save("homeless"));
+      Kit.Run(40f);
+      Assert.False(homeless.gameObject.activeSelf);
+      Assert.True(Object.FindObjectsOfType<Man>().Length > 1 && Object.FindObjectsOfType<CarCity>().Length > 0);
+
+      Transform hero = WorldKit.hero.transform;
+      WorldKit.Click(new Vector3(-20f, 0f, 15f));
+      for (int i = 0; i < 1500 && hero.position.z < 11f; i++) Kit.Frames(1);
+      bool stepped = false;
+      for (int i = 0; i < 1500 && !stepped; i++) { Kit.Frames(1); stepped = WorldKit.hero.hideMode; }
+      Assert.True(stepped);
+      Kit.Run(3f);
+      Kit.NoErrors();
+      Assert.True(hero.position.z <= 9.5f || hero.position.z >= 22.5f, hero.position.ToString());
+      Assert.False(WorldKit.hero.hideMode);
+   }
+   [Fact]
+   public void J24_ActionFeedKeepsSixMessagesDropsTheOldestExpiresAndClearsForTheMap() {
+      WorldKit.Boot();
+      Gameplay g = WorldKit.gameplay;
+      for (int i = 1; i <= 7; i++) g.AddActionInfo(4, 100 * i);
+      Kit.Frames(1);
+      ActionInfo[] feed = Object.FindObjectsOfType<ActionInfo>();
+      Assert.Equal(Enumerable.Range(2, 6).Select(i => "Money $" + 100 * i), feed.Select(a => a.infoTx.text).OrderBy(t => t.Length).ThenBy(t => t));
+      Assert.All(feed, a => Assert.Same(g.canvasUI.transform, a.transform.parent));
+      Assert.Equal(new Vector3(-660f, 300f, 0f), feed.Single(a => a.infoTx.text == "Money $700").transform.localPosition);
+      Kit.Frames(600);
+      Assert.Empty(Object.FindObjectsOfType<ActionInfo>());
+
+      g.AddActionInfo(1, 136);
+      Assert.Equal("A laxative is added", Find<ActionInfo>().infoTx.text);
+      g.map.OpenMap();
+      Kit.Frames(1);
+      Kit.NoErrors();
+      Assert.Empty(Object.FindObjectsOfType<ActionInfo>());
+   }
 }
