@@ -333,4 +333,70 @@ public class OfficeTests {
       Kit.NoErrors();
       Assert.Empty(Object.FindObjectsOfType<ActionInfo>());
    }
+   /// <summary>The first mission as the tutorial walks it: a key, the door it opens, cash and three things
+   /// worth half the haul.</summary>
+   static void Tom(Transform level) {
+      WorldKit.Usable<ThingPlay>(level, "ipKey", new Vector3(3f, 0.5f, 0f)).typePlay = 1;
+      Door door = WorldKit.Add<Door>(level, "Door", new Vector3(0f, 0f, 6f));
+      door.locked = true;
+      door.needKey = 1;
+      door.surface = level.GetComponentInChildren<NavRoom>();
+      GameObject obj = WorldKit.Child(door.transform, "[OBJ]");
+      WorldKit.Child(obj.transform, "Inside", new Vector3(0f, 0f, 7f));
+      WorldKit.Child(obj.transform, "Outside", new Vector3(0f, 0f, 5f));
+      WorldKit.Child(obj.transform, "EnterLink");
+      WorldKit.Child(obj.transform, "DoorOpenNM");
+      WorldKit.Child(obj.transform, "DirectPos", new Vector3(0f, 0f, 6f));
+      GameObject leaf = WorldKit.Child(door.transform, "DoorObj", new Vector3(0f, 1f, 6f));
+      leaf.AddComponent<BoxCollider>();
+      leaf.AddComponent<MouseLockConnect>();
+      WorldKit.Usable<Money>(level, "Money", new Vector3(-3f, 0.5f, 0f)).numberOfMoney = 500;
+      WorldKit.Usable<Thing>(level, "it14", new Vector3(-3f, 0.5f, -3f));
+      WorldKit.Usable<Thing>(level, "it15", new Vector3(0f, 0.5f, -3f));
+      WorldKit.Usable<Thing>(level, "it20", new Vector3(3f, 0.5f, -3f));
+   }
+
+   [Fact]
+   public void J23_TutorialLeadsFromTheDeskThroughTheFirstMissionAndHome() {
+      WorldKit.Boot(() => { WorldKit.Offices(); new GameObject("Tutorial").AddComponent<Tutorial>(); });
+      Gameplay g = WorldKit.gameplay;
+      Dialog2 tip = Find<Dialog2>();
+      Assert.Equal("My desk is perfect for planning robberies", tip.text.text);
+      Assert.False(g.heroTab.gameObject.activeSelf);
+      WorldKit.Click(Find<Desk>().transform.position);
+      Kit.Run(3f);
+      Assert.StartsWith("Here is the map of our town", tip.text.text);
+      Assert.False(g.mission.buttonCopter.activeSelf);
+      WorldKit.EnterMission(1, Tom);
+      Assert.Equal(TorvotoTranslate.use.gDialog(17), tip.text.text);
+      TutorialMove move = Find<TutorialMove>();
+      Assert.Equal("action", move.text1.text);
+      Assert.False(g.car.GetComponent<BoxCollider>().enabled);
+
+      System.Action<string> take = name => { WorldKit.Click(GameObject.Find(name).transform.position); Kit.Run(3f); };
+      take("ipKey");
+      Assert.Equal(TorvotoTranslate.use.gDialog(18), tip.text.text);
+      take("DoorObj");
+      Assert.Equal(TorvotoTranslate.use.gDialog(19), tip.text.text);
+      Assert.Equal("Click to show all interactive objects", Find<TutorialObjects>().text1.text);
+      Assert.True(g.mission.buttonCopter.activeSelf);
+      foreach (string n in new[] { "Money", "it14", "it15", "it20" }) take(n);
+      Assert.Equal(TorvotoTranslate.use.gDialog(20), tip.text.text);
+      Assert.Equal(1, Saves.use.save("tutorial1"));
+      Assert.True(g.car.GetComponent<BoxCollider>().enabled);
+
+      take(g.car.name);
+      g.mission.EndCompletedYes();
+      Kit.Run(4f);
+      Assert.True(Main.openMode && move == null && Find<TutorialObjects>() == null);
+      Assert.True(g.results.gameObject.activeSelf && !tip.gameObject.activeSelf);
+      g.results.BTclose();
+      Kit.Run(2.5f);
+      Assert.True(tip.gameObject.activeSelf);
+      Assert.Equal(TorvotoTranslate.use.gDialog(21), tip.text.text);
+      g.map.OpenMap();
+      Kit.Frames(1);
+      Kit.NoErrors();
+      Assert.True(tip == null && Find<Tutorial>() == null && g.heroTab.gameObject.activeSelf);
+   }
 }
