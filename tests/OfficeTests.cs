@@ -60,6 +60,7 @@ public class OfficeTests {
       Assert.Equal(5000, Saves.use.save("overallmoney"));
       Kit.NoErrors();
    }
+
    [Fact]
    public void PawnshopAfterAMissionGivesTheNextMissionAndANewTool() {
       WorldKit.Boot(WorldKit.Offices);
@@ -89,6 +90,7 @@ public class OfficeTests {
       Assert.True(map.levels.transform.GetChild(3).gameObject.activeSelf);
       Assert.False(map.levels.transform.GetChild(4).gameObject.activeSelf || map.iconNewLevel.activeSelf);
    }
+
    [Fact]
    public void RenovationAgencyRenovatesTheHome() {
       WorldKit.Boot(WorldKit.Offices);
@@ -202,7 +204,7 @@ public class OfficeTests {
       Kit.Run(0.3f);
       Assert.Equal("Menu", Loop.ScenesRequested.Last());
 
-      Saves.use.ClearData();
+      Saves.use.ClearData(); // a new game from the menu (SureYes), which then loads the world again
       WorldKit.Scene();
       Kit.Run(1.5f);
       WorldKit.gameplay.map.OpenMap();
@@ -212,6 +214,7 @@ public class OfficeTests {
       Kit.NoErrors();
       Assert.True(WorldKit.gameplay.pauseS.gameObject.activeSelf);
    }
+
    [Fact]
    public void J20_HeroTabShowsRecordsAndEachToolWithItsOwnSkillLevel() {
       WorldKit.Boot();
@@ -237,6 +240,7 @@ public class OfficeTests {
       Assert.False(tab.tab.activeSelf);
       Assert.False(WorldKit.gameplay.pauseS.gameObject.activeSelf);
    }
+
    [Fact]
    public void J21_HomeItemsPayBonusesCollectPaperAndUnlockAchievements() {
       Thing cash = null, paper = null;
@@ -277,6 +281,7 @@ public class OfficeTests {
       Kit.NoErrors();
       Assert.True(again == null);
    }
+
    [Fact]
    public void J22_CityLivesTheHomelessManTalksAndTheHeroStepsOffTheRoad() {
       Random.InitState(7);
@@ -313,6 +318,7 @@ public class OfficeTests {
       Assert.True(hero.position.z <= 9.5f || hero.position.z >= 22.5f, hero.position.ToString());
       Assert.False(WorldKit.hero.hideMode);
    }
+
    [Fact]
    public void J24_ActionFeedKeepsSixMessagesDropsTheOldestExpiresAndClearsForTheMap() {
       WorldKit.Boot();
@@ -333,6 +339,7 @@ public class OfficeTests {
       Kit.NoErrors();
       Assert.Empty(Object.FindObjectsOfType<ActionInfo>());
    }
+
    /// <summary>The first mission as the tutorial walks it: a key, the door it opens, cash and three things
    /// worth half the haul.</summary>
    static void Tom(Transform level) {
