@@ -148,6 +148,7 @@ static class WorldKit {
       }
       Prefab("Prefabs/GameObj/Cars/Copter", g => Fill(g.AddComponent<Copter>()).vints = Many(g.transform, "vint", 4));
       Prefab("Prefabs/Houses/HOME", Home);
+      GuardPrefabs();
    }
 
    /// <summary>The car a mission starts beside (StartPosCar) and that ends it (Car).</summary>
@@ -199,11 +200,53 @@ static class WorldKit {
          PoliceCar police = Add<PoliceCar>(g.transform, "Police", new Vector3(-30f, 0f, -30f));
          police.surface = Nav(g.transform);
          police.arrWay = new[] { Add<GuardMove>(g.transform, "way", new Vector3(-15f, 0f, -15f)).gameObject };
+         Child(police.policemanPos1, "point", new Vector3(-15f, 0f, -10f));
+         Child(police.policemanPos2, "point", new Vector3(-10f, 0f, -15f));
          GameObject car = Child(police.transform, "PoliceCar");
          Fill(car.AddComponent<CarWheels>());
          Child(car.transform, "carBlock");
          content?.Invoke(g.transform);
       });
+   }
+
+   // ---- guards ----
+   /// <summary>What a guard and the police load: the way line, the idle timer, the red bubble, the
+   /// field of view, the way icons and the policeman (a guard with his steps out of the car).</summary>
+   static void GuardPrefabs() {
+      Prefab("Prefabs/UI/LineWay", g => g.AddComponent<LineRenderer>());
+      Prefab("Prefabs/UI/Tech/TimerGuard", g => Child(g.transform, "sRay").AddComponent<Image>());
+      Prefab("Prefabs/GameObj/Other/BubbleRed", g => g.AddComponent<ParticleSystem>());
+      Prefab("Prefabs/Chars/FieldOfView", g => Fill(g.AddComponent<FieldOfView>()));
+      Prefab("Prefabs/UI/Tech/WayObj1", g => { Child(g.transform, "icon"); Child(g.transform, "timeTx").AddComponent<TMPro.TextMeshProUGUI>(); });
+      Prefab("Prefabs/UI/Tech/WayObj2", g => { });
+      Prefab("Prefabs/UI/Tech/WayObj3", g => { });
+      Prefab("Prefabs/GameObj/Secure/Policeman", g => {
+         GuardOn(g).tag = "Untagged";
+         Child(g.transform, "way1", new Vector3(2f, 0f, 3f));
+         Child(g.transform, "way2", new Vector3(-2f, 0f, 3f));
+      });
+   }
+
+   /// <summary>A guard (tagged enemy, who sees the hero) at pos: his skin with agent, animator and
+   /// mesh, and a [WAY] for his steps (Step).</summary>
+   public static Guard Guard(Transform parent, Vector3 pos) { return GuardOn(Child(parent, "Guard", pos)).GetComponent<Guard>(); }
+   static GameObject GuardOn(GameObject g) {
+      Fill(g.AddComponent<Guard>()).aggressiveMode = true;
+      g.tag = "enemy";
+      GameObject skin = Child(g.transform, "GuardSkin");
+      skin.AddComponent<GuardConnect>();
+      skin.AddComponent<Animator>();
+      skin.AddComponent<NavMeshAgent>();
+      Child(skin.transform, "guardMesh");
+      Child(g.transform, "[WAY]");
+      return g;
+   }
+
+   /// <summary>A step of a guard's (or walker's) way: GuardMove (type, param1, param2) at a point.</summary>
+   public static GameObject Step(Component walker, Vector3 at, int type = 0, int param1 = 0, int param2 = 0) {
+      GuardMove m = Add<GuardMove>(walker.transform.Find("[WAY]"), "step", at);
+      m.type = type; m.param1 = param1; m.param2 = param2;
+      return m.gameObject;
    }
 
    // ---- the world scene ----
