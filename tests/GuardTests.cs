@@ -71,6 +71,39 @@ public class GuardTests {
    }
 
    [Fact]
+   public void J31_ARouterBrokenWhileTheGuardStandsSendsHimOffAndHisZoneIsOffTillHeIsBack() {
+      WorldKit.Boot();
+      WorldKit.EnterMission(1, t => {
+         Guard g = WorldKit.Guard(t, new Vector3(-8f, 0f, 8f));
+         WorldKit.Step(g, new Vector3(-8f, 0f, 8f), 1, 6000, 0);
+         Distract router = WorldKit.Usable<Distract>(t, "Router", new Vector3(4f, 0.5f, 4f));
+         WorldKit.Child(router.transform, "actionObj", router.transform.position).AddComponent<MouseConnect>().gameObject.AddComponent<BoxCollider>().size = Vector3.one * 1.2f;
+         router.guard = g.gameObject;
+         router.guardMove = 1;
+         router.typeName = "Router";
+         WorldKit.Step(router, new Vector3(-8f, 0f, -4f), 1, 120, 180);
+         router.gameObject.AddComponent<DistractZoneAlarm>().zoneObj = WorldKit.Child(t, "Zone");
+      });
+      Guard guard = Object.FindObjectOfType<Guard>();
+      GameObject zone = Object.FindObjectOfType<DistractZoneAlarm>().zoneObj;
+      Animator an = guard.skin.GetComponent<Animator>();
+      WorldKit.Click(new Vector3(4f, 0.5f, 4f));
+      Kit.Run(2.5f);
+      Assert.Equal("ButtonDown", WorldKit.hero.an.CurrentState());
+      Assert.Equal("Walking", an.CurrentState());
+      Assert.False(zone.activeSelf);
+      Kit.Run(4f);
+      Assert.Equal("Idle", an.CurrentState());
+      Assert.True(Vector3.Distance(new Vector3(-8f, 0f, -4f), guard.skin.transform.position) < 0.1f);
+      Kit.Run(2f);
+      Assert.False(guard.distractMode);
+      Assert.True(zone.activeSelf);
+      Kit.Run(4f);
+      Assert.True(Vector3.Distance(new Vector3(-8f, 0f, 8f), guard.skin.transform.position) < 0.1f);
+      Kit.NoErrors();
+   }
+
+   [Fact]
    public void J32_AGuardFindsTheCrackedSafeCallsThePoliceWhoArriveAndPatrol() {
       WorldKit.Boot(() => Saves.use.keep("device3", 5));
       WorldKit.EnterMission(6, t => {
@@ -107,6 +140,74 @@ public class GuardTests {
       Kit.Run(1f);
       Assert.Equal("Walking", cop.skin.GetComponent<Animator>().CurrentState());
       Assert.True(Vector3.Distance(was, cop.skin.transform.position) > 3f);
+      Kit.NoErrors();
+   }
+
+   [Fact]
+   public void J35_EscapingByCarSavesTheBestResultAndRaisesCrimeAt50And100Percent() {
+      WorldKit.Boot();
+      Saves.use.keep("money1", 300);
+      Saves.use.keep("overallmoney", 1000);
+      WorldKit.EnterMission(1, t => WorldKit.Usable<Money>(t, "Money", new Vector3(3f, 0.3f, 3f)).numberOfMoney = 500);
+      Gameplay g = Main.gameplay;
+      WorldKit.Click(new Vector3(3f, 0.3f, 3f));
+      Kit.Run(2.5f);
+      WorldKit.Click(g.car.transform.position);
+      Kit.Run(3f);
+      Assert.True(g.mission.tableEnd.activeSelf && g.isPause);
+      g.mission.EndCompletedYes();
+      Assert.False(WorldKit.hero.gameObject.activeSelf);
+      Kit.Run(3.6f);
+      ResultTab r = g.results;
+      Assert.True(r.gameObject.activeSelf);
+      Assert.False(Main.missionMode);
+      Assert.Equal(TorvotoTranslate.use.gMain(1), r.nameMissionTx.text);
+      Assert.Equal(500, Saves.use.save("money1"));
+      Assert.Equal(1200, Saves.use.save("overallmoney"));
+      Assert.Equal(2, Saves.use.save("crime"));
+      Kit.Run(1.6f);
+      Assert.Equal("$ 500", r.moneyTx.text);
+      Assert.True(r.bestIcon1.activeSelf);
+      Assert.False(r.bestIcon2.activeSelf);
+      r.BTclose();
+      Assert.False(r.gameObject.activeSelf);
+      Assert.Equal("Music/bgWorld", Music.use.musicSource.clip.name);
+      Kit.NoErrors();
+   }
+
+   [Fact]
+   public void J34_TheBikeIsStolenOnceTheGateIsOpenAndTheKeysAreTaken() {
+      WorldKit.Boot();
+      WorldKit.EnterMission(13, t => {
+         Bike bike = WorldKit.Usable<Bike>(t, "Bike", new Vector3(0f, 0.5f, 5f), typeof(MouseConnect));
+         bike.electroObj = WorldKit.Usable<ElectroButton>(t, "Electro", new Vector3(-5f, 0.5f, 0f), typeof(MouseConnect)).gameObject;
+         WorldKit.Child(bike.electroObj.transform, "Lever");
+         bike.keysObj = WorldKit.Usable<BikeKeys>(t, "Keys", new Vector3(5f, 0.5f, 0f), typeof(MouseConnect)).gameObject;
+      });
+      Gameplay g = Main.gameplay;
+      BikeKeys keys = Object.FindObjectOfType<Bike>().keysObj.GetComponent<BikeKeys>();
+      WorldKit.Click(new Vector3(0f, 0.5f, 5f));
+      Kit.Run(2f);
+      Assert.Equal(TorvotoTranslate.use.gMain(20), g.mission.heroSayText.text);
+      WorldKit.Click(new Vector3(-5f, 0.5f, 0f));
+      Kit.Run(3f);
+      WorldKit.Click(new Vector3(0f, 0.5f, 5f));
+      Kit.Run(3f);
+      Assert.Equal(TorvotoTranslate.use.gMain(21), g.mission.heroSayText.text);
+      keys.ToShow();
+      WorldKit.Click(new Vector3(5f, 0.5f, 0f));
+      Kit.Run(3f);
+      Assert.False(keys.gameObject.activeSelf);
+      Assert.True(g.mission.item.gameObject.activeSelf);
+      WorldKit.Click(new Vector3(0f, 0.5f, 5f));
+      Kit.Run(3f);
+      Assert.Equal("Bike", WorldKit.hero.an.CurrentState());
+      Kit.Run(5f);
+      Assert.True(g.results.gameObject.activeSelf);
+      Assert.Equal(1, Saves.use.save("stolenbike"));
+      Assert.Equal(400000, Saves.use.save("things13"));
+      Assert.Equal(11, Saves.use.save("crime"));
+      Assert.True(Facepunch.Steamworks.SteamUserStats.IsAchievementUnlocked("ACH_6"));
       Kit.NoErrors();
    }
 }

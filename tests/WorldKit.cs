@@ -244,7 +244,7 @@ static class WorldKit {
 
    /// <summary>A step of a guard's (or walker's) way: GuardMove (type, param1, param2) at a point.</summary>
    public static GameObject Step(Component walker, Vector3 at, int type = 0, int param1 = 0, int param2 = 0) {
-      GuardMove m = Add<GuardMove>(walker.transform.Find("[WAY]"), "step", at);
+      GuardMove m = Add<GuardMove>(walker.transform.Find("[WAY]") ?? Child(walker.transform, "[WAY]").transform, "step", at);
       m.type = type; m.param1 = param1; m.param2 = param2;
       return m.gameObject;
    }

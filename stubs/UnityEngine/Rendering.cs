@@ -95,7 +95,11 @@ namespace UnityEngine {
       public Color startColor { get; set; } = Color.white;
       public Color endColor { get; set; } = Color.white;
       public bool useWorldSpace { get; set; } = true;
-      public void SetPosition(int i, Vector3 p) { points[i] = p; }
+      /// <summary>An index past positionCount is logged and ignored, as Unity does.</summary>
+      public void SetPosition(int i, Vector3 p) {
+         if (i < 0 || i >= points.Length) { Debug.LogError("LineRenderer.SetPosition index out of bounds!"); return; }
+         points[i] = p;
+      }
       public Vector3 GetPosition(int i) { return points[i]; }
       public void SetPositions(Vector3[] p) { points = (Vector3[])p.Clone(); }
       public void SetVertexCount(int n) { positionCount = n; }
