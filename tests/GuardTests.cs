@@ -1,7 +1,21 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class GuardTests {
+   /// <summary>A locked door between its outside (-z) and inside (+z) marks, cracked in crack2/100 units.</summary>
+   static Door LockedDoor(Transform t, Vector3 pos) {
+      Door d = WorldKit.Add<Door>(t, "Door", pos);
+      d.locked = true;
+      d.crack2 = 300f;
+      Transform obj = WorldKit.Child(d.transform, "[OBJ]", pos).transform;
+      WorldKit.Child(obj, "Inside", pos + new Vector3(0f, 0f, 1.5f));
+      WorldKit.Child(obj, "Outside", pos - new Vector3(0f, 0f, 1.5f));
+      foreach (string n in new[] { "EnterLink", "DoorOpenNM", "DirectPos" }) WorldKit.Child(obj, n, pos);
+      WorldKit.Child(d.transform, "DoorObj", pos + Vector3.up).AddComponent<MouseLockConnect>().gameObject.AddComponent<BoxCollider>();
+      return d;
+   }
+
    [Fact]
    public void J31_AGuardWhoSeesTheHeroChasesKicksAndTheMissionIsLost() {
       WorldKit.Boot();
@@ -208,6 +222,136 @@ public class GuardTests {
       Assert.Equal(400000, Saves.use.save("things13"));
       Assert.Equal(11, Saves.use.save("crime"));
       Assert.True(Facepunch.Steamworks.SteamUserStats.IsAchievementUnlocked("ACH_6"));
+      Kit.NoErrors();
+   }
+
+   /// <summary>The pub: a guard at his post, a locked door, a homeless man who comes in once it is
+   /// broken and sends the guard off on a distraction, and the spot where the hero pays him.</summary>
+   static void Pub(Transform t) {
+      Guard g = WorldKit.Guard(t, new Vector3(-8f, 0f, 8f));
+      WorldKit.Step(g, new Vector3(-8f, 0f, 8f), 1, 6000, 0);
+      Distract dis = WorldKit.Add<Distract>(t, "HomelessDistract", new Vector3(-6f, 0f, 6f));
+      WorldKit.Child(dis.transform, "actionObj").AddComponent<MouseConnect>();
+      WorldKit.Child(dis.transform, "usePos"); WorldKit.Child(dis.transform, "DirectPos");
+      dis.guard = g.gameObject;
+      WorldKit.Step(dis, new Vector3(-8f, 0f, -4f));
+      Homeless h = WorldKit.Add<Homeless>(t, "HomelessMan", new Vector3(-6f, 0f, 0f));
+      GameObject skin = WorldKit.Child(h.transform, "Homeless", h.transform.position);
+      skin.AddComponent<Animator>(); skin.AddComponent<UnityEngine.AI.NavMeshAgent>();
+      h.doorObj = LockedDoor(t, new Vector3(3f, 0f, 6f)).gameObject;
+      GameObject comeIn = WorldKit.Step(h, new Vector3(-6f, 0f, 6f), 10);
+      comeIn.AddComponent<GuardObjAction>().ActionObj = dis.gameObject;
+      GameObject stay = WorldKit.Step(h, new Vector3(-6f, 0f, 6f), 8, 60000, 90);
+      stay.AddComponent<GuardMoveAn>().anName = "Drunk Idle";
+      h.arrWay = new[] { comeIn, stay };
+      WorldKit.Usable<MoneyToHomeless>(t, "Pay", new Vector3(-3f, 0.5f, 3f), typeof(MouseConnect)).homeless = h;
+   }
+
+   [Fact]
+   public void J34_ThePaidHomelessComesInOnceTheDoorIsBrokenAndDistractsTheGuard() {
+      WorldKit.Boot(() => { Saves.use.keep("homeless", 1); Saves.use.keep("device1", 5); });
+      WorldKit.EnterMission(10, Pub);
+      Guard guard = Object.FindObjectOfType<Guard>();
+      Animator man = Object.FindObjectOfType<Homeless>().transform.Find("Homeless").GetComponent<Animator>();
+      Assert.Equal("Sitting Dazed", man.CurrentState());
+      WorldKit.Click(new Vector3(-3f, 0.5f, 3f));
+      Kit.Run(1.3f);
+      Assert.Equal("Sell", WorldKit.hero.an.CurrentState());
+      Kit.Run(1f);
+      Assert.Equal("Sitting Dazed", man.CurrentState());
+      WorldKit.Click(new Vector3(3f, 1f, 6f));
+      Kit.Run(4f);
+      Assert.False(Object.FindObjectOfType<Door>().locked);
+      Assert.Equal("Walking", man.CurrentState());
+      Kit.Run(2f);
+      Assert.Equal("Drunk Idle", man.CurrentState());
+      Assert.True(guard.distractMode);
+      Assert.Equal("Walking", guard.skin.GetComponent<Animator>().CurrentState());
+      Kit.NoErrors();
+   }
+
+   [Fact]
+   public void J34_RobbersCalledByTheHeroArriveAndThePoliceCalledThenComeForThem() {
+      WorldKit.Boot();
+      WorldKit.EnterMission(7, t => {
+         Robbers rob = WorldKit.Add<Robbers>(t, "Robbers");
+         GameObject[] men = new GameObject[4];
+         Vector3[] posts = { new Vector3(-14.84f, 0f, -36f), new Vector3(-14.84f, 0f, -43.56f), new Vector3(-7f, 0f, -43f), new Vector3(-0.37f, 0f, -43f) };
+         for (int i = 0; i < 4; i++) {
+            Guard man = WorldKit.Guard(t, Vector3.zero);
+            man.aggressiveMode = false;
+            WorldKit.Step(man, posts[i], 1, 60000, 180);
+            men[i] = man.gameObject;
+         }
+         rob.robber1 = men[0]; rob.robber2 = men[1]; rob.police1 = men[2]; rob.police2 = men[3];
+         rob.carWheels = WorldKit.Fill(rob.car.AddComponent<CarWheels>());
+         rob.carWheels2 = WorldKit.Fill(rob.carPolice.AddComponent<CarWheels>());
+         rob.mainDoor = LockedDoor(t, new Vector3(8f, 0f, 0f));
+         Distract run = WorldKit.Add<Distract>(t, "RunAway");
+         foreach (string n in new[] { "actionObj", "usePos", "DirectPos" }) WorldKit.Child(run.transform, n).AddComponent<MouseConnect>();
+         run.guard = men[1];
+         WorldKit.Step(run, new Vector3(-30f, 0f, -43f), 1, 60000, 0);
+         rob.dis2 = run.gameObject;
+         GameObject zone = WorldKit.Child(t, "CallZone", new Vector3(0f, 1f, 5f));
+         zone.AddComponent<BoxCollider>().isTrigger = true;
+         zone.AddComponent<Rigidbody>().isKinematic = true;
+         rob.callRobbersS = zone.AddComponent<CallRobbers>();
+      });
+      Robbers r = Object.FindObjectOfType<Robbers>();
+      WorldKit.Click(new Vector3(0f, 0f, 5f));
+      Kit.Run(1.5f);
+      Assert.True(r.car.activeSelf);
+      Assert.Equal(17f, WorldKit.world.cam.fieldOfView);
+      Assert.False(WorldKit.world.isActive);
+      Kit.Run(3f);
+      Assert.True(r.robber1.activeSelf && r.robber2.activeSelf);
+      Assert.True(WorldKit.world.isActive);
+
+      Main.gameplay.CallPolice(1);
+      Assert.False(Main.policeMode);
+      Assert.Null(GameObject.Find("PoliceTable(Clone)"));
+      Assert.True(r.carPolice.activeSelf);
+      Kit.Run(4f);
+      Assert.True(r.police1.activeSelf && r.police2.activeSelf);
+      Guard robber = r.robber2.GetComponent<Guard>();
+      Assert.True(robber.distractMode);
+      Assert.True(Vector3.Distance(new Vector3(-30f, 0f, -43f), robber.skin.transform.position) <= 1.6f);
+      Kit.NoErrors();
+   }
+
+   [Fact]
+   public void J34_WithBothBombsPlacedTheHeroBlowsUpTheLairAndIsBackHome() {
+      WorldKit.Boot();
+      WorldKit.EnterMission(12, t => {
+         Guard g = WorldKit.Guard(t, new Vector3(-8f, 0f, -8f));
+         WorldKit.Step(g, new Vector3(-8f, 0f, -8f), 1, 60000, 180);
+         BombExpodeZone lair = WorldKit.Usable<BombExpodeZone>(t, "Lair", new Vector3(0f, 1f, 6f), typeof(MouseConnect));
+         BoxCollider box = lair.GetComponent<BoxCollider>();
+         box.size = new Vector3(4f, 2f, 4f);
+         box.isTrigger = true;
+         lair.gameObject.AddComponent<Rigidbody>().isKinematic = true;
+         lair.bombs = new[] { -5f, 5f }.Select(x => WorldKit.Usable<BombZone>(t, "Bomb", new Vector3(x, 0.5f, 0f), typeof(MouseConnect)).gameObject).ToArray();
+      });
+      BombZone[] bombs = Object.FindObjectsOfType<BombZone>();
+      Animator guard = Object.FindObjectOfType<Guard>().skin.GetComponent<Animator>();
+      WorldKit.Click(bombs[0].transform.position);
+      Kit.Run(2.5f);
+      Assert.True(bombs[0].isPlaced);
+      WorldKit.Click(new Vector3(0f, 1f, 6f));
+      Kit.Run(2.5f);
+      Assert.Equal("Idle", guard.CurrentState());
+      WorldKit.Click(bombs[1].transform.position);
+      Kit.Run(4f);
+      Assert.True(bombs[1].isPlaced);
+      WorldKit.Click(new Vector3(0f, 1f, 6f));
+      Kit.Run(2f);
+      Assert.Equal("BikerLoop2", guard.CurrentState());
+      Assert.Equal("Walking", WorldKit.hero.an.CurrentState());
+      Assert.Equal(new Vector3(861f, 17f, -477f), WorldKit.world.transform.position);
+      Kit.Run(3f);
+      Assert.False(Main.missionMode);
+      Assert.Null(Object.FindObjectOfType<BombExpodeZone>());
+      Assert.Equal(new Vector3(-25.5f, 0f, -7.63f), WorldKit.hero.transform.position);
       Kit.NoErrors();
    }
 }

@@ -211,7 +211,8 @@ static class WorldKit {
 
    // ---- guards ----
    /// <summary>What a guard and the police load: the way line, the idle timer, the red bubble, the
-   /// field of view, the way icons and the policeman (a guard with his steps out of the car).</summary>
+   /// field of view, the way icons, the policeman (a guard with his steps out of the car) and the
+   /// icon of a bomb in the lair.</summary>
    static void GuardPrefabs() {
       Prefab("Prefabs/UI/LineWay", g => g.AddComponent<LineRenderer>());
       Prefab("Prefabs/UI/Tech/TimerGuard", g => Child(g.transform, "sRay").AddComponent<Image>());
@@ -220,6 +221,7 @@ static class WorldKit {
       Prefab("Prefabs/UI/Tech/WayObj1", g => { Child(g.transform, "icon"); Child(g.transform, "timeTx").AddComponent<TMPro.TextMeshProUGUI>(); });
       Prefab("Prefabs/UI/Tech/WayObj2", g => { });
       Prefab("Prefabs/UI/Tech/WayObj3", g => { });
+      Prefab("Prefabs/UI/BombIcon", g => { });
       Prefab("Prefabs/GameObj/Secure/Policeman", g => {
          GuardOn(g).tag = "Untagged";
          Child(g.transform, "way1", new Vector3(2f, 0f, 3f));
