@@ -461,6 +461,7 @@ public class Guard : MonoBehaviour
                     }
                     else if (this.arrType[this.nextMove] == 15)
                     {
+                        this.actionDone = false;
                         this.typeAction = "checkSafeOpened";
                         this.newMove = false;
                         this.timerOpen = 0f;

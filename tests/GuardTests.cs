@@ -118,6 +118,29 @@ public class GuardTests {
    }
 
    [Fact]
+   public void ACashRegisterOpenedAfterTheGuardsFirstRoundIsFoundOnTheNextAndThePoliceAreCalled() {
+      WorldKit.Boot();
+      WorldKit.EnterMission(1, t => {
+         SafeObj cash = WorldKit.Usable<SafeObj>(t, "Cash", new Vector3(4f, 0.5f, 4f));
+         cash.nameSafe = "cash";
+         cash.openPos = 90f;
+         WorldKit.Child(cash.transform, "safeObj", cash.transform.position).AddComponent<MouseLockConnect>().gameObject.AddComponent<BoxCollider>().size = Vector3.one * 1.2f;
+         Guard g = WorldKit.Guard(t, new Vector3(-8f, 0f, 8f));
+         WorldKit.Step(g, new Vector3(-8f, 0f, 8f), 1, 120, 0);
+         WorldKit.Step(g, new Vector3(-8f, 0f, 8f), 15).AddComponent<GuardSafeCheck>().safeObj = cash.gameObject;
+      });
+      SafeObj s = Object.FindObjectOfType<SafeObj>();
+      WorldKit.Click(s.transform.position);
+      Kit.Run(2.6f);
+      Assert.True(s.isOpen);
+      Assert.False(Main.policeMode);
+      Kit.Run(2.5f);
+      Assert.True(Main.policeMode);
+      Assert.Equal(TorvotoTranslate.use.gMain(115), GameObject.Find("PoliceTable(Clone)").transform.Find("DesTx").GetComponent<TMPro.TextMeshProUGUI>().text);
+      Kit.NoErrors();
+   }
+
+   [Fact]
    public void J32_AGuardFindsTheCrackedSafeCallsThePoliceWhoArriveAndPatrol() {
       WorldKit.Boot(() => Saves.use.keep("device3", 5));
       WorldKit.EnterMission(6, t => {
