@@ -183,14 +183,20 @@ public class GuardTests {
    [Fact]
    public void J35_EscapingByCarSavesTheBestResultAndRaisesCrimeAt50And100Percent() {
       WorldKit.Boot();
-      Saves.use.keep("money1", 300);
+      Saves.use.keep("money3", 3000);
       Saves.use.keep("overallmoney", 1000);
-      WorldKit.EnterMission(1, t => WorldKit.Usable<Money>(t, "Money", new Vector3(3f, 0.3f, 3f)).numberOfMoney = 500);
+      Saves.use.keep("pawnshop", 3);
+      Saves.use.keep("pawnshopNext", 0);
+      WorldKit.EnterMission(3, t => {
+         WorldKit.Usable<Money>(t, "Money", new Vector3(3f, 0.3f, 3f)).numberOfMoney = 5000;
+         WorldKit.Usable<Thing>(t, "Th30", new Vector3(-3f, 0.5f, 3f));
+         WorldKit.Usable<Thing>(t, "Th32", new Vector3(-3f, 0.5f, -3f));
+      });
       Gameplay g = Main.gameplay;
-      WorldKit.Click(new Vector3(3f, 0.3f, 3f));
-      Kit.Run(2.5f);
-      WorldKit.Click(g.car.transform.position);
-      Kit.Run(3f);
+      foreach (Vector3 p in new[] { new Vector3(3f, 0.3f, 3f), new Vector3(-3f, 0.5f, 3f), new Vector3(-3f, 0.5f, -3f), g.car.transform.position }) {
+         WorldKit.Click(p);
+         Kit.Run(3f);
+      }
       Assert.True(g.mission.tableEnd.activeSelf && g.isPause);
       g.mission.EndCompletedYes();
       Assert.False(WorldKit.hero.gameObject.activeSelf);
@@ -198,14 +204,18 @@ public class GuardTests {
       ResultTab r = g.results;
       Assert.True(r.gameObject.activeSelf);
       Assert.False(Main.missionMode);
-      Assert.Equal(TorvotoTranslate.use.gMain(1), r.nameMissionTx.text);
-      Assert.Equal(500, Saves.use.save("money1"));
-      Assert.Equal(1200, Saves.use.save("overallmoney"));
-      Assert.Equal(2, Saves.use.save("crime"));
+      Assert.Equal(TorvotoTranslate.use.gMain(3), r.nameMissionTx.text);
+      Assert.Equal(5000, Saves.use.save("money3"));
+      Assert.Equal(210, Saves.use.save("things3"));
+      Assert.Equal(1000 + 2000 + 210, Saves.use.save("overallmoney"));
+      Assert.Equal(4, Saves.use.save("crime"));
+      Assert.Equal(1, Saves.use.save("goldMission3"));
+      Assert.Equal(1, Saves.use.save("pawnshopNext"));
+      Assert.True(Facepunch.Steamworks.SteamUserStats.IsAchievementUnlocked("ACH_13"));
       Kit.Run(1.6f);
-      Assert.Equal("$ 500", r.moneyTx.text);
-      Assert.True(r.bestIcon1.activeSelf);
-      Assert.False(r.bestIcon2.activeSelf);
+      Assert.Equal("$ 5,000", r.moneyTx.text);
+      Assert.Equal("$ 210", r.thingsTx.text);
+      Assert.True(r.bestIcon1.activeSelf && r.bestIcon2.activeSelf);
       r.BTclose();
       Assert.False(r.gameObject.activeSelf);
       Assert.Equal("Music/bgWorld", Music.use.musicSource.clip.name);
