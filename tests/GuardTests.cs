@@ -16,16 +16,37 @@ public class GuardTests {
       return d;
    }
 
+   /// <summary>The pub: a guard at his post, a locked door, a homeless man who comes in once it is
+   /// broken and sends the guard off on a distraction, and the spot where the hero pays him.</summary>
+   static void Pub(Transform t) {
+      Guard g = WorldKit.Guard(t, new Vector3(-8f, 0f, 8f));
+      WorldKit.Step(g, new Vector3(-8f, 0f, 8f), 1, 6000, 0);
+      Distract dis = WorldKit.Add<Distract>(t, "HomelessDistract", new Vector3(-6f, 0f, 6f));
+      WorldKit.Child(dis.transform, "actionObj").AddComponent<MouseConnect>();
+      WorldKit.Child(dis.transform, "usePos"); WorldKit.Child(dis.transform, "DirectPos");
+      dis.guard = g.gameObject;
+      WorldKit.Step(dis, new Vector3(-8f, 0f, -4f));
+      Homeless h = WorldKit.Add<Homeless>(t, "HomelessMan", new Vector3(-6f, 0f, 0f));
+      GameObject skin = WorldKit.Child(h.transform, "Homeless", h.transform.position);
+      skin.AddComponent<Animator>(); skin.AddComponent<UnityEngine.AI.NavMeshAgent>();
+      h.doorObj = LockedDoor(t, new Vector3(3f, 0f, 6f)).gameObject;
+      GameObject comeIn = WorldKit.Step(h, new Vector3(-6f, 0f, 6f), 10);
+      comeIn.AddComponent<GuardObjAction>().ActionObj = dis.gameObject;
+      GameObject stay = WorldKit.Step(h, new Vector3(-6f, 0f, 6f), 8, 60000, 90);
+      stay.AddComponent<GuardMoveAn>().anName = "Drunk Idle";
+      h.arrWay = new[] { comeIn, stay };
+      WorldKit.Usable<MoneyToHomeless>(t, "Pay", new Vector3(-3f, 0.5f, 3f), typeof(MouseConnect)).homeless = h;
+   }
+
    [Fact]
    public void J31_AGuardWhoSeesTheHeroChasesKicksAndTheMissionIsLost() {
       WorldKit.Boot();
-      Guard guard = null;
       WorldKit.EnterMission(1, t => {
-         guard = WorldKit.Guard(t, new Vector3(-8f, 0f, 8f));
-         guard.toRunDist = 4f;
-         WorldKit.Step(guard, new Vector3(-8f, 0f, 8f), 1, 6000, 90);
+         Guard g = WorldKit.Guard(t, new Vector3(-8f, 0f, 8f));
+         g.toRunDist = 4f;
+         WorldKit.Step(g, new Vector3(-8f, 0f, 8f), 1, 6000, 90);
       });
-      guard = Object.FindObjectOfType<Guard>();
+      Guard guard = Object.FindObjectOfType<Guard>();
       Animator an = guard.skin.GetComponent<Animator>();
       Kit.Run(0.5f);
       Assert.Equal("Idle", an.CurrentState());
@@ -49,6 +70,7 @@ public class GuardTests {
       tab.BackToHome();
       Kit.Run(1f);
       Assert.False(Main.missionMode);
+      Assert.True(WorldKit.world.isActive);
       Assert.Equal(new Vector3(-25.5f, 0f, -7.63f), WorldKit.hero.transform.position);
       Kit.NoErrors();
    }
@@ -241,7 +263,7 @@ public class GuardTests {
       WorldKit.Click(new Vector3(0f, 0.5f, 5f));
       Kit.Run(3f);
       Assert.Equal(TorvotoTranslate.use.gMain(21), g.mission.heroSayText.text);
-      keys.ToShow();
+      keys.ToShow(); // as the level does: no script of the game calls ToShow
       WorldKit.Click(new Vector3(5f, 0.5f, 0f));
       Kit.Run(3f);
       Assert.False(keys.gameObject.activeSelf);
@@ -256,28 +278,6 @@ public class GuardTests {
       Assert.Equal(11, Saves.use.save("crime"));
       Assert.True(Facepunch.Steamworks.SteamUserStats.IsAchievementUnlocked("ACH_6"));
       Kit.NoErrors();
-   }
-
-   /// <summary>The pub: a guard at his post, a locked door, a homeless man who comes in once it is
-   /// broken and sends the guard off on a distraction, and the spot where the hero pays him.</summary>
-   static void Pub(Transform t) {
-      Guard g = WorldKit.Guard(t, new Vector3(-8f, 0f, 8f));
-      WorldKit.Step(g, new Vector3(-8f, 0f, 8f), 1, 6000, 0);
-      Distract dis = WorldKit.Add<Distract>(t, "HomelessDistract", new Vector3(-6f, 0f, 6f));
-      WorldKit.Child(dis.transform, "actionObj").AddComponent<MouseConnect>();
-      WorldKit.Child(dis.transform, "usePos"); WorldKit.Child(dis.transform, "DirectPos");
-      dis.guard = g.gameObject;
-      WorldKit.Step(dis, new Vector3(-8f, 0f, -4f));
-      Homeless h = WorldKit.Add<Homeless>(t, "HomelessMan", new Vector3(-6f, 0f, 0f));
-      GameObject skin = WorldKit.Child(h.transform, "Homeless", h.transform.position);
-      skin.AddComponent<Animator>(); skin.AddComponent<UnityEngine.AI.NavMeshAgent>();
-      h.doorObj = LockedDoor(t, new Vector3(3f, 0f, 6f)).gameObject;
-      GameObject comeIn = WorldKit.Step(h, new Vector3(-6f, 0f, 6f), 10);
-      comeIn.AddComponent<GuardObjAction>().ActionObj = dis.gameObject;
-      GameObject stay = WorldKit.Step(h, new Vector3(-6f, 0f, 6f), 8, 60000, 90);
-      stay.AddComponent<GuardMoveAn>().anName = "Drunk Idle";
-      h.arrWay = new[] { comeIn, stay };
-      WorldKit.Usable<MoneyToHomeless>(t, "Pay", new Vector3(-3f, 0.5f, 3f), typeof(MouseConnect)).homeless = h;
    }
 
    [Fact]
@@ -340,7 +340,7 @@ public class GuardTests {
       Assert.True(r.robber1.activeSelf && r.robber2.activeSelf);
       Assert.True(WorldKit.world.isActive);
 
-      Main.gameplay.CallPolice(1);
+      Main.gameplay.CallPolice(1); // as a camera that spots the hero does
       Assert.False(Main.policeMode);
       Assert.Null(GameObject.Find("PoliceTable(Clone)"));
       Assert.True(r.carPolice.activeSelf);
