@@ -330,6 +330,8 @@ public class Saves : Singleton<Saves> {
 
       AddDataInt("stolenbike", 0);
       AddDataInt("homeless", 0);
+      AddDataInt("stripGirl", 0);
+      AddDataInt("hotelCamera", 0);
       AddDataInt("policeCatch", 0);
       AddDataInt("crime", 0);
       AddDataInt("tutorial1", 0);
