@@ -1,0 +1,86 @@
+using UnityEngine;
+using UnityEngine.AI;
+using Xunit;
+using static WorldKit;
+
+public class MissionTests {
+   static T One<T>() where T : Object { return Object.FindObjectOfType<T>(); }
+
+   /// <summary>A door of a room as the level holds it: [OBJ] with its markers, the leaf DoorObj
+   /// the player clicks, the room's nav surface (DoorDataRoom) and, if given, crack and key
+   /// (DoorDataAction).</summary>
+   static Door RoomDoor(Transform level, Vector3 pos, float crack = 0f, int key = 0) {
+      GameObject holder = Child(level, "DoorHolder", pos);
+      holder.AddComponent<DoorDataRoom>().surfaceObj = level.Find("NavRoom").gameObject;
+      if (crack > 0f || key > 0) { DoorDataAction a = holder.AddComponent<DoorDataAction>(); a.crack = crack; a.needKey = key; }
+      Door d = Add<Door>(holder.transform, "Door", pos);
+      GameObject obj = Child(d.transform, "[OBJ]", pos);
+      Child(obj.transform, "Inside", pos + new Vector3(0f, -pos.y, 1.5f));
+      Child(obj.transform, "Outside", pos + new Vector3(0f, -pos.y, -1.5f));
+      Child(obj.transform, "EnterLink");
+      Child(obj.transform, "DoorOpenNM");
+      Child(obj.transform, "DirectPos", pos);
+      GameObject leaf = Child(d.transform, "DoorObj", pos);
+      leaf.AddComponent<BoxCollider>().size = new Vector3(2f, 2f, 0.3f);
+      leaf.AddComponent<MouseLockConnect>();
+      return d;
+   }
+
+   [Fact]
+   public void J27_ClickedDoorOpensRebuildsTheNavMeshAndClosesOnTheNextClick() {
+      Boot();
+      EnterMission(1, l => RoomDoor(l, new Vector3(3f, 1f, 5f)));
+      Door door = One<Door>();
+      NavMeshSurface nav = door.surface.GetComponent<NavMeshSurface>();
+      int builds = nav.builds;
+      Click(door.transform.position);
+      Kit.Run(3f);
+      Kit.NoErrors();
+      Assert.True(door.opened);
+      Assert.Equal(90f, door.transform.Find("DoorObj").localEulerAngles.y, 1);
+      Assert.True(door.transform.Find("[OBJ]/EnterLink").gameObject.activeSelf);
+      Assert.Equal(builds + 1, nav.builds);
+      Click(door.transform.position);
+      Kit.Run(3f);
+      Assert.False(door.opened);
+      Assert.Equal(builds + 2, nav.builds);
+   }
+
+   [Fact]
+   public void J27_WindowLetsTheHeroClimbThroughAndACurtainClosesBehindHim() {
+      Boot();
+      EnterMission(1, l => {
+         WindowDoor w = Add<WindowDoor>(l, "Window", new Vector3(-4f, 1f, 4f));
+         w.gameObject.AddComponent<BoxCollider>().size = new Vector3(2f, 1.5f, 0.3f);
+         w.gameObject.AddComponent<MouseLockConnect>();
+         foreach (var (n, z) in new[] { ("Outside", 2.5f), ("Outside2", 2f), ("Inside", 5.5f), ("Inside2", 6f), ("DirectPos", 4f) }) Child(w.transform, n, new Vector3(-4f, 0f, z));
+         Child(w.transform, "d1"); Child(w.transform, "d2");
+         EnterObj c = Add<EnterObj>(l, "Curtain", new Vector3(4f, 1f, 4f));
+         GameObject obj = Child(c.transform, "[OBJ]");
+         foreach (var (n, z) in new[] { ("Outside", 2.5f), ("Inside", 5.5f), ("DirectPos", 4f) }) Child(obj.transform, n, new Vector3(4f, 0f, z));
+         Child(obj.transform, "EnterLink");
+         GameObject leaf = Child(c.transform, "DoorObj", new Vector3(4f, 1f, 4f));
+         leaf.AddComponent<BoxCollider>().size = new Vector3(2f, 2f, 0.3f);
+         leaf.AddComponent<MouseLockConnect>();
+         Child(leaf.transform, "curtain1");
+      });
+      Click(new Vector3(-4f, 1f, 4f));
+      Kit.Run(2.5f);
+      Assert.False(hero.gameObject.activeSelf);
+      Assert.True(hero.heroClimb.activeSelf);
+      Kit.Run(6f);
+      Kit.NoErrors();
+      Assert.True(hero.gameObject.activeSelf && hero.agent.enabled && !hero.climbWindowMode && !hero.hideMode);
+      Assert.Equal(new Vector3(-4f, 0f, 6f), hero.transform.position);
+
+      EnterObj curtain = One<EnterObj>();
+      GameObject cloth = curtain.transform.Find("DoorObj/curtain1").gameObject;
+      Click(curtain.transform.position);
+      Kit.Run(3f);
+      Assert.True(curtain.opened && !cloth.activeSelf);
+      Click(new Vector3(-8f, 0f, -8f));
+      Kit.Run(6f);
+      Kit.NoErrors();
+      Assert.True(!curtain.opened && cloth.activeSelf);
+   }
+}
