@@ -83,4 +83,87 @@ public class MissionTests {
       Kit.NoErrors();
       Assert.True(!curtain.opened && cloth.activeSelf);
    }
+
+   [Fact]
+   public void J28_CrackingALockedDoorFillsTheCrackBarUnlocksItAndRaisesTheSkill() {
+      Boot(() => { Saves.use.keep("device1", 1); Saves.use.keepF("heroState1exp", 9f); });
+      EnterMission(1, l => RoomDoor(l, new Vector3(3f, 1f, 5f), crack: 5f));
+      Door door = One<Door>();
+      MissionUI ui = gameplay.mission;
+      Click(door.transform.position);
+      Kit.Run(2.4f);
+      Assert.True(ui.crackObj.activeSelf);
+      Assert.InRange(ui.crackRayObj.fillAmount, 0.1f, 0.9f);
+      Kit.Run(1.5f);
+      Kit.NoErrors();
+      Assert.False(door.locked || door.opened || ui.crackObj.activeSelf);
+      Assert.Equal(2, Saves.use.save("heroState1level"));
+      Assert.Equal(1.1f, Saves.use.saveF("heroStateParam1"), 3);
+      Assert.Equal(0f, Saves.use.saveF("heroState1exp"));
+      Click(door.transform.position);
+      Kit.Run(1f);
+      Assert.True(door.opened);
+   }
+
+   static ThingPlay Item(Transform level, int type, Vector3 pos) {
+      ThingPlay t = Usable<ThingPlay>(level, "Item" + type, pos);
+      t.typePlay = type;
+      return t;
+   }
+
+   [Fact]
+   public void J28_ALockForKeyOneMakesTheHeroSayText16AndOpensWithTheKey() {
+      Boot();
+      EnterMission(1, l => { RoomDoor(l, new Vector3(3f, 1f, 5f), key: 1); Item(l, 1, new Vector3(-3f, 0.5f, -3f)); });
+      Door door = One<Door>();
+      GameObject key = One<ThingPlay>().gameObject;
+      MissionUI ui = gameplay.mission;
+      Click(door.transform.position);
+      Kit.Run(3f);
+      Assert.True(ui.talkPanel.activeSelf && door.locked);
+      Assert.Equal(TorvotoTranslate.use.gMain(16), ui.heroSayText.text);
+      Click(new Vector3(-3f, 0.5f, -3f));
+      Kit.Run(4f);
+      Assert.True(ui.item.gameObject.activeSelf);
+      Assert.Equal("Textures/Items/items0006", ui.item.sprite.name);
+      Assert.False(key.activeSelf);
+      Click(door.transform.position);
+      Kit.Run(4f);
+      Kit.NoErrors();
+      Assert.True(door.opened && !door.locked);
+   }
+
+   [Fact]
+   public void J28_TheAxeCutsTheWoodsAndThePillGoesIntoTheWater() {
+      Boot();
+      EnterMission(10, l => {
+         Woods w = Usable<Woods>(l, "Woods", new Vector3(-5f, 1f, 5f), typeof(MouseConnect));
+         w.windowOpen.AddComponent<BoxCollider>();
+         Child(w.woodRbObj.transform, "plank").AddComponent<Rigidbody>();
+         Usable<WaterPub>(l, "Water", new Vector3(5f, 1f, 5f), typeof(MouseConnect));
+         Item(l, 5, new Vector3(-3f, 0.5f, -3f));
+         Item(l, 80, new Vector3(3f, 0.5f, -3f));
+      });
+      Woods woods = One<Woods>();
+      WaterPub water = One<WaterPub>();
+      Click(woods.transform.position);
+      Kit.Run(3f);
+      Assert.Equal(TorvotoTranslate.use.gMain(14), gameplay.mission.heroSayText.text);
+      Click(new Vector3(-3f, 0.5f, -3f));
+      Kit.Run(4f);
+      Click(woods.transform.position);
+      Kit.Run(3.3f);
+      Assert.True(hero.axe.activeSelf && woods.woodRbObj.activeSelf && !woods.gameObject.activeSelf);
+      Assert.True(woods.windowOpen.GetComponent<BoxCollider>().enabled);
+      Kit.Run(2f);
+      Assert.False(hero.axe.activeSelf);
+
+      Click(new Vector3(3f, 0.5f, -3f));
+      Kit.Run(4f);
+      Click(water.transform.position);
+      Kit.Run(4f);
+      Kit.NoErrors();
+      Assert.True(water.IsDone());
+      Assert.Contains(Object.FindObjectsOfType<ActionInfo>(), a => a.infoTx.text.EndsWith(TorvotoTranslate.use.gMain(136)));
+   }
 }
