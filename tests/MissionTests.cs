@@ -6,11 +6,56 @@ using static WorldKit;
 public class MissionTests {
    static T One<T>() where T : Object { return Object.FindObjectOfType<T>(); }
 
+   /// <summary>An armed alarm panel (AlarmConnect over "Alarm", crack 1) and the alarm box it
+   /// switches off (AlarmBox), both with their on and off states.</summary>
+   static SecureAlarm Alarm(Transform level, Vector3 pos) {
+      GameObject set = Child(level, "AlarmSet", pos);
+      Child(set.transform, "usePos", pos + new Vector3(0f, -pos.y, -1.5f));
+      Child(set.transform, "DirectPos", pos);
+      SecureAlarm a = Usable<SecureAlarm>(set.transform, "Alarm", pos, typeof(MouseConnect));
+      a.isSecure = true;
+      AlarmConnect c = set.AddComponent<AlarmConnect>();
+      c.crack = 1f;
+      c.signalObj = Usable<AlarmBox>(level, "AlarmBox", pos + new Vector3(2f, 0f, 0f), typeof(MouseConnect)).gameObject;
+      foreach (GameObject g in new[] { a.gameObject, c.signalObj }) { Child(g.transform, "onState"); Child(g.transform, "offState"); }
+      return a;
+   }
+
+   /// <summary>A security camera watching a zone (a trigger on the Ignore Raycast layer, as clicks
+   /// pass through it) around pos, its eye (CameraBox) and the button that switches it off
+   /// (CameraButton with CameraAction, crack 1, its own leaf first), and the hotel's HotelDisableCamera.</summary>
+   static void SecurityCamera(Transform level, Vector3 pos, Vector3 button) {
+      GameObject zone = Child(level, "Camera", pos);
+      zone.layer = 2;
+      BoxCollider trigger = zone.AddComponent<BoxCollider>();
+      trigger.isTrigger = true;
+      trigger.size = new Vector3(4f, 2f, 4f);
+      zone.AddComponent<Rigidbody>().isKinematic = true;
+      Child(zone.transform, "Zone").AddComponent<MeshRenderer>();
+      CameraSecure cam = zone.AddComponent<CameraSecure>();
+      cam.CameraBox = Usable<CameraBox>(level, "CameraEye", pos + new Vector3(0f, 2.5f, 2.5f), typeof(MouseConnect)).gameObject;
+      CameraButton b = Child(level, "CameraSwitch", button).AddComponent<CameraButton>();
+      GameObject leaf = Child(b.transform, "CameraButton", button);
+      leaf.AddComponent<BoxCollider>();
+      leaf.AddComponent<MouseConnect>();
+      foreach (GameObject g in new[] { leaf, cam.CameraBox }) { Child(g.transform, "onState"); Child(g.transform, "offState"); }
+      Child(b.transform, "usePos", button + new Vector3(0f, -button.y, -1.5f));
+      Child(b.transform, "DirectPos", button);
+      b.secureCamera = zone;
+      b.secureCameraBox = cam.CameraBox;
+      b.gameObject.AddComponent<CameraAction>().crack = 1f;
+      Child(level, "Hotel").AddComponent<HotelDisableCamera>().cameraObj = b.gameObject;
+   }
+
+   static GameObject AlertPanel() { return Resources.FindObjectsOfTypeAll<AlertPanel>()[0].gameObject; }
+   static string Said(GameObject ui, string text) { return ui.transform.Find(text).GetComponent<TMPro.TextMeshProUGUI>().text; }
+
    /// <summary>A door of a room as the level holds it: [OBJ] with its markers, the leaf DoorObj
    /// the player clicks, the room's nav surface (DoorDataRoom) and, if given, crack and key
    /// (DoorDataAction).</summary>
-   static Door RoomDoor(Transform level, Vector3 pos, float crack = 0f, int key = 0) {
+   static Door RoomDoor(Transform level, Vector3 pos, float crack = 0f, int key = 0, GameObject alarm = null) {
       GameObject holder = Child(level, "DoorHolder", pos);
+      if (alarm != null) holder.AddComponent<DoorSecure>().secureObj = alarm;
       holder.AddComponent<DoorDataRoom>().surfaceObj = level.Find("NavRoom").gameObject;
       if (crack > 0f || key > 0) { DoorDataAction a = holder.AddComponent<DoorDataAction>(); a.crack = crack; a.needKey = key; }
       Door d = Add<Door>(holder.transform, "Door", pos);
@@ -165,5 +210,118 @@ public class MissionTests {
       Kit.NoErrors();
       Assert.True(water.IsDone());
       Assert.Contains(Object.FindObjectsOfType<ActionInfo>(), a => a.infoTx.text.EndsWith(TorvotoTranslate.use.gMain(136)));
+   }
+
+   [Fact]
+   public void J29_CrackedSafeOpensAndWhatTheHeroTakesFillsTheMissionBars() {
+      Boot(() => Saves.use.keep("device3", 1));
+      EnterMission(1, l => {
+         Vector3 at = new Vector3(4f, 1f, 4f);
+         SafeObj safe = Child(l, "Safe", at).AddComponent<SafeObj>();
+         Child(safe.transform, "usePos", new Vector3(4f, 0f, 2.5f));
+         Child(safe.transform, "DirectPos", at);
+         GameObject door = Child(safe.transform, "safeObj", at);
+         door.AddComponent<BoxCollider>();
+         door.AddComponent<MouseLockConnect>();
+         safe.isSafeBox = true; safe.isY = true; safe.openPos = 90f;
+         safe.arrIntoObj = new[] { Usable<Thing>(l, "th2", new Vector3(4f, 2f, 4f)).gameObject };
+         safe.gameObject.AddComponent<SafeAction>().crack = 1f;
+         Usable<Money>(l, "Money", new Vector3(-4f, 0.5f, 4f)).numberOfMoney = 250;
+      });
+      SafeObj safe = One<SafeObj>();
+      GameObject thing = One<Thing>().gameObject, money = One<Money>().gameObject;
+      MissionUI ui = gameplay.mission;
+      Click(safe.transform.position);
+      Kit.Run(3f);
+      Assert.False(safe.isLocked);
+      Click(safe.transform.position);
+      Kit.Run(2f);
+      Assert.True(safe.isOpen);
+      Click(new Vector3(4f, 2f, 4f));
+      Kit.Run(3f);
+      Assert.Equal("5%", ui.thingTx.text);
+      Assert.Equal(200f / 3815f, ui.thingScale.fillAmount, 4);
+      Click(new Vector3(-4f, 0.5f, 4f));
+      Kit.Run(5f);
+      Kit.NoErrors();
+      Assert.Equal("50%", ui.moneyTx.text);
+      Assert.Equal(0.5f, ui.moneyScale.fillAmount);
+      Assert.False(thing.activeSelf || money.activeSelf);
+   }
+
+   [Fact]
+   public void J30_CrackingAnAlarmedDoorRunsTheAlertCountdownAndCallsThePolice() {
+      Boot(() => Saves.use.keep("device1", 1));
+      EnterMission(5, l => RoomDoor(l, new Vector3(3f, 1f, 5f), crack: 10f, alarm: Alarm(l, new Vector3(-5f, 1f, 5f)).gameObject));
+      Door door = One<Door>();
+      Click(door.transform.position);
+      Kit.Run(2.5f);
+      GameObject alert = AlertPanel();
+      Assert.True(alert.activeSelf && !Main.policeMode);
+      Assert.Equal(TorvotoTranslate.use.gMain(45), Said(alert, "desTx"));
+      Assert.InRange(alert.GetComponent<AlertPanel>().alertScale.fillAmount, 0.1f, 0.9f);
+      Kit.Run(1.5f);
+      Kit.NoErrors();
+      GameObject police = GameObject.Find("PoliceTable(Clone)");
+      Assert.True(Main.policeMode && !alert.activeSelf);
+      Assert.Equal(TorvotoTranslate.use.gMain(114), Said(police, "DesTx"));
+      Assert.Equal("00:36", Said(police, "TimerTx"));
+      Assert.Equal("Music/stressMusic", Music.use.musicSource.clip.name);
+   }
+
+   [Fact]
+   public void J30_AStoppedCrackOrACrackedAlarmFirstCallsNoPolice() {
+      Boot(() => { Saves.use.keep("device1", 1); Saves.use.keep("device2", 1); });
+      EnterMission(5, l => RoomDoor(l, new Vector3(3f, 1f, 5f), crack: 10f, alarm: Alarm(l, new Vector3(-5f, 1f, 5f)).gameObject));
+      Door door = One<Door>();
+      SecureAlarm alarm = One<SecureAlarm>();
+      GameObject alert = AlertPanel();
+      Click(door.transform.position);
+      Kit.Run(2.5f);
+      Assert.True(alert.activeSelf);
+      Click(new Vector3(0f, 0f, -5f), 1);
+      Kit.Run(3f);
+      Assert.False(alert.activeSelf || Main.policeMode);
+      Assert.True(door.locked);
+
+      Click(alarm.transform.position);
+      Kit.Run(5f);
+      Assert.False(alarm.isSecure || alarm.transform.Find("onState").gameObject.activeSelf);
+      Assert.True(One<AlarmBox>().transform.Find("offState").gameObject.activeSelf);
+      Click(door.transform.position);
+      Kit.Run(7f);
+      Kit.NoErrors();
+      Assert.False(door.locked || Main.policeMode);
+   }
+
+   [Fact]
+   public void J30_TheHeroSeenByACameraIsCountedDownAndThePoliceCalled() {
+      Boot();
+      EnterMission(5, l => SecurityCamera(l, new Vector3(-5f, 1f, -5f), new Vector3(5f, 1f, 5f)));
+      GameObject alert = AlertPanel();
+      Click(new Vector3(-5f, 0f, -5f));
+      Kit.Run(1.6f);
+      Assert.True(alert.activeSelf && !Main.policeMode);
+      Assert.Equal(TorvotoTranslate.use.gMain(46), Said(alert, "desTx"));
+      Assert.True(One<CameraSecure>().zoneCamera.activeSelf);
+      Kit.Run(1.5f);
+      Kit.NoErrors();
+      Assert.True(Main.policeMode && !alert.activeSelf);
+      Assert.Equal(TorvotoTranslate.use.gMain(113), Said(GameObject.Find("PoliceTable(Clone)"), "DesTx"));
+   }
+
+   [Fact]
+   public void J30_ACameraSwitchedOffByItsCrackedButtonSeesNoOne() {
+      Boot(() => Saves.use.keep("device2", 1));
+      EnterMission(5, l => SecurityCamera(l, new Vector3(-5f, 1f, -5f), new Vector3(5f, 1f, 5f)));
+      Click(new Vector3(5f, 1f, 5f));
+      Kit.Run(4f);
+      CameraBox eye = One<CameraBox>();
+      Assert.False(eye.GetComponent<BoxCollider>().enabled || eye.transform.Find("onState").gameObject.activeSelf);
+      Click(new Vector3(-5f, 0f, -5f));
+      Kit.Run(8f);
+      Assert.True(Vector3.Distance(new Vector3(-5f, 0f, -5f), hero.transform.position) < 0.6f);
+      Kit.NoErrors();
+      Assert.False(AlertPanel().activeSelf || Main.policeMode);
    }
 }
