@@ -324,4 +324,80 @@ public class MissionTests {
       Kit.NoErrors();
       Assert.False(AlertPanel().activeSelf || Main.policeMode);
    }
+
+   [Fact]
+   public void J33_TheHeroHidesInACabinetOutOfReachAndComesOutOnTheNextClick() {
+      Boot();
+      EnterMission(1, l => {
+         Vector3 at = new Vector3(4f, 1f, 4f);
+         HideObj cab = Child(l, "Cabinet", at).AddComponent<HideObj>();
+         Child(cab.transform, "usePos", new Vector3(4f, 0f, 2.5f));
+         Child(cab.transform, "DirectPos", new Vector3(4f, 0f, 4f));
+         GameObject box = Child(cab.transform, "boxObj", at);
+         box.AddComponent<BoxCollider>().size = new Vector3(1.5f, 2f, 1.5f);
+         box.AddComponent<MouseConnect>();
+         Child(cab.transform, "door1"); Child(cab.transform, "door2");
+      });
+      Vector3 cabinet = new Vector3(4f, 1f, 4f);
+      Click(cabinet);
+      Kit.Run(5f);
+      Assert.True(hero.hideMode && !hero.GetComponent<CapsuleCollider>().enabled);
+      Assert.Equal(new Vector3(4f, 0f, 4f), hero.transform.position);
+      Click(new Vector3(-5f, 0f, -5f));
+      Kit.Run(2f);
+      Assert.Equal(new Vector3(4f, 0f, 4f), hero.transform.position);
+      Click(cabinet);
+      Kit.Run(3f);
+      Kit.NoErrors();
+      Assert.False(hero.hideMode || hero.isAnimation);
+      Assert.True(hero.GetComponent<CapsuleCollider>().enabled);
+      Assert.Equal(new Vector3(4f, 0f, 2.5f), hero.transform.position);
+   }
+
+   [Fact]
+   public void J33_TheHeroJumpsDownFromAJumpPlace() {
+      Boot();
+      EnterMission(1, l => {
+         JumpPlace j = Usable<JumpPlace>(l, "Jump", new Vector3(4f, 0.5f, 4f), typeof(MouseConnect));
+         Child(j.transform, "usePos2", new Vector3(4f, 1f, 5f));
+         Child(j.transform, "usePos3", new Vector3(4f, -1f, 7f));
+      });
+      Click(new Vector3(4f, 0.5f, 4f));
+      Kit.Run(2.5f);
+      Assert.False(hero.agent.enabled || hero.GetComponent<CapsuleCollider>().enabled);
+      Kit.Run(2f);
+      Kit.NoErrors();
+      Assert.True(hero.agent.enabled && hero.GetComponent<CapsuleCollider>().enabled);
+      Assert.Equal(new Vector3(5f, 0f, 7f), hero.transform.position);
+   }
+
+   [Fact]
+   public void J33_GadgetsOpenTheGarageAndTheSecretRoomSwitchTheLampAndDropThePicture() {
+      Boot();
+      EnterMission(1, l => {
+         ElectroButton e = Usable<ElectroButton>(l, "Electro", new Vector3(-6f, 1f, 6f), typeof(MouseConnect));
+         Child(e.transform, "Lever");
+         SecretRoom r = Usable<SecretRoom>(l, "Secret", new Vector3(6f, 1f, 6f), typeof(MouseConnect));
+         r.doorObj.transform.localPosition = new Vector3(9.38f, 0f, 0f);
+         Child(r.transform, "buttonOn"); Child(r.transform, "buttonOff");
+         Lamp lamp = Usable<Lamp>(l, "Lamp", new Vector3(6f, 1f, -6f), typeof(MouseConnect));
+         Child(lamp.transform, "lamp1"); Child(lamp.transform, "lamp1off");
+         PicturePoker2 p = Usable<PicturePoker2>(l, "Picture", new Vector3(-6f, 1f, -6f), typeof(MouseConnect));
+         p.alarmObj.AddComponent<BoxCollider>();
+      });
+      ElectroButton electro = One<ElectroButton>();
+      SecretRoom secret = One<SecretRoom>();
+      Lamp lamp = One<Lamp>();
+      PicturePoker2 picture = One<PicturePoker2>();
+      foreach (Component c in new Component[] { electro, secret, lamp, picture }) { Click(c.transform.position); Kit.Run(6f); }
+      Kit.NoErrors();
+      Assert.True(electro.IsDone() && electro.gateLinks.activeSelf);
+      Assert.True(electro.doorObj.transform.localPosition.y > 4.37f);
+      Assert.True(secret.IsDone() && secret.linkObj.activeSelf && secret.lightObj.activeSelf);
+      Assert.True(secret.doorObj.transform.localPosition.x < 6.94f && secret.transform.Find("buttonOff").gameObject.activeSelf);
+      Assert.False(lamp.lights.activeSelf || lamp.transform.Find("lamp1").gameObject.activeSelf);
+      Assert.True(lamp.transform.Find("lamp1off").gameObject.activeSelf);
+      Assert.True(picture.transform.position.y < -1.55f && picture.alarmObj.GetComponent<BoxCollider>().enabled);
+      Assert.False(picture.GetComponent<BoxCollider>().enabled);
+   }
 }
