@@ -50,15 +50,22 @@ public class MissionTests {
    static GameObject AlertPanel() { return Resources.FindObjectsOfTypeAll<AlertPanel>()[0].gameObject; }
    static string Said(GameObject ui, string text) { return ui.transform.Find(text).GetComponent<TMPro.TextMeshProUGUI>().text; }
 
-   /// <summary>A door of a room as the level holds it: [OBJ] with its markers, the leaf DoorObj
-   /// the player clicks, the room's nav surface (DoorDataRoom) and, if given, crack and key
-   /// (DoorDataAction).</summary>
-   static Door RoomDoor(Transform level, Vector3 pos, float crack = 0f, int key = 0, GameObject alarm = null) {
+   /// <summary>An item the hero carries as a key (ThingPlay of that type).</summary>
+   static ThingPlay Item(Transform level, int type, Vector3 pos) {
+      ThingPlay t = Usable<ThingPlay>(level, "Item" + type, pos);
+      t.typePlay = type;
+      return t;
+   }
+
+   /// <summary>A door (or plate door) of a room as the level holds it: [OBJ] with its markers,
+   /// the leaf DoorObj the player clicks, the room's nav surface (DoorDataRoom) and, if given, crack
+   /// and key (DoorDataAction) and the alarm guarding it (DoorSecure).</summary>
+   static Door RoomDoor(Transform level, Vector3 pos, float crack = 0f, int key = 0, GameObject alarm = null, bool plate = false) {
       GameObject holder = Child(level, "DoorHolder", pos);
       if (alarm != null) holder.AddComponent<DoorSecure>().secureObj = alarm;
       holder.AddComponent<DoorDataRoom>().surfaceObj = level.Find("NavRoom").gameObject;
       if (crack > 0f || key > 0) { DoorDataAction a = holder.AddComponent<DoorDataAction>(); a.crack = crack; a.needKey = key; }
-      Door d = Add<Door>(holder.transform, "Door", pos);
+      Door d = plate ? Add<DoorPlate>(holder.transform, "Door", pos) : Add<Door>(holder.transform, "Door", pos);
       GameObject obj = Child(d.transform, "[OBJ]", pos);
       Child(obj.transform, "Inside", pos + new Vector3(0f, -pos.y, 1.5f));
       Child(obj.transform, "Outside", pos + new Vector3(0f, -pos.y, -1.5f));
@@ -74,8 +81,8 @@ public class MissionTests {
    [Fact]
    public void J27_ClickedDoorOpensRebuildsTheNavMeshAndClosesOnTheNextClick() {
       Boot();
-      EnterMission(1, l => RoomDoor(l, new Vector3(3f, 1f, 5f)));
-      Door door = One<Door>();
+      EnterMission(1, l => { RoomDoor(l, new Vector3(3f, 1f, 5f)); RoomDoor(l, new Vector3(-3f, 1f, 5f), plate: true); });
+      Door door = System.Array.Find(Object.FindObjectsOfType<Door>(), d => !(d is DoorPlate));
       NavMeshSurface nav = door.surface.GetComponent<NavMeshSurface>();
       int builds = nav.builds;
       Click(door.transform.position);
@@ -88,6 +95,14 @@ public class MissionTests {
       Click(door.transform.position);
       Kit.Run(3f);
       Assert.False(door.opened);
+      Assert.Equal(builds + 2, nav.builds);
+
+      DoorPlate plate = One<DoorPlate>();
+      Click(plate.transform.position);
+      Kit.Run(4f);
+      Kit.NoErrors();
+      Assert.True(plate.opened);
+      Assert.Equal(90f, plate.transform.Find("DoorObj").localEulerAngles.z, 1);
       Assert.Equal(builds + 2, nav.builds);
    }
 
@@ -148,12 +163,6 @@ public class MissionTests {
       Click(door.transform.position);
       Kit.Run(1f);
       Assert.True(door.opened);
-   }
-
-   static ThingPlay Item(Transform level, int type, Vector3 pos) {
-      ThingPlay t = Usable<ThingPlay>(level, "Item" + type, pos);
-      t.typePlay = type;
-      return t;
    }
 
    [Fact]
@@ -247,6 +256,23 @@ public class MissionTests {
       Assert.Equal("50%", ui.moneyTx.text);
       Assert.Equal(0.5f, ui.moneyScale.fillAmount);
       Assert.False(thing.activeSelf || money.activeSelf);
+   }
+
+   [Fact]
+   public void J29_AOneTimeThingIsRememberedAndUnlocksItsAchievementButIsNotCounted() {
+      Boot();
+      EnterMission(1, l => {
+         ThingJust j = Usable<ThingJust>(l, "Popcorn", new Vector3(4f, 0.5f, 4f));
+         j.typeJust = "popcorn"; j.setType = 2;
+      });
+      GameObject popcorn = One<ThingJust>().gameObject;
+      Click(new Vector3(4f, 0.5f, 4f));
+      Kit.Run(4f);
+      Kit.NoErrors();
+      Assert.False(popcorn.activeSelf);
+      Assert.Equal("0%", gameplay.mission.thingTx.text);
+      Assert.Equal(1, Saves.use.save("thingjust_popcorn"));
+      Assert.True(Facepunch.Steamworks.SteamUserStats.IsAchievementUnlocked("ACH_7"));
    }
 
    [Fact]
