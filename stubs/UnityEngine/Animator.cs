@@ -1,6 +1,6 @@
 // Stand-in for Unity's Animator and Animation (Unity cannot run here; the clips are art that is not
 // here): Play, CrossFade and CrossFadeInFixedTime set the current state, whose time runs one unit a
-// second times speed; parameters are kept.
+// second times speed; parameters are kept, and the states are reset when the animator is disabled.
 using System.Collections.Generic;
 
 namespace UnityEngine {
@@ -64,6 +64,9 @@ namespace UnityEngine {
       public void Rebind() { }
       public void InterruptMatchTarget() { }
       public void InterruptMatchTarget(bool completeMatch) { }
+
+      /// <summary>As Unity does by default, a disabled animator starts again from no state.</summary>
+      void OnDisable() { layers.Clear(); times.Clear(); }
 
       void Update() {
          foreach (int l in new List<int>(times.Keys)) times[l] += Time.deltaTime * speed;
