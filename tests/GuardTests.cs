@@ -387,4 +387,50 @@ public class GuardTests {
       Assert.Equal(new Vector3(-25.5f, 0f, -7.63f), WorldKit.hero.transform.position);
       Kit.NoErrors();
    }
+
+   [Fact]
+   public void J34_TheStripGirlRightClickedCallsTheBikerToTheKitchenAndGoesThereToo() {
+      WorldKit.Boot(() => Saves.use.keep("stripGirl", 1)); // as a save that holds it: no script of the game sets it
+      Vector3 stage = new Vector3(4f, 0f, 6f), kitchen = new Vector3(-6f, 0f, -4f);
+      WorldKit.EnterMission(12, t => {
+         Guard biker = WorldKit.Guard(t, new Vector3(-8f, 0f, 8f));
+         WorldKit.Step(biker, new Vector3(-8f, 0f, 8f), 1, 60000, 0);
+         Distract dis = WorldKit.Add<Distract>(t, "KitchenDistract", kitchen);
+         WorldKit.Child(dis.transform, "actionObj").AddComponent<MouseConnect>();
+         WorldKit.Child(dis.transform, "usePos"); WorldKit.Child(dis.transform, "DirectPos");
+         dis.guard = biker.gameObject;
+         WorldKit.Step(dis, new Vector3(-8f, 0f, -4f), 1, 60000, 180);
+         WorldKit.Add<Stripgirl>(t, "Dancer", new Vector3(0f, 0.5f, 8f)).gameObject.AddComponent<Animator>();
+         StripDistract girl = WorldKit.Add<StripDistract>(t, "Girl", stage);
+         GameObject skin = WorldKit.Child(girl.transform, "GuardSkin", stage);
+         skin.AddComponent<Animator>(); skin.AddComponent<UnityEngine.AI.NavMeshAgent>(); skin.AddComponent<MouseConnect>(); skin.AddComponent<CapsuleCollider>();
+         WaitBikerKitchen wait = WorldKit.Child(t, "WaitBiker").AddComponent<WaitBikerKitchen>();
+         wait.biker = biker.gameObject; wait.distract = dis.gameObject; wait.girl = girl.gameObject;
+         GameObject stay = WorldKit.Step(girl, stage, 3, 0, 180), call = WorldKit.Step(girl, stage, 14), beckon = WorldKit.Step(girl, stage, 8, 60000, 180), there = WorldKit.Step(girl, kitchen, 3);
+         stay.AddComponent<GuardMoveAn>().anName = there.AddComponent<GuardMoveAn>().anName = "Girl Idle";
+         call.AddComponent<GuardObjAction>().ActionObj = wait.gameObject;
+         beckon.AddComponent<GuardMoveAn>().anName = "Girl Wave";
+         girl.arrWay = new[] { stay, call, beckon, there };
+      });
+      Guard guard = Object.FindObjectOfType<Guard>();
+      Animator an = Object.FindObjectOfType<StripDistract>().transform.Find("GuardSkin").GetComponent<Animator>();
+      Transform girlT = an.transform;
+      Assert.Equal("StripDance1", Object.FindObjectOfType<Stripgirl>().GetComponent<Animator>().CurrentState());
+      Assert.Equal("Girl Idle", an.CurrentState());
+      Kit.Run(2f);
+      Assert.Equal("Girl Idle", an.CurrentState());
+      Assert.False(guard.distractMode);
+
+      WorldKit.Click(stage + new Vector3(0f, 0.5f, 0f), 1);
+      Kit.Run(0.5f);
+      Assert.Equal("Girl Walk", an.CurrentState());
+      Assert.True(guard.distractMode);
+      Assert.Equal("Walking", guard.skin.GetComponent<Animator>().CurrentState());
+      Kit.Run(6f);
+      Assert.True(Vector3.Distance(kitchen, girlT.position) < 0.1f);
+      Assert.Equal("Girl Idle", an.CurrentState());
+      Assert.True(Vector3.Distance(new Vector3(-8f, 0f, -4f), guard.skin.transform.position) < 0.1f);
+      Assert.Equal("Idle", guard.skin.GetComponent<Animator>().CurrentState());
+      Kit.NoErrors();
+   }
 }
