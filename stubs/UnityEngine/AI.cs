@@ -5,7 +5,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine.AI {
    public enum NavMeshPathStatus { PathComplete, PathPartial, PathInvalid }
-   public enum ObstacleAvoidanceType { NoObstacleAvoidance, LowQualityObstacleAvoidance, MedQualityObstacleAvoidance, GoodQualityObstacleAvoidance, HighQualityObstacleAvoidance }
 
    public class NavMeshPath {
       internal Vector3[] points = new Vector3[0];
@@ -17,14 +16,6 @@ namespace UnityEngine.AI {
    public struct OffMeshLinkData {
       public Vector3 startPos { get; internal set; }
       public Vector3 endPos { get; internal set; }
-      public bool valid { get; internal set; }
-      public bool activated { get; internal set; }
-   }
-
-   public struct NavMeshHit {
-      public Vector3 position;
-      public float distance;
-      public bool hit;
    }
 
    public static class NavMesh {
@@ -34,56 +25,35 @@ namespace UnityEngine.AI {
          path.status = NavMeshPathStatus.PathComplete;
          return true;
       }
-      public static bool SamplePosition(Vector3 source, out NavMeshHit hit, float maxDistance, int areaMask) {
-         hit = new NavMeshHit { position = source, distance = 0f, hit = true };
-         return true;
-      }
    }
 
    public class NavMeshAgent : Behaviour {
       Vector3 target;
       bool walking;
       public float speed { get; set; } = 3.5f;
-      public float angularSpeed { get; set; } = 120f;
-      public float acceleration { get; set; } = 8f;
       public float stoppingDistance { get; set; }
-      public float radius { get; set; } = 0.5f;
-      public float height { get; set; } = 2f;
-      public float baseOffset { get; set; }
       public bool isStopped { get; set; }
       public bool updatePosition { get; set; } = true;
       public bool updateRotation { get; set; } = true;
-      public bool autoBraking { get; set; } = true;
-      public bool autoRepath { get; set; } = true;
       public bool autoTraverseOffMeshLink { get; set; } = true;
-      public int avoidancePriority { get; set; } = 50;
       public int areaMask { get; set; } = NavMesh.AllAreas;
-      public ObstacleAvoidanceType obstacleAvoidanceType { get; set; }
       public Vector3 velocity { get; set; }
       public Vector3 nextPosition { get; set; }
       public bool isOnNavMesh { get { return enabled && gameObject.activeInHierarchy; } }
       public bool isOnOffMeshLink { get { return false; } }
       public OffMeshLinkData currentOffMeshLinkData { get { return new OffMeshLinkData(); } }
       public bool hasPath { get { return walking; } }
-      public bool pathPending { get { return false; } }
-      public NavMeshPathStatus pathStatus { get { return NavMeshPathStatus.PathComplete; } }
-      public Vector3 steeringTarget { get { return hasPath ? target : transform.position; } }
       public Vector3 destination { get { return hasPath ? target : transform.position; } set { SetDestination(value); } }
-      public float remainingDistance { get { return hasPath ? Vector3.Distance(transform.position, target) : 0f; } }
       public NavMeshPath path {
          get { NavMeshPath p = new NavMeshPath(); if (hasPath) NavMesh.CalculatePath(transform.position, target, areaMask, p); return p; }
          set { if (value.points.Length > 0) SetDestination(value.points[value.points.Length - 1]); }
       }
 
       public bool SetDestination(Vector3 d) { target = d; walking = true; return true; }
-      public bool SetPath(NavMeshPath p) { path = p; return true; }
       public bool CalculatePath(Vector3 t, NavMeshPath p) { return NavMesh.CalculatePath(transform.position, t, areaMask, p); }
       public void ResetPath() { walking = false; velocity = Vector3.zero; }
       public bool Warp(Vector3 p) { transform.position = p; nextPosition = p; walking = false; velocity = Vector3.zero; return true; }
-      public void Move(Vector3 offset) { transform.position += offset; }
       public void CompleteOffMeshLink() { }
-      public void Stop() { isStopped = true; }
-      public void Resume() { isStopped = false; }
 
       void Update() {
          if (!hasPath || isStopped) { velocity = Vector3.zero; nextPosition = transform.position; return; }
@@ -99,16 +69,9 @@ namespace UnityEngine.AI {
       }
    }
 
-   public class NavMeshObstacle : Behaviour {
-      public bool carving { get; set; }
-      public Vector3 size { get; set; } = Vector3.one;
-   }
-
    /// <summary>Stand-in for the NavMeshSurface component (NavMeshComponents): there is nothing to bake.</summary>
    public class NavMeshSurface : Behaviour {
       public int builds { get; private set; }
       public void BuildNavMesh() { builds++; }
-      public void UpdateNavMesh(object data) { builds++; }
-      public void RemoveData() { }
    }
 }

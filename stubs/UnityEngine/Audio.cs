@@ -5,15 +5,9 @@ namespace UnityEngine {
       bool playing;
       public AudioClip clip { get; set; }
       public float volume { get; set; } = 1f;
-      public float pitch { get; set; } = 1f;
       public bool loop { get; set; }
-      public bool mute { get; set; }
       public bool playOnAwake { get; set; } = true;
-      public float spatialBlend { get; set; }
       public float time { get; set; }
-      public int priority { get; set; } = 128;
-      public float minDistance { get; set; } = 1f;
-      public float maxDistance { get; set; } = 500f;
       public bool isPlaying { get { return playing; } }
       /// <summary>The last clip played with PlayOneShot, and its volume.</summary>
       public AudioClip lastOneShot { get; private set; }
@@ -21,18 +15,10 @@ namespace UnityEngine {
       public int oneShots { get; private set; }
 
       public void Play() { playing = true; time = 0f; }
-      public void PlayDelayed(float delay) { Play(); }
       public void Stop() { playing = false; time = 0f; }
       public void Pause() { playing = false; }
-      public void UnPause() { playing = true; }
-      public void PlayOneShot(AudioClip c) { PlayOneShot(c, 1f); }
       public void PlayOneShot(AudioClip c, float volumeScale) { lastOneShot = c; lastOneShotVolume = volumeScale; oneShots++; }
-      public static void PlayClipAtPoint(AudioClip c, Vector3 p) { }
-      public static void PlayClipAtPoint(AudioClip c, Vector3 p, float v) { }
    }
 
-   public class AudioListener : Behaviour {
-      public static float volume { get; set; } = 1f;
-      public static bool pause { get; set; }
-   }
+   public class AudioListener : Behaviour { }
 }

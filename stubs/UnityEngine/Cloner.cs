@@ -1,6 +1,5 @@
 // Part of the stand-in for Unity's Object.Instantiate (Unity cannot run here): copies a GameObject
-// with its children and components, points references inside the copy at the copied parts (the
-// listeners of its buttons and sliders too, which the copy does not share with the original), and
+// with its children and components, points references inside the copy at the copied parts, and
 // copies the fields Unity serializes (public or [SerializeField]) of the game's own components.
 using System;
 using System.Collections;
@@ -58,12 +57,6 @@ namespace UnityEngine {
       static object Remap(object value, Dictionary<Object, Object> map) {
          if (value is Object o) return map.TryGetValue(o, out Object m) ? m : o;
          if (value is Delegate d) return Delegate.Combine(Array.ConvertAll(d.GetInvocationList(), x => x.Target is Object t && map.TryGetValue(t, out Object to) ? Delegate.CreateDelegate(x.GetType(), to, x.Method) : x));
-         if (value != null && IsEvent(value.GetType())) {
-            object copy = Activator.CreateInstance(value.GetType(), true);
-            for (Type t = value.GetType(); t != typeof(object); t = t.BaseType)
-               foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) f.SetValue(copy, Remap(f.GetValue(value), map));
-            return copy;
-         }
          if (value is Array a) {
             Array copy = (Array)a.Clone();
             for (int i = 0; i < copy.Length; i++) copy.SetValue(Remap(copy.GetValue(i), map), i);
@@ -75,10 +68,6 @@ namespace UnityEngine {
             return copy;
          }
          return value;
-      }
-      static bool IsEvent(Type t) {
-         for (; t != null; t = t.BaseType) if (t == typeof(Events.UnityEvent) || (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(Events.UnityEvent<>))) return true;
-         return false;
       }
    }
 }

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 namespace UnityEngine {
-   public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
-
    public sealed class GameObject : Object {
       internal readonly List<Component> components = new List<Component>();
       internal bool selfActive = true;
@@ -26,10 +24,6 @@ namespace UnityEngine {
          foreach (Type t in types) AddComponent(t);
       }
 
-      internal GameObject(bool bare) { }
-
-      internal void SetTransform(Transform t) { objTransform = t; }
-
       public Transform transform { get { return objTransform; } }
       public GameObject gameObject { get { return this; } }
       public bool activeSelf { get { return selfActive; } }
@@ -38,8 +32,6 @@ namespace UnityEngine {
       }
       public string tag { get { return objTag; } set { objTag = value; } }
       public int layer { get; set; }
-      public bool isStatic { get; set; }
-      public SceneManagement.Scene scene { get { return SceneManagement.SceneManager.GetActiveScene(); } }
 
       public bool CompareTag(string t) { return objTag == t; }
 
@@ -66,20 +58,12 @@ namespace UnityEngine {
          foreach (Component c in components) if (!c.destroyed && type.IsInstanceOfType(c)) return c;
          return null;
       }
-      public Component GetComponent(string type) {
-         foreach (Component c in components) if (!c.destroyed && c.GetType().Name == type) return c;
-         return null;
-      }
-      public bool TryGetComponent<T>(out T component) { component = GetComponent<T>(); return component != null; }
-      public T[] GetComponents<T>() { return components.Where(c => !c.destroyed && c is T).Cast<T>().ToArray(); }
-      public Component[] GetComponents(Type type) { return components.Where(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray(); }
 
       public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
       public T GetComponentInChildren<T>(bool includeInactive) {
          T[] all = GetComponentsInChildren<T>(includeInactive);
          return all.Length > 0 ? all[0] : default(T);
       }
-      public Component GetComponentInChildren(Type type) { return GetComponentsInChildren(type, false).FirstOrDefault(); }
       public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
       public T[] GetComponentsInChildren<T>(bool includeInactive) {
          return GetComponentsInChildren(typeof(T), includeInactive).Cast<T>().ToArray();
@@ -99,23 +83,6 @@ namespace UnityEngine {
          }
          return default(T);
       }
-      public T[] GetComponentsInParent<T>() {
-         List<T> found = new List<T>();
-         for (Transform t = objTransform; t != null; t = t.parent) found.AddRange(t.gameObject.GetComponents<T>());
-         return found.ToArray();
-      }
-
-      public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-      public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-      public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
-      public void SendMessage(string methodName, object value, SendMessageOptions options) {
-         foreach (Component c in components.ToList()) {
-            if (c is MonoBehaviour) Loop.Send(c, methodName, value);
-         }
-      }
-      public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) {
-         foreach (GameObject g in Loop.Subtree(this).ToList()) if (g.activeInHierarchy) g.SendMessage(methodName, value, options);
-      }
 
       public static GameObject Find(string name) {
          if (name.Contains("/")) {
@@ -130,8 +97,6 @@ namespace UnityEngine {
          }
          return Loop.AllObjects().FirstOrDefault(g => g.name == name && g.activeInHierarchy);
       }
-      public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-      public static GameObject FindGameObjectWithTag(string tag) { return FindGameObjectsWithTag(tag).FirstOrDefault(); }
       public static GameObject[] FindGameObjectsWithTag(string tag) {
          return Loop.AllObjects().Where(g => g.activeInHierarchy && g.tag == tag).ToArray();
       }
@@ -143,23 +108,13 @@ namespace UnityEngine {
 
       public GameObject gameObject { get { return owner; } }
       public Transform transform { get { return owner.transform; } }
-      public string tag { get { return owner.tag; } set { owner.tag = value; } }
       public override string name { get { return owner.name; } set { owner.name = value; } }
 
       public bool CompareTag(string t) { return owner.CompareTag(t); }
       public T GetComponent<T>() { return owner.GetComponent<T>(); }
-      public Component GetComponent(Type type) { return owner.GetComponent(type); }
-      public Component GetComponent(string type) { return owner.GetComponent(type); }
-      public bool TryGetComponent<T>(out T component) { return owner.TryGetComponent(out component); }
-      public T[] GetComponents<T>() { return owner.GetComponents<T>(); }
       public T GetComponentInChildren<T>() { return owner.GetComponentInChildren<T>(); }
       public T GetComponentInChildren<T>(bool includeInactive) { return owner.GetComponentInChildren<T>(includeInactive); }
       public T[] GetComponentsInChildren<T>() { return owner.GetComponentsInChildren<T>(); }
-      public T[] GetComponentsInChildren<T>(bool includeInactive) { return owner.GetComponentsInChildren<T>(includeInactive); }
-      public T GetComponentInParent<T>() { return owner.GetComponentInParent<T>(); }
-      public T[] GetComponentsInParent<T>() { return owner.GetComponentsInParent<T>(); }
-      public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { owner.SendMessage(methodName, value, options); }
-      public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { owner.BroadcastMessage(methodName, value, options); }
    }
 
    public class Behaviour : Component {
@@ -172,6 +127,5 @@ namespace UnityEngine {
             if (gameObject != null && gameObject.activeInHierarchy && Loop.IsAwake(this)) Loop.Send(this, value ? "OnEnable" : "OnDisable", null);
          }
       }
-      public bool isActiveAndEnabled { get { return isEnabled && gameObject != null && gameObject.activeInHierarchy; } }
    }
 }

@@ -33,12 +33,9 @@ namespace UnityEngine {
       public static void Hold(KeyCode k) { held.Add(k >= KeyCode.Mouse0 && k <= KeyCode.Mouse2 ? Mouse(k - KeyCode.Mouse0) : Name(k)); }
       public static void Release(KeyCode k) { held.Remove(k >= KeyCode.Mouse0 && k <= KeyCode.Mouse2 ? Mouse(k - KeyCode.Mouse0) : Name(k)); }
       public static void HoldButton(string b) { held.Add(Button(b)); }
-      public static void ReleaseButton(string b) { held.Remove(Button(b)); }
       public static void HoldMouse(int b) { held.Add(Mouse(b)); }
       public static void ReleaseMouse(int b) { held.Remove(Mouse(b)); }
       public static void SetAxis(string name, float v) { axes[name] = v; }
-      /// <summary>Releases everything held; called at the end of each frame by nobody but the host or a test.</summary>
-      public static void ReleaseAll() { held.Clear(); axes.Clear(); mouseScrollDelta = Vector2.zero; }
 
       internal static void Reset() { held.Clear(); wasHeld.Clear(); axes.Clear(); mousePosition = Vector3.zero; mouseScrollDelta = Vector2.zero; pointerOverUI = false; }
       /// <summary>Ends the frame: what was held becomes the state Down and Up compare against.</summary>
@@ -46,33 +43,19 @@ namespace UnityEngine {
 
       public static bool GetKey(KeyCode k) { return k >= KeyCode.Mouse0 && k <= KeyCode.Mouse2 ? GetMouseButton(k - KeyCode.Mouse0) : held.Contains(Name(k)); }
       public static bool GetKeyDown(KeyCode k) { string n = k >= KeyCode.Mouse0 && k <= KeyCode.Mouse2 ? Mouse(k - KeyCode.Mouse0) : Name(k); return held.Contains(n) && !wasHeld.Contains(n); }
-      public static bool GetKeyUp(KeyCode k) { string n = k >= KeyCode.Mouse0 && k <= KeyCode.Mouse2 ? Mouse(k - KeyCode.Mouse0) : Name(k); return !held.Contains(n) && wasHeld.Contains(n); }
-      public static bool GetKey(string name) { return held.Contains(KeyName(name)); }
-      public static bool GetKeyDown(string name) { string n = KeyName(name); return held.Contains(n) && !wasHeld.Contains(n); }
-      public static bool GetKeyUp(string name) { string n = KeyName(name); return !held.Contains(n) && wasHeld.Contains(n); }
-      static string KeyName(string name) {
-         foreach (KeyCode k in System.Enum.GetValues(typeof(KeyCode))) if (string.Equals(k.ToString(), name, System.StringComparison.OrdinalIgnoreCase)) return Name(k);
-         return name == "escape" ? Name(KeyCode.Escape) : name;
-      }
-      public static bool GetButton(string b) { return held.Contains(Button(b)); }
-      public static bool GetButtonDown(string b) { return held.Contains(Button(b)) && !wasHeld.Contains(Button(b)); }
-      public static bool GetButtonUp(string b) { return !held.Contains(Button(b)) && wasHeld.Contains(Button(b)); }
       public static bool GetMouseButton(int b) { return held.Contains(Mouse(b)); }
       public static bool GetMouseButtonDown(int b) { return held.Contains(Mouse(b)) && !wasHeld.Contains(Mouse(b)); }
       public static bool GetMouseButtonUp(int b) { return !held.Contains(Mouse(b)) && wasHeld.Contains(Mouse(b)); }
       /// <summary>An axis set with SetAxis, or else a virtual button's axis: 1 while the button is held.</summary>
       public static float GetAxis(string name) { return axes.TryGetValue(name, out float v) ? v : held.Contains(Button(name)) ? 1f : 0f; }
-      public static float GetAxisRaw(string name) { return GetAxis(name); }
       public static bool anyKey { get { return held.Count > 0; } }
       public static bool anyKeyDown { get { foreach (string h in held) if (!wasHeld.Contains(h)) return true; return false; } }
    }
 
-   public enum CursorLockMode { None, Locked, Confined }
    public enum CursorMode { Auto, ForceSoftware }
 
    public static class Cursor {
       public static bool visible { get; set; } = true;
-      public static CursorLockMode lockState { get; set; }
       public static Texture2D current { get; private set; }
       public static void SetCursor(Texture2D texture, Vector2 hotspot, CursorMode mode) { current = texture; }
    }
@@ -83,16 +66,12 @@ namespace UnityEngine {
       public int refreshRate;
       public override string ToString() { return width + " x " + height + " @ " + refreshRate + "Hz"; }
    }
-   public enum FullScreenMode { ExclusiveFullScreen, FullScreenWindow, MaximizedWindow, Windowed }
 
    /// <summary>The display is a device: this one reports a plain set of resolutions and keeps the one applied.</summary>
    public static class Screen {
       public static int width { get; private set; } = 1920;
       public static int height { get; private set; } = 1080;
       public static bool fullScreen { get; set; } = true;
-      public static FullScreenMode fullScreenMode { get; set; } = FullScreenMode.FullScreenWindow;
-      public static float dpi { get { return 96f; } }
-      public static Resolution currentResolution { get { return new Resolution { width = width, height = height, refreshRate = 60 }; } }
       public static Resolution[] resolutions { get; set; } = {
          new Resolution { width = 1280, height = 720, refreshRate = 60 },
          new Resolution { width = 1366, height = 768, refreshRate = 60 },
@@ -100,7 +79,5 @@ namespace UnityEngine {
          new Resolution { width = 1920, height = 1080, refreshRate = 60 }
       };
       public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
-      public static void SetResolution(int w, int h, bool full, int rate) { SetResolution(w, h, full); }
-      public static void SetResolution(int w, int h, FullScreenMode mode) { SetResolution(w, h, mode != FullScreenMode.Windowed); fullScreenMode = mode; }
    }
 }

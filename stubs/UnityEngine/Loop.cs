@@ -151,11 +151,6 @@ namespace UnityEngine {
          if (m == null) return null;
          return Invoke(target, m, m.GetParameters().Length == 0 ? null : new[] { arg });
       }
-      /// <summary>Sends a message with one argument, even a null one.</summary>
-      public static object SendWith(object target, string name, object arg) {
-         MethodInfo m = Find(target.GetType(), name, 1);
-         return m == null ? null : Invoke(target, m, new[] { arg });
-      }
       internal static object Call(object target, string name, object arg, bool required) {
          MethodInfo m = Find(target.GetType(), name, arg == null ? 0 : 1) ?? Find(target.GetType(), name, arg == null ? 1 : 0);
          if (m == null) {
@@ -177,12 +172,6 @@ namespace UnityEngine {
       // ---- invokes ----
       internal static void AddInvoke(MonoBehaviour owner, string method, float delay, float repeat) {
          invokes.Add(new Invocation { owner = owner, method = method, at = Time.time + delay, repeat = repeat });
-      }
-      internal static void CancelInvoke(MonoBehaviour owner, string method) {
-         invokes.RemoveAll(i => i.owner == owner && (method == null || i.method == method));
-      }
-      internal static bool IsInvoking(MonoBehaviour owner, string method) {
-         return invokes.Any(i => i.owner == owner && (method == null || i.method == method));
       }
       static void RunInvokes() {
          foreach (Invocation i in invokes.OrderBy(i => i.at).ToList()) {

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 namespace UnityEngine {
-   public enum HideFlags { None = 0, HideAndDontSave = 61, DontSave = 52 }
-
    public class Object {
       static int nextId = 1;
       int id = nextId++;
@@ -14,7 +12,6 @@ namespace UnityEngine {
       internal bool destroyed;
 
       public virtual string name { get { return objName; } set { objName = value; } }
-      public HideFlags hideFlags { get; set; }
       public int GetInstanceID() { return id; }
       public override string ToString() { return name + " (" + GetType().Name + ")"; }
       public override int GetHashCode() { return id; }
@@ -35,25 +32,14 @@ namespace UnityEngine {
          if (!IsAlive(obj)) return;
          Loop.ScheduleDestroy(obj, t);
       }
-      public static void DestroyImmediate(Object obj) { if (IsAlive(obj)) Loop.DestroyNow(obj); }
       public static void DontDestroyOnLoad(Object target) {
          GameObject go = target as GameObject ?? (target as Component)?.gameObject;
          if (go != null) go.transform.root.gameObject.keptOnLoad = true;
       }
 
-      public static T Instantiate<T>(T original) where T : Object { return (T)Clone(original, null, false); }
-      public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Clone(original, parent, false); }
-      public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object { return (T)Clone(original, parent, worldPositionStays); }
-      public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return Instantiate<T>(original, position, rotation, null); }
-      public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object {
-         Object c = Clone(original, parent, true, true, position, rotation);
-         return (T)c;
-      }
       public static Object Instantiate(Object original) { return Clone(original, null, false); }
       public static Object Instantiate(Object original, Transform parent) { return Clone(original, parent, false); }
       public static Object Instantiate(Object original, Transform parent, bool worldPositionStays) { return Clone(original, parent, worldPositionStays); }
-      public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Clone(original, null, true, true, position, rotation); }
-      public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) { return Clone(original, parent, true, true, position, rotation); }
 
       static Object Clone(Object original, Transform parent, bool worldStays, bool placed = false, Vector3 pos = default, Quaternion rot = default) {
          if (!IsAlive(original)) throw new ArgumentException("The Object you want to instantiate is null.");
@@ -79,7 +65,6 @@ namespace UnityEngine {
 
       public static T FindObjectOfType<T>() where T : Object { return FindObjectsOfType<T>().FirstOrDefault(); }
       public static T[] FindObjectsOfType<T>() where T : Object { return FindObjectsOfType(typeof(T)).Cast<T>().ToArray(); }
-      public static Object FindObjectOfType(Type type) { return FindObjectsOfType(type).FirstOrDefault(); }
       public static Object[] FindObjectsOfType(Type type) {
          List<Object> found = new List<Object>();
          foreach (GameObject go in Loop.AllObjects()) {

@@ -1,23 +1,20 @@
 // Stand-in for Unity's physics (Unity cannot run here; its physics engine is not rebuilt): colliders
-// are boxes in world space (a BoxCollider by its center and size, a sphere or capsule by its radius,
+// are boxes in world space (a BoxCollider by its center and size, a capsule by its radius,
 // any other by its object's scale), Raycast and OverlapSphere test the enabled ones (a ray misses the
 // colliders it starts inside, as Unity's does), trigger messages are sent when two begin or stop
 // overlapping (one of them a trigger, one with a Rigidbody, not both on the same Rigidbody, as Unity
 // asks), and the mouse messages go to the collider under Camera.main's mouse ray.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
 namespace UnityEngine {
    public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
    public enum QueryTriggerInteraction { UseGlobal, Ignore, Collide }
-   public enum RigidbodyConstraints { None = 0, FreezeAll = 126 }
 
    public class Collider : Component {
       bool isEnabled = true;
       public bool enabled { get { return isEnabled; } set { isEnabled = value; } }
       public bool isTrigger { get; set; }
-      public PhysicMaterial material { get; set; }
       public Rigidbody attachedRigidbody { get { return gameObject.GetComponentInParent<Rigidbody>(); } }
       public virtual Bounds bounds { get { return WorldBox(Vector3.zero, Vector3.one); } }
       protected Bounds WorldBox(Vector3 center, Vector3 size) {
@@ -28,51 +25,24 @@ namespace UnityEngine {
          }
          return b;
       }
-      public Vector3 ClosestPoint(Vector3 p) { return bounds.ClosestPoint(p); }
-      public bool Raycast(Ray ray, out RaycastHit hit, float maxDistance) { return Physics.RaycastOne(this, ray, maxDistance, out hit); }
    }
    public class BoxCollider : Collider {
       public Vector3 center { get; set; } = Vector3.zero;
       public Vector3 size { get; set; } = Vector3.one;
       public override Bounds bounds { get { return WorldBox(center, size); } }
    }
-   public class SphereCollider : Collider {
-      public Vector3 center { get; set; }
-      public float radius { get; set; } = 0.5f;
-      public override Bounds bounds { get { return WorldBox(center, Vector3.one * radius * 2f); } }
-   }
    public class CapsuleCollider : Collider {
       public Vector3 center { get; set; }
       public float radius { get; set; } = 0.5f;
       public float height { get; set; } = 2f;
-      public int direction { get; set; } = 1;
       public override Bounds bounds { get { return WorldBox(center, new Vector3(radius * 2f, height, radius * 2f)); } }
-   }
-   public class MeshCollider : Collider {
-      public Mesh sharedMesh { get; set; }
-      public bool convex { get; set; }
    }
 
    public class Rigidbody : Component {
       public bool isKinematic { get; set; }
       public bool useGravity { get; set; } = true;
-      public float mass { get; set; } = 1f;
-      public float drag { get; set; }
-      public float angularDrag { get; set; }
-      public Vector3 velocity { get; set; }
-      public Vector3 angularVelocity { get; set; }
-      public RigidbodyConstraints constraints { get; set; }
-      public bool detectCollisions { get; set; } = true;
-      public Vector3 position { get { return transform.position; } set { transform.position = value; } }
-      public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
-      public void AddForce(Vector3 force) { }
       public void AddForce(Vector3 force, ForceMode mode) { }
-      public void AddTorque(Vector3 torque) { }
       public void AddTorque(Vector3 torque, ForceMode mode) { }
-      public void AddExplosionForce(float force, Vector3 position, float radius) { }
-      public void MovePosition(Vector3 p) { transform.position = p; }
-      public void MoveRotation(Quaternion r) { transform.rotation = r; }
-      public void Sleep() { }
       public void WakeUp() { }
    }
 
@@ -87,20 +57,12 @@ namespace UnityEngine {
 
    public struct LayerMask {
       int mask;
-      public int value { get { return mask; } set { mask = value; } }
       public static implicit operator int(LayerMask m) { return m.mask; }
-      public static implicit operator LayerMask(int v) { return new LayerMask { mask = v }; }
-      static readonly string[] names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
-      public static int NameToLayer(string n) { int i = Array.IndexOf(names, n); return i; }
-      public static string LayerToName(int l) { return l >= 0 && l < names.Length ? names[l] : ""; }
-      public static int GetMask(params string[] layers) { int m = 0; foreach (string l in layers) { int i = NameToLayer(l); if (i >= 0) m |= 1 << i; } return m; }
    }
 
    public static class Physics {
       public const int DefaultRaycastLayers = ~4;
       public const int AllLayers = -1;
-      public const int IgnoreRaycastLayer = 4;
-      public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
       public static bool queriesHitTriggers { get; set; } = true;
 
       static IEnumerable<Collider> Colliders() {
@@ -126,15 +88,11 @@ namespace UnityEngine {
          }
          return hits.OrderBy(h => h.distance).ToArray();
       }
-      public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) {
-         return RaycastAll(new Ray(origin, direction), maxDistance, layerMask);
-      }
       public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction q = QueryTriggerInteraction.UseGlobal) {
          RaycastHit[] all = RaycastAll(ray, maxDistance, layerMask, q);
          hit = all.Length > 0 ? all[0] : default(RaycastHit);
          return all.Length > 0;
       }
-      public static bool Raycast(Ray ray, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { return Raycast(ray, out RaycastHit h, maxDistance, layerMask); }
       public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) {
          return Raycast(new Ray(origin, direction), out hit, maxDistance, layerMask);
       }
@@ -143,9 +101,6 @@ namespace UnityEngine {
       }
       public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask = AllLayers, QueryTriggerInteraction q = QueryTriggerInteraction.UseGlobal) {
          return Colliders().Where(c => (layerMask & (1 << c.gameObject.layer)) != 0 && (c.bounds.ClosestPoint(position) - position).sqrMagnitude <= radius * radius).ToArray();
-      }
-      public static bool Linecast(Vector3 start, Vector3 end, int layerMask = DefaultRaycastLayers) {
-         return Raycast(start, end - start, (end - start).magnitude, layerMask);
       }
 
       // ---- triggers and mouse messages, run each frame by the loop ----

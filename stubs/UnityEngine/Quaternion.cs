@@ -1,5 +1,5 @@
-// Stand-in for Unity's Quaternion and Matrix4x4 (Unity cannot run here), as Unity defines them
-// (Euler angles applied Z, then X, then Y).
+// Stand-in for Unity's Quaternion (Unity cannot run here), as Unity defines it (Euler angles applied
+// Z, then X, then Y).
 using System;
 
 namespace UnityEngine {
@@ -24,8 +24,6 @@ namespace UnityEngine {
             (xy + wz) * v.x + (1f - (xx + zz)) * v.y + (yz - wx) * v.z,
             (xz - wy) * v.x + (yz + wx) * v.y + (1f - (xx + yy)) * v.z);
       }
-      public static bool operator ==(Quaternion a, Quaternion b) { return Dot(a, b) > 0.999999f; }
-      public static bool operator !=(Quaternion a, Quaternion b) { return !(a == b); }
 
       public static float Dot(Quaternion a, Quaternion b) { return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w; }
       public static Quaternion Inverse(Quaternion q) { return new Quaternion(-q.x, -q.y, -q.z, q.w); }
@@ -35,7 +33,6 @@ namespace UnityEngine {
             return m < 1e-6f ? identity : new Quaternion(x / m, y / m, z / m, w / m);
          }
       }
-      public static Quaternion Normalize(Quaternion q) { return q.normalized; }
 
       public static Quaternion AngleAxis(float angle, Vector3 axis) {
          Vector3 n = axis.normalized;
@@ -90,50 +87,15 @@ namespace UnityEngine {
          }
          return q.normalized;
       }
-      public static Quaternion FromToRotation(Vector3 from, Vector3 to) {
-         Vector3 axis = Vector3.Cross(from, to);
-         float angle = Vector3.Angle(from, to);
-         if (axis.sqrMagnitude < 1e-10f) {
-            if (angle < 90f) return identity;
-            axis = Vector3.Cross(from, Math.Abs(from.x) < 0.9f ? Vector3.right : Vector3.up);
-         }
-         return AngleAxis(angle, axis);
-      }
-      public static float Angle(Quaternion a, Quaternion b) {
-         float d = Math.Min(Math.Abs(Dot(a.normalized, b.normalized)), 1f);
-         return d > 0.999999f ? 0f : (float)Math.Acos(d) * 2f * Mathf.Rad2Deg;
-      }
-      public static Quaternion Slerp(Quaternion a, Quaternion b, float t) { return SlerpUnclamped(a, b, Mathf.Clamp01(t)); }
-      public static Quaternion SlerpUnclamped(Quaternion a, Quaternion b, float t) {
-         float d = Dot(a, b);
-         if (d < 0f) { b = new Quaternion(-b.x, -b.y, -b.z, -b.w); d = -d; }
-         if (d > 0.9995f) return LerpUnclamped(a, b, t);
-         float th = (float)Math.Acos(d), s = (float)Math.Sin(th);
-         float wa = (float)Math.Sin((1f - t) * th) / s, wb = (float)Math.Sin(t * th) / s;
-         return new Quaternion(a.x * wa + b.x * wb, a.y * wa + b.y * wb, a.z * wa + b.z * wb, a.w * wa + b.w * wb).normalized;
-      }
       public static Quaternion Lerp(Quaternion a, Quaternion b, float t) { return LerpUnclamped(a, b, Mathf.Clamp01(t)); }
       static Quaternion LerpUnclamped(Quaternion a, Quaternion b, float t) {
          if (Dot(a, b) < 0f) b = new Quaternion(-b.x, -b.y, -b.z, -b.w);
          return new Quaternion(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t, a.w + (b.w - a.w) * t).normalized;
-      }
-      public static Quaternion RotateTowards(Quaternion from, Quaternion to, float maxDegrees) {
-         float angle = Angle(from, to);
-         return angle == 0f ? to : SlerpUnclamped(from, to, Math.Min(1f, maxDegrees / angle));
       }
 
       public bool Equals(Quaternion o) { return x == o.x && y == o.y && z == o.z && w == o.w; }
       public override bool Equals(object o) { return o is Quaternion q && Equals(q); }
       public override int GetHashCode() { return HashCode.Combine(x, y, z, w); }
       public override string ToString() { return "(" + x.ToString("F5") + ", " + y.ToString("F5") + ", " + z.ToString("F5") + ", " + w.ToString("F5") + ")"; }
-   }
-
-   public struct Matrix4x4 {
-      Vector3 pos; Quaternion rot; Vector3 scale;
-      public static Matrix4x4 identity { get { return TRS(Vector3.zero, Quaternion.identity, Vector3.one); } }
-      public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s) { return new Matrix4x4 { pos = pos, rot = q, scale = s }; }
-      public Vector3 MultiplyPoint(Vector3 p) { return pos + rot * Vector3.Scale(scale, p); }
-      public Vector3 MultiplyPoint3x4(Vector3 p) { return MultiplyPoint(p); }
-      public Vector3 MultiplyVector(Vector3 v) { return rot * Vector3.Scale(scale, v); }
    }
 }

@@ -23,9 +23,6 @@ namespace UnityEngine {
          return Placeholder(type, path);
       }
       public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
-      public static T[] LoadAll<T>(string path) where T : Object {
-         return assets.Where(a => a.Key.StartsWith(path) && a.Value is T).Select(a => (T)a.Value).ToArray();
-      }
       public static Object[] FindObjectsOfTypeAll(Type type) {
          List<Object> found = new List<Object>();
          foreach (GameObject g in Loop.AllObjects()) {
@@ -36,7 +33,6 @@ namespace UnityEngine {
          return found.ToArray();
       }
       public static T[] FindObjectsOfTypeAll<T>() where T : Object { return FindObjectsOfTypeAll(typeof(T)).Cast<T>().ToArray(); }
-      public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
 
       static Object Placeholder(Type type, string path) {
          if (typeof(GameObject).IsAssignableFrom(type) || typeof(Component).IsAssignableFrom(type) || type.IsAbstract) return null;

@@ -25,11 +25,7 @@ namespace UnityEngine {
          if (x < 0 || y < 0 || x >= width || y >= height) return;
          pixels[y * width + x] = c;
       }
-      public Color[] GetPixels() { return (Color[])pixels.Clone(); }
-      public void SetPixels(Color[] colors) { Array.Copy(colors, pixels, Math.Min(colors.Length, pixels.Length)); }
       public void Apply() { }
-      public void Apply(bool updateMipmaps) { }
-      public bool Resize(int w, int h) { base.width = w; base.height = h; pixels = new Color[w * h]; return true; }
 
       /// <summary>Copies a rectangle of what was last rendered to the screen into this texture.</summary>
       public void ReadPixels(Rect source, int destX, int destY) {

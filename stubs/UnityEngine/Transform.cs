@@ -35,16 +35,11 @@ namespace UnityEngine {
       public Vector3 lossyScale { get { return parentT == null ? localScl : Vector3.Scale(parentT.lossyScale, localScl); } }
 
       public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
-      public Vector3 right { get { return rotation * Vector3.right; } set { rotation = Quaternion.FromToRotation(Vector3.right, value); } }
-      public Vector3 up { get { return rotation * Vector3.up; } set { rotation = Quaternion.FromToRotation(Vector3.up, value); } }
-
-      public Matrix4x4 localToWorldMatrix { get { return Matrix4x4.TRS(position, rotation, lossyScale); } }
 
       public Vector3 TransformPoint(Vector3 p) {
          Vector3 local = localPos + localRot * Vector3.Scale(localScl, p);
          return parentT == null ? local : parentT.TransformPoint(local);
       }
-      public Vector3 TransformPoint(float x, float y, float z) { return TransformPoint(new Vector3(x, y, z)); }
       public Vector3 InverseTransformPoint(Vector3 p) {
          Vector3 inParent = parentT == null ? p : parentT.InverseTransformPoint(p);
          Vector3 v = Quaternion.Inverse(localRot) * (inParent - localPos);
@@ -52,40 +47,15 @@ namespace UnityEngine {
       }
       static float Div(float a, float b) { return b == 0f ? 0f : a / b; }
       public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-      public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
-      public Vector3 TransformVector(Vector3 v) { return TransformPoint(v) - TransformPoint(Vector3.zero); }
-      public Vector3 InverseTransformVector(Vector3 v) { return InverseTransformPoint(v) - InverseTransformPoint(Vector3.zero); }
 
-      public void SetPositionAndRotation(Vector3 p, Quaternion r) { position = p; rotation = r; }
       public void Translate(Vector3 t) { Translate(t, Space.Self); }
       public void Translate(Vector3 t, Space space) { position += space == Space.Self ? TransformDirection(t) : t; }
       public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
-      public void Translate(float x, float y, float z, Space space) { Translate(new Vector3(x, y, z), space); }
-      public void Translate(Vector3 t, Transform relativeTo) { position += relativeTo != null ? relativeTo.TransformDirection(t) : t; }
       public void Rotate(Vector3 euler) { Rotate(euler, Space.Self); }
       public void Rotate(Vector3 euler, Space space) {
          Quaternion q = Quaternion.Euler(euler);
          if (space == Space.Self) localRotation = localRot * q;
          else rotation = q * rotation;
-      }
-      public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z), Space.Self); }
-      public void Rotate(float x, float y, float z, Space space) { Rotate(new Vector3(x, y, z), space); }
-      public void Rotate(Vector3 axis, float angle) { Rotate(axis, angle, Space.Self); }
-      public void Rotate(Vector3 axis, float angle, Space space) {
-         if (space == Space.Self) localRotation = localRot * Quaternion.AngleAxis(angle, axis);
-         else rotation = Quaternion.AngleAxis(angle, axis) * rotation;
-      }
-      public void RotateAround(Vector3 point, Vector3 axis, float angle) {
-         Quaternion q = Quaternion.AngleAxis(angle, axis);
-         position = point + q * (position - point);
-         rotation = q * rotation;
-      }
-      public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
-      public void LookAt(Transform target, Vector3 worldUp) { LookAt(target.position, worldUp); }
-      public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
-      public void LookAt(Vector3 worldPosition, Vector3 worldUp) {
-         Vector3 d = worldPosition - position;
-         if (d.sqrMagnitude > 0f) rotation = Quaternion.LookRotation(d, worldUp);
       }
 
       public void SetParent(Transform p) { SetParent(p, true); }
@@ -121,43 +91,22 @@ namespace UnityEngine {
          }
          return cur;
       }
-      public Transform FindChild(string n) { return Find(n); }
-      public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.parentT) if (t == p) return true; return false; }
-      public int GetSiblingIndex() { return parentT == null ? 0 : parentT.children.IndexOf(this); }
       public void SetSiblingIndex(int i) {
          if (parentT == null) return;
          parentT.children.Remove(this);
          parentT.children.Insert(Mathf.Clamp(i, 0, parentT.children.Count), this);
       }
-      public void SetAsFirstSibling() { SetSiblingIndex(0); }
-      public void SetAsLastSibling() { if (parentT != null) SetSiblingIndex(parentT.children.Count); }
-      public void DetachChildren() { foreach (Transform c in new List<Transform>(children)) c.SetParent(null, true); }
       public IEnumerator GetEnumerator() { return new List<Transform>(children).GetEnumerator(); }
 
       internal void CopyLocal(Transform from) { localPos = from.localPos; localRot = from.localRot; localScl = from.localScl; }
    }
 
    public class RectTransform : Transform {
-      public enum Edge { Left, Right, Top, Bottom }
-      public enum Axis { Horizontal, Vertical }
       public Vector2 anchoredPosition { get { return (Vector2)localPosition; } set { localPosition = new Vector3(value.x, value.y, localPosition.z); } }
-      public Vector3 anchoredPosition3D { get { return localPosition; } set { localPosition = value; } }
       public Vector2 sizeDelta { get; set; } = new Vector2(100f, 100f);
       public Vector2 anchorMin { get; set; } = new Vector2(0.5f, 0.5f);
       public Vector2 anchorMax { get; set; } = new Vector2(0.5f, 0.5f);
-      public Vector2 pivot { get; set; } = new Vector2(0.5f, 0.5f);
       public Vector2 offsetMin { get; set; }
       public Vector2 offsetMax { get; set; }
-      public Rect rect { get { return new Rect(-pivot.x * sizeDelta.x, -pivot.y * sizeDelta.y, sizeDelta.x, sizeDelta.y); } }
-      public void SetSizeWithCurrentAnchors(Axis axis, float size) {
-         sizeDelta = axis == Axis.Horizontal ? new Vector2(size, sizeDelta.y) : new Vector2(sizeDelta.x, size);
-      }
-      public void GetWorldCorners(Vector3[] corners) {
-         Rect r = rect;
-         corners[0] = TransformPoint(new Vector3(r.xMin, r.yMin, 0f));
-         corners[1] = TransformPoint(new Vector3(r.xMin, r.yMax, 0f));
-         corners[2] = TransformPoint(new Vector3(r.xMax, r.yMax, 0f));
-         corners[3] = TransformPoint(new Vector3(r.xMax, r.yMin, 0f));
-      }
    }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Unity's Vector2, Vector3 and Vector4 (Unity cannot run here), as Unity defines them.
+// Stand-in for Unity's Vector2 and Vector3 (Unity cannot run here), as Unity defines them.
 using System;
 
 namespace UnityEngine {
@@ -15,7 +15,6 @@ namespace UnityEngine {
       public static Vector3 right { get { return new Vector3(1f, 0f, 0f); } }
       public static Vector3 forward { get { return new Vector3(0f, 0f, 1f); } }
       public static Vector3 back { get { return new Vector3(0f, 0f, -1f); } }
-      public static Vector3 positiveInfinity { get { return new Vector3(float.PositiveInfinity, float.PositiveInfinity, float.PositiveInfinity); } }
 
       public float this[int i] {
          get { return i == 0 ? x : i == 1 ? y : i == 2 ? z : throw new IndexOutOfRangeException(); }
@@ -24,57 +23,24 @@ namespace UnityEngine {
       public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
       public float sqrMagnitude { get { return x * x + y * y + z * z; } }
       public Vector3 normalized { get { float m = magnitude; return m > 1e-5f ? this / m : zero; } }
-      public void Normalize() { this = normalized; }
-      public void Set(float nx, float ny, float nz) { x = nx; y = ny; z = nz; }
 
       public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
       public static float Dot(Vector3 a, Vector3 b) { return a.x * b.x + a.y * b.y + a.z * b.z; }
       public static Vector3 Cross(Vector3 a, Vector3 b) { return new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x); }
       public static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
-      public void Scale(Vector3 s) { x *= s.x; y *= s.y; z *= s.z; }
       public static Vector3 Lerp(Vector3 a, Vector3 b, float t) { return LerpUnclamped(a, b, Mathf.Clamp01(t)); }
       public static Vector3 LerpUnclamped(Vector3 a, Vector3 b, float t) { return a + (b - a) * t; }
-      public static Vector3 Slerp(Vector3 a, Vector3 b, float t) { return Lerp(a, b, t); }
       public static Vector3 MoveTowards(Vector3 current, Vector3 target, float maxDelta) {
          Vector3 d = target - current; float m = d.magnitude;
          return m <= maxDelta || m == 0f ? target : current + d / m * maxDelta;
-      }
-      public static Vector3 RotateTowards(Vector3 current, Vector3 target, float maxRadians, float maxMagnitude) {
-         float angle = Angle(current, target) * Mathf.Deg2Rad;
-         if (angle <= maxRadians || angle == 0f) return target.normalized * Mathf.MoveTowards(current.magnitude, target.magnitude, maxMagnitude);
-         Vector3 axis = Cross(current, target);
-         Vector3 dir = Quaternion.AngleAxis(maxRadians * Mathf.Rad2Deg, axis) * current.normalized;
-         return dir * Mathf.MoveTowards(current.magnitude, target.magnitude, maxMagnitude);
       }
       public static float Angle(Vector3 from, Vector3 to) {
          float d = (float)Math.Sqrt(from.sqrMagnitude * to.sqrMagnitude);
          if (d < 1e-15f) return 0f;
          return (float)Math.Acos(Mathf.Clamp(Dot(from, to) / d, -1f, 1f)) * Mathf.Rad2Deg;
       }
-      public static float SignedAngle(Vector3 from, Vector3 to, Vector3 axis) {
-         float a = Angle(from, to);
-         return Dot(axis, Cross(from, to)) < 0f ? -a : a;
-      }
-      public static Vector3 ClampMagnitude(Vector3 v, float max) { return v.sqrMagnitude > max * max ? v.normalized * max : v; }
-      public static Vector3 Project(Vector3 v, Vector3 n) { float s = Dot(n, n); return s < 1e-15f ? zero : n * Dot(v, n) / s; }
-      public static Vector3 ProjectOnPlane(Vector3 v, Vector3 n) { return v - Project(v, n); }
-      public static Vector3 Reflect(Vector3 d, Vector3 n) { return -2f * Dot(n, d) * n + d; }
       public static Vector3 Min(Vector3 a, Vector3 b) { return new Vector3(Math.Min(a.x, b.x), Math.Min(a.y, b.y), Math.Min(a.z, b.z)); }
       public static Vector3 Max(Vector3 a, Vector3 b) { return new Vector3(Math.Max(a.x, b.x), Math.Max(a.y, b.y), Math.Max(a.z, b.z)); }
-      public static Vector3 SmoothDamp(Vector3 current, Vector3 target, ref Vector3 velocity, float smoothTime) {
-         return SmoothDamp(current, target, ref velocity, smoothTime, float.PositiveInfinity, Time.deltaTime);
-      }
-      public static Vector3 SmoothDamp(Vector3 current, Vector3 target, ref Vector3 velocity, float smoothTime, float maxSpeed) {
-         return SmoothDamp(current, target, ref velocity, smoothTime, maxSpeed, Time.deltaTime);
-      }
-      public static Vector3 SmoothDamp(Vector3 current, Vector3 target, ref Vector3 velocity, float smoothTime, float maxSpeed, float deltaTime) {
-         float vx = velocity.x, vy = velocity.y, vz = velocity.z;
-         Vector3 r = new Vector3(Mathf.SmoothDamp(current.x, target.x, ref vx, smoothTime, maxSpeed, deltaTime),
-            Mathf.SmoothDamp(current.y, target.y, ref vy, smoothTime, maxSpeed, deltaTime),
-            Mathf.SmoothDamp(current.z, target.z, ref vz, smoothTime, maxSpeed, deltaTime));
-         velocity = new Vector3(vx, vy, vz);
-         return r;
-      }
 
       public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
       public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
@@ -88,7 +54,6 @@ namespace UnityEngine {
       public override bool Equals(object o) { return o is Vector3 v && Equals(v); }
       public override int GetHashCode() { return HashCode.Combine(x, y, z); }
       public override string ToString() { return "(" + x.ToString("F2") + ", " + y.ToString("F2") + ", " + z.ToString("F2") + ")"; }
-      public string ToString(string format) { return "(" + x.ToString(format) + ", " + y.ToString(format) + ", " + z.ToString(format) + ")"; }
    }
 
    public struct Vector2 : IEquatable<Vector2> {
@@ -96,52 +61,11 @@ namespace UnityEngine {
       public Vector2(float x, float y) { this.x = x; this.y = y; }
       public static Vector2 zero { get { return new Vector2(0f, 0f); } }
       public static Vector2 one { get { return new Vector2(1f, 1f); } }
-      public static Vector2 up { get { return new Vector2(0f, 1f); } }
-      public static Vector2 down { get { return new Vector2(0f, -1f); } }
-      public static Vector2 left { get { return new Vector2(-1f, 0f); } }
-      public static Vector2 right { get { return new Vector2(1f, 0f); } }
-      public float this[int i] {
-         get { return i == 0 ? x : i == 1 ? y : throw new IndexOutOfRangeException(); }
-         set { if (i == 0) x = value; else if (i == 1) y = value; else throw new IndexOutOfRangeException(); }
-      }
-      public float magnitude { get { return (float)Math.Sqrt(x * x + y * y); } }
-      public float sqrMagnitude { get { return x * x + y * y; } }
-      public Vector2 normalized { get { float m = magnitude; return m > 1e-5f ? this / m : zero; } }
-      public void Normalize() { this = normalized; }
-      public void Set(float nx, float ny) { x = nx; y = ny; }
-      public static float Distance(Vector2 a, Vector2 b) { return (a - b).magnitude; }
-      public static float Dot(Vector2 a, Vector2 b) { return a.x * b.x + a.y * b.y; }
-      public static Vector2 Lerp(Vector2 a, Vector2 b, float t) { t = Mathf.Clamp01(t); return a + (b - a) * t; }
-      public static Vector2 MoveTowards(Vector2 c, Vector2 t, float maxDelta) { return (Vector2)Vector3.MoveTowards(c, t, maxDelta); }
-      public static Vector2 Scale(Vector2 a, Vector2 b) { return new Vector2(a.x * b.x, a.y * b.y); }
-      public static float Angle(Vector2 a, Vector2 b) { return Vector3.Angle(a, b); }
-      public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
-      public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
-      public static Vector2 operator -(Vector2 a) { return new Vector2(-a.x, -a.y); }
-      public static Vector2 operator *(Vector2 a, float d) { return new Vector2(a.x * d, a.y * d); }
-      public static Vector2 operator *(float d, Vector2 a) { return a * d; }
-      public static Vector2 operator *(Vector2 a, Vector2 b) { return new Vector2(a.x * b.x, a.y * b.y); }
-      public static Vector2 operator /(Vector2 a, float d) { return new Vector2(a.x / d, a.y / d); }
-      public static bool operator ==(Vector2 a, Vector2 b) { return (a - b).sqrMagnitude < 9.99999944E-11f; }
-      public static bool operator !=(Vector2 a, Vector2 b) { return !(a == b); }
       public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
       public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0f); }
       public bool Equals(Vector2 o) { return x == o.x && y == o.y; }
       public override bool Equals(object o) { return o is Vector2 v && Equals(v); }
       public override int GetHashCode() { return HashCode.Combine(x, y); }
       public override string ToString() { return "(" + x.ToString("F2") + ", " + y.ToString("F2") + ")"; }
-   }
-
-   public struct Vector2Int {
-      public int x, y;
-      public Vector2Int(int x, int y) { this.x = x; this.y = y; }
-   }
-
-   public struct Vector4 {
-      public float x, y, z, w;
-      public Vector4(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
-      public static Vector4 zero { get { return new Vector4(0f, 0f, 0f, 0f); } }
-      public static implicit operator Vector4(Vector3 v) { return new Vector4(v.x, v.y, v.z, 0f); }
-      public static implicit operator Vector3(Vector4 v) { return new Vector3(v.x, v.y, v.z); }
    }
 }
