@@ -58,6 +58,8 @@ namespace UnityEngine {
    public struct LayerMask {
       int mask;
       public static implicit operator int(LayerMask m) { return m.mask; }
+      /// <summary>What the inspector sets on a prefab's or a scene's layer mask field.</summary>
+      public static implicit operator LayerMask(int v) { return new LayerMask { mask = v }; }
    }
 
    public static class Physics {
