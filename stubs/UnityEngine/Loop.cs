@@ -10,7 +10,7 @@ using System.Reflection;
 
 namespace UnityEngine {
    public static class Loop {
-      class Invocation { public MonoBehaviour owner; public string method; public float at; public float repeat; }
+      class Invocation { public MonoBehaviour owner; public string method; public float at; }
       class Pending { public Object target; public float at; }
 
       static readonly List<GameObject> objects = new List<GameObject>();
@@ -27,10 +27,6 @@ namespace UnityEngine {
       public static readonly List<string> ScenesRequested = new List<string>();
       /// <summary>Set by Application.Quit.</summary>
       public static bool QuitRequested { get; private set; }
-      /// <summary>Called each frame before the mouse messages and Update, to hand on the host's input.</summary>
-      public static event Action BeforeUpdate;
-      /// <summary>Called at the very end of each frame.</summary>
-      public static event Action EndOfFrame;
 
       static string pendingScene;
       internal static string activeScene = "";
@@ -90,7 +86,6 @@ namespace UnityEngine {
             object r = Send(b, "Start", null);
             if (r is IEnumerator e && b is MonoBehaviour m) StartCoroutine(m, e, null);
          }
-         BeforeUpdate?.Invoke();
          Physics.Step();
          foreach (Behaviour b in Behaviours()) if (started.Contains(b)) Send(b, "FixedUpdate", null);
          foreach (Behaviour b in Behaviours()) if (started.Contains(b)) Send(b, "Update", null);
@@ -100,7 +95,6 @@ namespace UnityEngine {
          RunCoroutines(true);
          RunDestroys();
          if (pendingScene != null) SwitchScene();
-         EndOfFrame?.Invoke();
          Input.EndFrame();
       }
 
@@ -170,15 +164,15 @@ namespace UnityEngine {
       }
 
       // ---- invokes ----
-      internal static void AddInvoke(MonoBehaviour owner, string method, float delay, float repeat) {
-         invokes.Add(new Invocation { owner = owner, method = method, at = Time.time + delay, repeat = repeat });
+      internal static void AddInvoke(MonoBehaviour owner, string method, float delay) {
+         invokes.Add(new Invocation { owner = owner, method = method, at = Time.time + delay });
       }
       static void RunInvokes() {
          foreach (Invocation i in invokes.OrderBy(i => i.at).ToList()) {
             if (!invokes.Contains(i) || i.at > Time.time + 1e-5f) continue;
             if (i.owner.destroyed) { invokes.Remove(i); continue; }
-            if (i.repeat > 0f) i.at += i.repeat; else invokes.Remove(i);
-            if (i.owner.gameObject.activeInHierarchy || i.repeat <= 0f) Call(i.owner, i.method, null, true);
+            invokes.Remove(i);
+            Call(i.owner, i.method, null, true);
          }
       }
 
@@ -207,7 +201,7 @@ namespace UnityEngine {
             }
             if (!more) { stack.Pop(); continue; }
             object y = top.Current;
-            if (y is IEnumerator nested && !(y is CustomYieldInstruction)) { stack.Push(nested); continue; }
+            if (y is IEnumerator nested) { stack.Push(nested); continue; }
             if (y is WaitForSeconds w) co.resumeAt = Time.time + w.seconds;
             co.waitingOn = y;
             return;
@@ -220,7 +214,6 @@ namespace UnityEngine {
          if (w is WaitForEndOfFrame) return endOfFrame;
          if (endOfFrame) return false;
          if (w is WaitForSeconds) return Time.time + 1e-5f >= co.resumeAt;
-         if (w is CustomYieldInstruction c) return !c.keepWaiting;
          if (w is Coroutine other) return other.done;
          return true;
       }

@@ -7,7 +7,7 @@ namespace UnityEngine {
    public class MonoBehaviour : Behaviour {
       public static void print(object message) { Debug.Log(message); }
 
-      public void Invoke(string methodName, float time) { Loop.AddInvoke(this, methodName, time, -1f); }
+      public void Invoke(string methodName, float time) { Loop.AddInvoke(this, methodName, time); }
 
       public Coroutine StartCoroutine(IEnumerator routine) { return Loop.StartCoroutine(this, routine, null); }
       public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
@@ -43,12 +43,6 @@ namespace UnityEngine {
       public WaitForSeconds(float seconds) { this.seconds = seconds; }
    }
    public sealed class WaitForEndOfFrame : YieldInstruction { }
-   public abstract class CustomYieldInstruction : IEnumerator {
-      public abstract bool keepWaiting { get; }
-      public object Current { get { return null; } }
-      public bool MoveNext() { return keepWaiting; }
-      public void Reset() { }
-   }
 
    [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
    [AttributeUsage(AttributeTargets.Field)] public sealed class HideInInspector : Attribute { }

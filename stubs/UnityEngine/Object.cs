@@ -41,7 +41,7 @@ namespace UnityEngine {
       public static Object Instantiate(Object original, Transform parent) { return Clone(original, parent, false); }
       public static Object Instantiate(Object original, Transform parent, bool worldPositionStays) { return Clone(original, parent, worldPositionStays); }
 
-      static Object Clone(Object original, Transform parent, bool worldStays, bool placed = false, Vector3 pos = default, Quaternion rot = default) {
+      static Object Clone(Object original, Transform parent, bool worldStays) {
          if (!IsAlive(original)) throw new ArgumentException("The Object you want to instantiate is null.");
          GameObject srcGo = original as GameObject ?? (original as Component)?.gameObject;
          if (srcGo == null) {
@@ -52,13 +52,7 @@ namespace UnityEngine {
          }
          GameObject clone = Cloner.CloneHierarchy(srcGo, out Dictionary<Object, Object> map);
          clone.name = srcGo.name + "(Clone)";
-         if (placed) {
-            clone.transform.SetParent(parent, false);
-            clone.transform.position = pos;
-            clone.transform.rotation = rot;
-         } else if (parent != null) {
-            clone.transform.SetParent(parent, worldStays);
-         }
+         if (parent != null) clone.transform.SetParent(parent, worldStays);
          Loop.Activate(clone);
          return original is GameObject ? clone : map[original];
       }
