@@ -145,10 +145,11 @@ namespace UnityEngine {
          if (m == null) return null;
          return Invoke(target, m, m.GetParameters().Length == 0 ? null : new[] { arg });
       }
-      internal static object Call(object target, string name, object arg, bool required) {
+      /// <summary>Calls a named method (Invoke, StartCoroutine by name); a missing one is logged as an error.</summary>
+      internal static object Call(object target, string name, object arg) {
          MethodInfo m = Find(target.GetType(), name, arg == null ? 0 : 1) ?? Find(target.GetType(), name, arg == null ? 1 : 0);
          if (m == null) {
-            if (required) Debug.LogError("Method " + name + " not found on " + target);
+            Debug.LogError("Method " + name + " not found on " + target);
             return null;
          }
          return Invoke(target, m, m.GetParameters().Length == 0 ? null : new[] { arg });
@@ -172,7 +173,7 @@ namespace UnityEngine {
             if (!invokes.Contains(i) || i.at > Time.time + 1e-5f) continue;
             if (i.owner.destroyed) { invokes.Remove(i); continue; }
             invokes.Remove(i);
-            Call(i.owner, i.method, null, true);
+            Call(i.owner, i.method, null);
          }
       }
 

@@ -12,7 +12,7 @@ namespace UnityEngine {
       public Coroutine StartCoroutine(IEnumerator routine) { return Loop.StartCoroutine(this, routine, null); }
       public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
       public Coroutine StartCoroutine(string methodName, object value) {
-         IEnumerator routine = (IEnumerator)Loop.Call(this, methodName, value, true);
+         IEnumerator routine = (IEnumerator)Loop.Call(this, methodName, value);
          return Loop.StartCoroutine(this, routine, methodName);
       }
       public void StopCoroutine(Coroutine routine) { Loop.StopCoroutine(this, routine, null, null); }
