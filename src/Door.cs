@@ -140,6 +140,16 @@ public class Door : DataObj2, InterfaceObj, InterfaceCrack, InterfaceDoor
 
     public void SetAutoClose()
     {
+        if (!lockAutoClose) { Singleton<ManagerFunctions>.use.addFunction(AutoClose); }
+    }
+
+    protected void AutoClose()
+    {
+        if (Vector3.Distance(hero.skinT.position, posD) > 12f)
+        {
+            Singleton<ManagerFunctions>.use.removeFunction(AutoClose);
+            CloseDoor();
+        }
     }
 
     public void EnterLinkTo()

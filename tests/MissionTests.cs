@@ -107,6 +107,25 @@ public class MissionTests {
    }
 
    [Fact]
+   public void J27_AnOpenedDoorClosesByItselfOnceTheHeroIsMoreThan12AwayUnlessLockAutoClose() {
+      Boot();
+      EnterMission(1, l => { RoomDoor(l, new Vector3(3f, 1f, 5f)); RoomDoor(l, new Vector3(-3f, 1f, 5f)).lockAutoClose = true; });
+      Door[] doors = System.Array.ConvertAll(new[] { 3f, -3f }, x => System.Array.Find(Object.FindObjectsOfType<Door>(), d => d.transform.position.x == x));
+      foreach (Door d in doors) {
+         Click(d.transform.position);
+         Kit.Run(3f);
+      }
+      Click(new Vector3(-1f, 0f, -5f));
+      Kit.Run(3f);
+      Assert.True(doors[0].opened && doors[1].opened);
+      Click(new Vector3(-9f, 0f, -9f));
+      Kit.Run(3f);
+      Kit.NoErrors();
+      Assert.False(doors[0].opened);
+      Assert.True(doors[1].opened);
+   }
+
+   [Fact]
    public void J27_WindowLetsTheHeroClimbThroughAndACurtainClosesBehindHim() {
       Boot();
       EnterMission(1, l => {
