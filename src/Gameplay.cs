@@ -495,6 +495,7 @@ public class Gameplay : MonoBehaviour {
     toilerPaper.Clear();
 
     arrGuardsFloor2.Clear();
+    rateGuardiandsFloor2 = 0;
     arrGuards.Clear();
 
     Singleton<ManagerFunctions>.use.ClearMain();

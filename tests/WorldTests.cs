@@ -289,6 +289,25 @@ public class WorldTests {
    }
 
    [Fact]
+   public void J26_AnUpperFloorWithNoGuardsAfterAMissionWhoseHadTwoShowsWithoutErrors() {
+      WorldKit.Boot();
+      WorldKit.EnterMission(1, t => WorldKit.Add<Floor2Mode>(t, "Floor2Mode").guards = new[] { WorldKit.Child(t, "Guard2"), WorldKit.Child(t, "Guard3") });
+      Kit.Press(KeyCode.Escape);
+      Main.gameplay.pauseS.EndMission();
+      Main.gameplay.pauseS.EndYes();
+      Kit.Run(1f);
+      WorldKit.EnterMission(2, t => {
+         WorldKit.Add<Floor2Mode>(t, "Floor2Mode");
+         WorldKit.Floor(t, new Vector3(5f, 3f, -5f), new Vector3(3f, 3f, 3f)).name = "Upstairs";
+      });
+      GameObject floor = Object.FindObjectOfType<Floor2Mode>().floor2;
+      WorldKit.Click(new Vector3(5f, 3f, -5f));
+      Kit.Run(2f);
+      Kit.NoErrors();
+      Assert.True(floor.activeSelf);
+   }
+
+   [Fact]
    public void LockCursorShowsKeyThenLockThenOpenAndClassicOffTheObject() {
       WorldKit.Boot();
       WorldKit.EnterMission(1, t => {
