@@ -232,6 +232,7 @@ public class World : Data0
         Main.gameplay.restartMission = false;
 
         cam.fieldOfView = 17f;
+        SetAdaptBorders();
         heroS.SetMission(true);
         SetMove();
         SetScaleCanvas();

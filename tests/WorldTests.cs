@@ -214,11 +214,15 @@ public class WorldTests {
    }
 
    [Fact]
-   public void MissionCameraPansByKeysWithinTheBordersWidenedByZoomAndFReturnsToTheHero() {
+   public void MissionCameraPansByKeysWithinTheLevelsBordersWidenedByZoomAndFReturnsToTheHero() {
       WorldKit.Boot();
       WorldKit.EnterMission(6);
       Transform cam = WorldKit.Cam.transform;
       Near(Orbit(100f, -2.581f), cam.position);
+      Input.Hold(KeyCode.D);
+      Kit.Run(2f);
+      Input.Release(KeyCode.D);
+      Near(new Vector3(-10f, 0f, 10f) + Orbit(100f, -2.581f), cam.position);
       Input.SetAxis("Mouse ScrollWheel", 0.1f);
       Kit.Frames(1);
       Input.SetAxis("Mouse ScrollWheel", 0f);
