@@ -715,6 +715,7 @@ public class Gameplay : MonoBehaviour {
       hero.isPause = false;
       world.isActive = true;
       blockAllMoves = false;
+      missionCompleted = true;
       MissionComplete(false);
       ReturnToWorld();
     }

@@ -353,9 +353,10 @@ public class GuardTests {
    }
 
    [Fact]
-   public void J34_WithBothBombsPlacedTheHeroBlowsUpTheLairAndIsBackHome() {
+   public void J34_WithBothBombsPlacedTheHeroBlowsUpTheLairAndIsBackHomeWithTheResults() {
       WorldKit.Boot();
       WorldKit.EnterMission(12, t => {
+         WorldKit.Usable<Money>(t, "Money", new Vector3(3f, 0.3f, 3f)).numberOfMoney = 2500;
          Guard g = WorldKit.Guard(t, new Vector3(-8f, 0f, -8f));
          WorldKit.Step(g, new Vector3(-8f, 0f, -8f), 1, 60000, 180);
          BombExpodeZone lair = WorldKit.Usable<BombExpodeZone>(t, "Lair", new Vector3(0f, 1f, 6f), typeof(MouseConnect));
@@ -367,8 +368,10 @@ public class GuardTests {
       });
       BombZone[] bombs = Object.FindObjectsOfType<BombZone>();
       Animator guard = Object.FindObjectOfType<Guard>().skin.GetComponent<Animator>();
+      WorldKit.Click(new Vector3(3f, 0.3f, 3f));
+      Kit.Run(3f);
       WorldKit.Click(bombs[0].transform.position);
-      Kit.Run(2.5f);
+      Kit.Run(4f);
       Assert.True(bombs[0].isPlaced);
       WorldKit.Click(new Vector3(0f, 1f, 6f));
       Kit.Run(2.5f);
@@ -385,6 +388,8 @@ public class GuardTests {
       Assert.False(Main.missionMode);
       Assert.Null(Object.FindObjectOfType<BombExpodeZone>());
       Assert.Equal(new Vector3(-25.5f, 0f, -7.63f), WorldKit.hero.transform.position);
+      Assert.True(Main.gameplay.results.gameObject.activeSelf);
+      Assert.Equal(2500, Saves.use.save("money12"));
       Kit.NoErrors();
    }
 
