@@ -202,9 +202,9 @@ public class Homeless : MonoBehaviour
 		else if (arrType [nextMove] == 2)//дверь
 		{
      	  nextMove++;
-    	  arrOpen[0].GetComponent<Door>().ToOpen ();
-          arrOpen[0].GetComponent<Door>().EnterLinkTo ();
-          arrOpen[0].GetComponent<Door>().lockedGuard = true;
+    	  arrOpen[arrDoor[nextOpen]].GetComponent<Door>().ToOpen ();
+          arrOpen[arrDoor[nextOpen]].GetComponent<Door>().EnterLinkTo ();
+          arrOpen[arrDoor[nextOpen]].GetComponent<Door>().lockedGuard = true;
 	
           nextOpen++;
    	      if (nextOpen>=arrDoor.Count)

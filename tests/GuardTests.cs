@@ -17,7 +17,8 @@ public class GuardTests {
    }
 
    /// <summary>The pub: a guard at his post, a locked door, a homeless man who comes in once it is
-   /// broken and sends the guard off on a distraction, and the spot where the hero pays him.</summary>
+   /// broken, opening two inner doors on his way, and sends the guard off on a distraction, and the
+   /// spot where the hero pays him.</summary>
    static void Pub(Transform t) {
       Guard g = WorldKit.Guard(t, new Vector3(-8f, 0f, 8f));
       WorldKit.Step(g, new Vector3(-8f, 0f, 8f), 1, 6000, 0);
@@ -30,11 +31,15 @@ public class GuardTests {
       GameObject skin = WorldKit.Child(h.transform, "Homeless", h.transform.position);
       skin.AddComponent<Animator>(); skin.AddComponent<UnityEngine.AI.NavMeshAgent>();
       h.doorObj = LockedDoor(t, new Vector3(3f, 0f, 6f)).gameObject;
+      Door[] inner = { LockedDoor(t, new Vector3(8f, 0f, -6f)), LockedDoor(t, new Vector3(8f, 0f, -9f)) };
+      foreach (Door d in inner) d.surface = t.GetComponentInChildren<NavRoom>();
+      h.arrOpen = System.Array.ConvertAll(inner, d => d.gameObject);
+      GameObject door1 = WorldKit.Step(h, new Vector3(-6f, 0f, 2f), 2, 0), door2 = WorldKit.Step(h, new Vector3(-6f, 0f, 4f), 2, 1);
       GameObject comeIn = WorldKit.Step(h, new Vector3(-6f, 0f, 6f), 10);
       comeIn.AddComponent<GuardObjAction>().ActionObj = dis.gameObject;
       GameObject stay = WorldKit.Step(h, new Vector3(-6f, 0f, 6f), 8, 60000, 90);
       stay.AddComponent<GuardMoveAn>().anName = "Drunk Idle";
-      h.arrWay = new[] { comeIn, stay };
+      h.arrWay = new[] { door1, door2, comeIn, stay };
       WorldKit.Usable<MoneyToHomeless>(t, "Pay", new Vector3(-3f, 0.5f, 3f), typeof(MouseConnect)).homeless = h;
    }
 
@@ -294,10 +299,11 @@ public class GuardTests {
       Assert.Equal("Sitting Dazed", man.CurrentState());
       WorldKit.Click(new Vector3(3f, 1f, 6f));
       Kit.Run(4f);
-      Assert.False(Object.FindObjectOfType<Door>().locked);
+      Assert.False(Object.FindObjectOfType<Homeless>().doorObj.GetComponent<Door>().locked);
       Assert.Equal("Walking", man.CurrentState());
       Kit.Run(2f);
       Assert.Equal("Drunk Idle", man.CurrentState());
+      Assert.All(Object.FindObjectOfType<Homeless>().arrOpen, d => Assert.True(d.GetComponent<Door>().lockedGuard && d.GetComponent<Door>().opened));
       Assert.True(guard.distractMode);
       Assert.Equal("Walking", guard.skin.GetComponent<Animator>().CurrentState());
       Kit.NoErrors();
