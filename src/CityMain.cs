@@ -37,7 +37,7 @@ public class CityMain : MonoBehaviour
         man = (Instantiate(Resources.Load("Prefabs/City/NPC/Man" + num.ToString()))as GameObject).GetComponent<Man>();
         man.Init(this);
         mans.Add(man);
-        man.SetPhoneWalk(pointsPhones[Random.Range(0, pointsPhones.Length - 1)]);
+        man.SetPhoneWalk(pointsPhones[Random.Range(0, pointsPhones.Length)]);
     }
     public void Free()
     {

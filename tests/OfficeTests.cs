@@ -288,7 +288,7 @@ public class OfficeTests {
       WorldKit.Boot(() => { WorldKit.Offices(); Saves.use.keep("slotMission10", 1); });
       Man caller = Find<Man>();
       Assert.True(caller.phone.activeSelf);
-      Assert.Equal(new Vector3(-40f, 0f, 10f), caller.transform.position);
+      Assert.Equal(new Vector3(-45f, 0f, 10f), caller.transform.position); // the last of the two phone points
       HomelessCity homeless = Find<HomelessCity>();
       WorldKit.Click(homeless.transform.position);
       Kit.Run(6f);
