@@ -224,7 +224,7 @@ public class Guard : MonoBehaviour
         gameObject.transform.localScale = new Vector3(1f, 1f, 0f);
         this.arrIcons.Add(gameObject);
         this.arrIconsID.Add(this.i);
-        gameObject.transform.GetChild(1).gameObject.GetComponent<TextMeshProUGUI>().text = Mathf.CeilToInt((float)(n / 60)).ToString();
+        gameObject.transform.GetChild(1).gameObject.GetComponent<TextMeshProUGUI>().text = Mathf.CeilToInt(n / 60f).ToString();
     }
 
     public void GuardAction()
@@ -879,7 +879,7 @@ public class Guard : MonoBehaviour
 
     private void SetNewRandomTarget()
     {
-        int index = UnityEngine.Random.Range(0, this.randomPoints.childCount - 1);
+        int index = UnityEngine.Random.Range(0, this.randomPoints.childCount);
         Vector3 position = this.randomPoints.GetChild(index).gameObject.transform.position;
         this.agent.SetDestination(position);
         this.setAn(this.walkingName);
@@ -891,7 +891,7 @@ public class Guard : MonoBehaviour
         if (UnityEngine.Random.value > 0.6f)
         {
             this.typeAction = "idle";
-            this.policmanRotationOld = this.skin.transform.localRotation.y;
+            this.policmanRotationOld = this.skin.transform.localEulerAngles.y;
             this.policmanRotation = -180f + 360f * UnityEngine.Random.value;
             this.lerpF = 0f;
             if (UnityEngine.Random.value > 0.5f)
@@ -1351,6 +1351,7 @@ public class Guard : MonoBehaviour
         Singleton<ManagerFunctions>.use.removeFunction(new ManagerFunctions.myMethod(this.ToCloseDoorTimer));
         Singleton<ManagerFunctions>.use.removeFunction(new ManagerFunctions.myMethod(this.CloseLine));
         Singleton<ManagerFunctions>.use.removeFunction(new ManagerFunctions.myMethod(this.GuardAction));
+        Singleton<ManagerFunctions>.use.removeFunction(new ManagerFunctions.myMethod(this.GuardAction2));
         Singleton<ManagerFunctions>.use.removeFunction(new ManagerFunctions.myMethod(this.EndCrane));
         Singleton<ManagerFunctions>.use.removeFunction(new ManagerFunctions.myMethod(this.GoToRobber));
         Singleton<ManagerFunctions>.use.removeFunction(new ManagerFunctions.myMethod(this.OffMeshMove));
