@@ -136,10 +136,13 @@ public class CaptureScreenTransparent : MonoBehaviour {
 		}
 		if (isFree) { print("Saved: " + currentName); }
 		byte[] bytes = textureTransparentBackground.EncodeToPNG();
-        File.WriteAllBytes(currentName, bytes);
+        if (isFree) { File.WriteAllBytes(currentName, bytes); }
         done = false;
 		Destroy(whiteCamGameObject);
 		Destroy(blackCamGameObject);
+		Destroy(textureBlack);
+		Destroy(textureWhite);
+		Destroy(textureTransparentBackground);
 	}
 	#endregion
 

@@ -52,7 +52,7 @@ public class Crane : DataObj, InterfaceObj, InterfaceCheckObj {
 			}
 		} else if(status == 2) {
 			craneAngle += Time.deltaTime;
-			if((craneAngle += 1f) >= 3.3f) {
+			if(craneAngle >= 3.3f) {
 				status = 3;
 			}
 		} else if(status == 3) {

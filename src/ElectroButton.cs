@@ -48,7 +48,7 @@ public class ElectroButton : DataObj, InterfaceObj, InterfaceCheckObj
 	 gateLinks.SetActive (true);
 	 
 	 timeOpen = 0;
-	 pos1 = lever.transform.localRotation.x;
+	 pos1 = Mathf.Repeat(lever.transform.localEulerAngles.x + 180f, 360f) - 180f;
 	 pos2 = -150;
 	}
  }

@@ -42,12 +42,12 @@ public class PreviewMission : MissionInfo {
         scale1.GetComponent<Image> ().fillAmount = Main.gameplay.levelCounts.GerPm ();
 
         if (Main.gameplay.levelCounts.GerPt () >= 1)
-            thingsTx.color = new Color (228, 225, 0);
+            thingsTx.color = new Color (228 / 255f, 225 / 255f, 0);
         else
             thingsTx.color = new Color (255, 255, 255);
 
         if (Main.gameplay.levelCounts.GerPm () >= 1)
-            moneyTx.color = new Color (228, 225, 0);
+            moneyTx.color = new Color (228 / 255f, 225 / 255f, 0);
         else
             moneyTx.color = new Color (255, 255, 255);
 

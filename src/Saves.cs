@@ -105,7 +105,7 @@ public static class SaveSystem {
             BinaryFormatter formatter = new BinaryFormatter();
             // The binder is applied only when loading.
             formatter.Binder = new SaveBinder();
-            FileStream stream = new FileStream(path, FileMode.Open);
+            using FileStream stream = new FileStream(path, FileMode.Open);
 
             // The as-cast yields null if the stored root object is not a SaveBase.
             SaveBase data = formatter.Deserialize(stream) as SaveBase;
