@@ -1,15 +1,3 @@
-using UnityEngine;
-
-public class TextBase : MonoBehaviour {
-	protected string returnString;
-	
-	public string GetReturnString {
-		get { 
-			return returnString;
-		}
-	}
-}
-
 public class TextDialogBra : TextBase, InterfaceTranslate {
 	public void GetText (int id) {
 		switch (id) {

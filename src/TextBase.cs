@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class TextBase : MonoBehaviour {
+	protected string returnString;
+	
+	public string GetReturnString {
+		get { 
+			return returnString;
+		}
+	}
+}
