@@ -25,19 +25,19 @@ public class Guard : MonoBehaviour
         this.skin.GetComponent<GuardConnect>().guard = base.gameObject.GetComponent<Guard>();
         this.skinMesh = this.skin.transform.Find("guardMesh").gameObject;
         this.skinT = this.skin.transform;
-        GameObject gameObject = UnityEngine.Object.Instantiate(Resources.Load("Prefabs/GameObj/Other/BubbleRed"), this.skinT, false) as GameObject;
-        gameObject.transform.localPosition = new Vector3(0f, 0.015f, 0f);
-        gameObject.transform.localScale = new Vector3(0.1f, 0.1f, 0.1f);
-        this.redPS = gameObject.GetComponent<ParticleSystem>();
+        GameObject childObj = UnityEngine.Object.Instantiate(Resources.Load("Prefabs/GameObj/Other/BubbleRed"), this.skinT, false) as GameObject;
+        childObj.transform.localPosition = new Vector3(0f, 0.015f, 0f);
+        childObj.transform.localScale = new Vector3(0.1f, 0.1f, 0.1f);
+        this.redPS = childObj.GetComponent<ParticleSystem>();
         this.redPS.Stop();
-        gameObject = (UnityEngine.Object.Instantiate(Resources.Load("Prefabs/Chars/FieldOfView"), this.skinT, false) as GameObject);
-        gameObject.transform.localPosition = new Vector3(0f, 0.25f, 0f);
-        gameObject.transform.localScale = new Vector3(0.1f, 0.1f, 0.1f);
-        this.fieldOfView = gameObject.GetComponent<FieldOfView>();
+        childObj = (UnityEngine.Object.Instantiate(Resources.Load("Prefabs/Chars/FieldOfView"), this.skinT, false) as GameObject);
+        childObj.transform.localPosition = new Vector3(0f, 0.25f, 0f);
+        childObj.transform.localScale = new Vector3(0.1f, 0.1f, 0.1f);
+        this.fieldOfView = childObj.GetComponent<FieldOfView>();
         if (this.onFloor2)
         {
-            Main.gameplay.SetGuardianFloor2(gameObject);
-            gameObject.SetActive(false);
+            Main.gameplay.SetGuardianFloor2(childObj);
+            childObj.SetActive(false);
         }
         this.an = this.skin.GetComponent<Animator>();
         this.agent = this.skin.GetComponent<NavMeshAgent>();
@@ -79,8 +79,8 @@ public class Guard : MonoBehaviour
             this.agent.transform.Rotate(Vector3.down * 60f);
         }
         base.gameObject.transform.position = carT.position;
-        GameObject gameObject = base.gameObject.transform.Find("way" + n.ToString()).gameObject;
-        this.agent.Warp(gameObject.transform.position);
+        GameObject wayObj = base.gameObject.transform.Find("way" + n.ToString()).gameObject;
+        this.agent.Warp(wayObj.transform.position);
         this.nextMove = 0;
         this.nextWay = 0;
         this.nextIdle = 0;
@@ -107,14 +107,14 @@ public class Guard : MonoBehaviour
         int childCount = base.gameObject.transform.childCount;
         for (int i = 0; i < childCount; i++)
         {
-            GameObject gameObject = base.gameObject.transform.GetChild(i).gameObject;
-            if (gameObject.name == "[WAY]")
+            GameObject child = base.gameObject.transform.GetChild(i).gameObject;
+            if (child.name == "[WAY]")
             {
-                int childCount2 = gameObject.transform.childCount;
+                int childCount2 = child.transform.childCount;
                 this.arrWay = new GameObject[childCount2];
                 for (int j = 0; j < childCount2; j++)
                 {
-                    this.arrWay[j] = gameObject.transform.GetChild(j).gameObject;
+                    this.arrWay[j] = child.transform.GetChild(j).gameObject;
                 }
                 return;
             }
@@ -153,66 +153,66 @@ public class Guard : MonoBehaviour
         }
         for (this.i = 0; this.i < this.arrWay.Length; this.i++)
         {
-            GuardMove component = this.arrWay[this.i].GetComponent<GuardMove>();
+            GuardMove move = this.arrWay[this.i].GetComponent<GuardMove>();
             this.startPos = this.arrWay[this.i].transform.position;
             this.startPos.y += 0.5f;
             this.lineWay.SetPosition(this.i + 1, this.startPos);
-            if (component.type != 11)
+            if (move.type != 11)
             {
                 this.arrType.Add(0);
             }
-            if (component.type == 1)
+            if (move.type == 1)
             {
                 this.arrType.Add(1);
-                this.arrIdle.Add(component.param1);
-                this.arrRotation.Add((float)component.param2);
-                this.AddLineIconStay(component.param1);
+                this.arrIdle.Add(move.param1);
+                this.arrRotation.Add(move.param2);
+                this.AddLineIconStay(move.param1);
             }
-            else if (component.type == 2)
+            else if (move.type == 2)
             {
                 this.arrType.Add(2);
-                this.arrDoor.Add(component.param1);
+                this.arrDoor.Add(move.param1);
             }
-            else if (component.type == 3)
+            else if (move.type == 3)
             {
                 this.arrType.Add(3);
-                this.arrRotation.Add((float)component.param2);
+                this.arrRotation.Add(move.param2);
             }
-            else if (component.type == 4)
+            else if (move.type == 4)
             {
-                this.arrType.Add(component.type);
-                this.arrIdle.Add(component.param1);
-                this.arrRotation.Add((float)component.param2);
+                this.arrType.Add(move.type);
+                this.arrIdle.Add(move.param1);
+                this.arrRotation.Add(move.param2);
             }
-            else if (component.type == 5 || component.type == 6 || component.type == 7 || component.type == 9)
+            else if (move.type == 5 || move.type == 6 || move.type == 7 || move.type == 9)
             {
-                this.arrType.Add(component.type);
-                this.arrRotation.Add((float)component.param2);
-                if (component.type == 5)
+                this.arrType.Add(move.type);
+                this.arrRotation.Add(move.param2);
+                if (move.type == 5)
                 {
-                    GameObject gameObject = UnityEngine.Object.Instantiate(Resources.Load("Prefabs/UI/Tech/WayObj2"), Main.gameplay.canvasUI.transform, false) as GameObject;
-                    gameObject.transform.localScale = new Vector3(1f, 1f, 0f);
-                    this.arrIcons.Add(gameObject);
+                    GameObject icon = UnityEngine.Object.Instantiate(Resources.Load("Prefabs/UI/Tech/WayObj2"), Main.gameplay.canvasUI.transform, false) as GameObject;
+                    icon.transform.localScale = new Vector3(1f, 1f, 0f);
+                    this.arrIcons.Add(icon);
                     this.arrIconsID.Add(this.i);
                 }
-                else if (component.type == 9)
+                else if (move.type == 9)
                 {
-                    GameObject gameObject = UnityEngine.Object.Instantiate(Resources.Load("Prefabs/UI/Tech/WayObj3"), Main.gameplay.canvasUI.transform, false) as GameObject;
-                    gameObject.transform.localScale = new Vector3(1f, 1f, 0f);
-                    this.arrIcons.Add(gameObject);
+                    GameObject icon = UnityEngine.Object.Instantiate(Resources.Load("Prefabs/UI/Tech/WayObj3"), Main.gameplay.canvasUI.transform, false) as GameObject;
+                    icon.transform.localScale = new Vector3(1f, 1f, 0f);
+                    this.arrIcons.Add(icon);
                     this.arrIconsID.Add(this.i);
                 }
             }
-            else if (component.type == 8 || component.type == 11)
+            else if (move.type == 8 || move.type == 11)
             {
-                this.arrType.Add(component.type);
-                this.arrIdle.Add(component.param1);
-                this.arrRotation.Add((float)component.param2);
-                this.AddLineIconStay(component.param1);
+                this.arrType.Add(move.type);
+                this.arrIdle.Add(move.param1);
+                this.arrRotation.Add(move.param2);
+                this.AddLineIconStay(move.param1);
             }
-            else if (component.type == 12 || component.type == 13 || component.type == 14 || component.type == 15)
+            else if (move.type == 12 || move.type == 13 || move.type == 14 || move.type == 15)
             {
-                this.arrType.Add(component.type);
+                this.arrType.Add(move.type);
             }
         }
         this.LineMode(false);
@@ -220,11 +220,11 @@ public class Guard : MonoBehaviour
 
     private void AddLineIconStay(int n)
     {
-        GameObject gameObject = UnityEngine.Object.Instantiate(Resources.Load("Prefabs/UI/Tech/WayObj1"), Main.gameplay.canvasUI.transform, false) as GameObject;
-        gameObject.transform.localScale = new Vector3(1f, 1f, 0f);
-        this.arrIcons.Add(gameObject);
+        GameObject icon = UnityEngine.Object.Instantiate(Resources.Load("Prefabs/UI/Tech/WayObj1"), Main.gameplay.canvasUI.transform, false) as GameObject;
+        icon.transform.localScale = new Vector3(1f, 1f, 0f);
+        this.arrIcons.Add(icon);
         this.arrIconsID.Add(this.i);
-        gameObject.transform.GetChild(1).gameObject.GetComponent<TextMeshProUGUI>().text = Mathf.CeilToInt(n / 60f).ToString();
+        icon.transform.GetChild(1).gameObject.GetComponent<TextMeshProUGUI>().text = Mathf.CeilToInt(n / 60f).ToString();
     }
 
     public void GuardAction()
@@ -304,7 +304,7 @@ public class Guard : MonoBehaviour
                     else if (this.arrType[this.nextMove] == 1)
                     {
                         this.setAn("Idle");
-                        this.idleTimer = (float)this.arrIdle[this.nextIdle];
+                        this.idleTimer = this.arrIdle[this.nextIdle];
                         this.idleTimer2 = this.idleTimer;
                         this.ToRotation();
                         this.SetTimerGuard();
@@ -356,7 +356,7 @@ public class Guard : MonoBehaviour
                         this.timerOpen = 0f;
                         this.nextMove++;
                         this.SetTimerGuard();
-                        this.idleTimer = (float)this.arrIdle[this.nextIdle];
+                        this.idleTimer = this.arrIdle[this.nextIdle];
                         this.idleTimer2 = this.idleTimer;
                         this.nextIdle++;
                         this.arrWay[this.nextWay - 1].GetComponent<GuardObjAction>().ActionObj.GetComponent<InterfaceDistractObj>().DoAction();
@@ -408,7 +408,7 @@ public class Guard : MonoBehaviour
                         this.timerOpen = 0f;
                         this.nextMove++;
                         this.SetTimerGuard();
-                        this.idleTimer = (float)this.arrIdle[this.nextIdle];
+                        this.idleTimer = this.arrIdle[this.nextIdle];
                         this.idleTimer2 = this.idleTimer;
                         this.nextIdle++;
                     }
@@ -880,8 +880,7 @@ public class Guard : MonoBehaviour
     private void SetNewRandomTarget()
     {
         int index = UnityEngine.Random.Range(0, this.randomPoints.childCount);
-        Vector3 position = this.randomPoints.GetChild(index).gameObject.transform.position;
-        this.agent.SetDestination(position);
+        this.agent.SetDestination(this.randomPoints.GetChild(index).gameObject.transform.position);
         this.setAn(this.walkingName);
         this.typeAction = "go";
     }
@@ -897,8 +896,7 @@ public class Guard : MonoBehaviour
             if (UnityEngine.Random.value > 0.5f)
             {
                 this.idleTimer = 120f + 100f * UnityEngine.Random.value;
-                int num = UnityEngine.Random.Range(0, 4);
-                switch (num)
+                switch (UnityEngine.Random.Range(0, 4))
                 {
                     case 0:
                     this.setAn("IdleAround");
@@ -1086,8 +1084,8 @@ public class Guard : MonoBehaviour
 
     private bool pathComplete()
     {
-        float num = Vector3.Distance(this.agent.destination, this.agent.transform.position);
-        if ((num <= this.agent.stoppingDistance || num <= 0f) && this.agent.velocity.sqrMagnitude <= 0.5f)
+        float distToDest = Vector3.Distance(this.agent.destination, this.agent.transform.position);
+        if ((distToDest <= this.agent.stoppingDistance || distToDest <= 0f) && this.agent.velocity.sqrMagnitude <= 0.5f)
         {
             return true;
         }
@@ -1113,22 +1111,22 @@ public class Guard : MonoBehaviour
             this.skinPos.y = this.heroPos.y;
             this.rayDirection = this.heroPos - this.skinPos;
             this.ToRun = false;
-            float num = Vector3.Distance(this.heroPos, this.skinPos);
-            if (num > 3f)
+            float distToHero = Vector3.Distance(this.heroPos, this.skinPos);
+            if (distToHero > 3f)
             {
-                this.fieldOfViewDegrees = (float)this.viewAngle;
+                this.fieldOfViewDegrees = this.viewAngle;
             }
-            else if (num < this.nearDistanceToSpy)
+            else if (distToHero < this.nearDistanceToSpy)
             {
                 this.fieldOfViewDegrees = 900f;
             }
             else
             {
-                this.fieldOfViewDegrees = (float)this.viewAngle;
+                this.fieldOfViewDegrees = this.viewAngle;
             }
             if (Vector3.Angle(this.rayDirection, this.skinT.forward) <= this.fieldOfViewDegrees && Physics.Raycast(this.skinPos, this.rayDirection, out this.hit, this.distance) && this.hit.collider.gameObject.name == "Hero" && this.typeAction != "callPolice")
             {
-                if (num < (float)this.toRunDist)
+                if (distToHero < this.toRunDist)
                 {
                     this.ToRun = true;
                 }
