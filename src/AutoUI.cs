@@ -93,7 +93,7 @@ public class AutoUI : MonoBehaviour
 			}
 
 			pos1 = camT.position.x;
-			pos2 = -88.4f - 12.1f * ((float)chosedCar - 1f);
+			pos2 = -88.4f - 12.1f * (chosedCar - 1f);
 			lerpF = 0f;
 			go = true;
 

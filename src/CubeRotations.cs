@@ -27,9 +27,7 @@ public class CubeRotations : MonoBehaviour
         gameObject.transform.position = new Vector3(10 * Mathf.Sin(posR), 5, 10 * Mathf.Cos(posR));
         gameObject.transform.eulerAngles = new Vector3(10 * Mathf.Sin(posR), 5, 10 * Mathf.Cos(posR));
 
-        Quaternion rot = Quaternion.LookRotation(new Vector3(0, 0, 0) - gameObject.transform.position, Vector3.up);
-
-        gameObject.transform.rotation = rot;
+        gameObject.transform.rotation = Quaternion.LookRotation(new Vector3(0, 0, 0) - gameObject.transform.position, Vector3.up);
     }
 
     public void trace(object n)

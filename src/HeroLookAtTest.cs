@@ -10,8 +10,7 @@ public class HeroLookAtTest : MonoBehaviour
       if (Input.GetKeyDown(KeyCode.B))
       {
          var       lookPos = pos.position - hero.position;
-         var           rotation = Quaternion.LookRotation(lookPos,Vector3.up);
-         hero.rotation      = rotation;
+         hero.rotation      = Quaternion.LookRotation(lookPos,Vector3.up);
       }
    }
 }

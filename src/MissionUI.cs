@@ -99,8 +99,7 @@ public void SetCrack(float n, float n2){
 
 public void CrackPos(){
 
-	Vector3 targetScreenpos = cam.WorldToScreenPoint(hero.skinT.position);
-	crackObj.transform.position = targetScreenpos;
+	crackObj.transform.position = cam.WorldToScreenPoint(hero.skinT.position);
 
 }
 
@@ -120,10 +119,10 @@ crackObj.SetActive(crackSaveMode);
 
 public void RefreshScales(){
 
-	moneyScale.fillAmount = Main.gameplay.levelCounts.GerPm();
+	moneyScale.fillAmount = Main.gameplay.levelCounts.GetMoneyFraction();
 	moneyTx.text = Main.gameplay.levelCounts.GetPercentOffMoney();
 
-	thingScale.fillAmount = Main.gameplay.levelCounts.GerPt();
+	thingScale.fillAmount = Main.gameplay.levelCounts.GetThingsFraction();
 	thingTx.text = Main.gameplay.levelCounts.GetPercentOffThings();
 
 }

@@ -47,8 +47,7 @@ public class PoliceCar : MonoBehaviour {
 		rotationMode = false;
 		arrRotation.Clear();
 		for(i = 0; i < arrWay.Length; ++ i) {
-			GuardMove w = arrWay[i].GetComponent<GuardMove>();
-			arrRotation.Add(w.param1);
+			arrRotation.Add(arrWay[i].GetComponent<GuardMove>().param1);
 		}
 		ManagerFunctions.use.addFunction(UpdateTime);
 		UpdateTime();
