@@ -4,7 +4,7 @@ using UnityEngine;
 public class ActionInfoControl : MonoBehaviour
 {
 	List<int> arrPos = new List<int>();
-	List<bool> arrPos2 = new List<bool>();
+	List<bool> arrPosFree = new List<bool>();
 	List<ActionInfo> arrMessageTab = new List<ActionInfo>();
 	GameObject ns;
 
@@ -19,7 +19,7 @@ public class ActionInfoControl : MonoBehaviour
 		Main.AddMany(arrPos, new int[]{0, 1, 2, 3, 4, 5});
 		i = 0;
 		while(i < arrPos.Count){
-			arrPos2.Add(true);
+			arrPosFree.Add(true);
 			i++;
 		}
 		
@@ -42,7 +42,7 @@ public void addMsg(int type, int id){
 	}
 	ns = (GameObject)Instantiate(Resources.Load("Prefabs/UI/ActionInfo"));
 	ns.GetComponent<ActionInfo>().Spawn(nextPos, id, type, controlActive, countOf, canvasUI);
-	arrPos2[nextPos] = false;
+	arrPosFree[nextPos] = false;
 	countOf++;
 	arrMessageTab.Add(ns.GetComponent<ActionInfo>());
 	
@@ -51,7 +51,7 @@ public void addMsg(int type, int id){
 private int gotPos(){
 	i = 0;
 	while(i < arrPos.Count){
-		if(arrPos2[i]){
+		if(arrPosFree[i]){
 			return arrPos[i];
 		}
       i++;
@@ -66,7 +66,7 @@ private int gotPos(){
 		i = 0;
 		while(i < arrPos.Count){
 			if(arrPos[i] == n){
-				arrPos2[i] = true;
+				arrPosFree[i] = true;
 				return;
 			}
 			i++;

@@ -7,7 +7,7 @@ public class AlertPanel : MonoBehaviour
    public Image alertScale;
    TextMeshProUGUI desTx;
 
-   float s1, s2, s3;
+   float alertValue, alertMax, s3;
 
    public bool isAlert;
 
@@ -28,15 +28,15 @@ public class AlertPanel : MonoBehaviour
    {
       if (!Main.policeMode)
       {
-         s1 = 0;
+         alertValue = 0;
 
          if (type == 1)
          {
-            s2 = 100;
+            alertMax = 100;
          }
          else if (type == 2)
          {
-            s2 = 70;
+            alertMax = 70;
             // + звук
             Singleton<Sounds>.use.So("onCamera");
          }
@@ -50,10 +50,10 @@ public class AlertPanel : MonoBehaviour
 
    public bool DoAction()
    {
-      s1 += 1;
+      alertValue += 1;
       SetAlert();
 
-      if (s1 >= s2)
+      if (alertValue >= alertMax)
       {
          return true;
       }
@@ -63,7 +63,7 @@ public class AlertPanel : MonoBehaviour
 
    void SetAlert()
    {
-      alertScale.fillAmount = s1 / s2;
+      alertScale.fillAmount = alertValue / alertMax;
    }
 
 

@@ -116,17 +116,17 @@ public class CaptureScreenTransparent : MonoBehaviour {
 		}
 	}
 
-	private string SetN() {
+	private string ShotName() {
 		return folderName + "/shot" + videoFrame.ToString() + ".png";
 
 	}
 
 	private void SavePng() {
-		string currentName = SetN();
+		string currentName = ShotName();
 		bool isFree = true;
 		while ((File.Exists(currentName))) {
             videoFrame++;
-			currentName = SetN();
+			currentName = ShotName();
 			if (videoFrame > 500) {
 				isFree = false;
 				print("some goind bed");

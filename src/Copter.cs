@@ -4,7 +4,7 @@ public class Copter : MonoBehaviour
 {
     public GameObject[] vints;
     int i;
-	Vector3 v3;
+	Vector3 vintTurn;
 	public void Init ()
     {
       Singleton<ManagerFunctions>.use.addFunction (ToUp);   
@@ -14,7 +14,7 @@ public class Copter : MonoBehaviour
       vints[i].transform.Rotate(Vector3.up * (150f * Random.value));
       }
       
-     v3 = Vector3.up * 30;
+     vintTurn = Vector3.up * 30;
     }
     
     void ToUp ()
@@ -24,7 +24,7 @@ public class Copter : MonoBehaviour
      
       for (i = 0; i<4; i++)
       {
-      	vints[i].transform.Rotate(v3);
+      	vints[i].transform.Rotate(vintTurn);
       }
       
       gameObject.transform.position+= Vector3.up * 12* Time.deltaTime;

@@ -6,9 +6,9 @@ public class Crane : DataObj, InterfaceObj, InterfaceCheckObj {
 	public GameObject craneObj, keyObj;
 	private Distract disS;
 	private int status;
-	private float craneAngle;
+	private float pauseTime;
 	private Guard enemyS;
-	private bool toAnlge;
+	private bool isTurning;
 
     void Start() {
 		typeObj = "alone";
@@ -24,10 +24,10 @@ public class Crane : DataObj, InterfaceObj, InterfaceCheckObj {
 	}
 
 	public void DoAction() {
-		if(!toAnlge && !isMoved) {
+		if(!isTurning && !isMoved) {
 			status = 1;
 			Sounds.use.So("crane");
-			toAnlge = true;
+			isTurning = true;
 			ManagerFunctions.use.addFunction(RuntimeAction);
 		}
 	}
@@ -48,17 +48,17 @@ public class Crane : DataObj, InterfaceObj, InterfaceCheckObj {
 			}
 			if(craneObj.transform.eulerAngles.y >= 160f) {
 				status = 2;
-				craneAngle = 0f;
+				pauseTime = 0f;
 			}
 		} else if(status == 2) {
-			craneAngle += Time.deltaTime;
-			if(craneAngle >= 3.3f) {
+			pauseTime += Time.deltaTime;
+			if(pauseTime >= 3.3f) {
 				status = 3;
 			}
 		} else if(status == 3) {
 			craneObj.transform.localRotation = new Quaternion(craneObj.transform.localRotation.x, craneObj.transform.localRotation.y - 3f * Time.deltaTime, craneObj.transform.localRotation.z, craneObj.transform.localRotation.w);
 			if(craneObj.transform.eulerAngles.y <= 80f) {
-				toAnlge = false;
+				isTurning = false;
 				ManagerFunctions.use.removeFunction(RuntimeAction);
 			}
 		}

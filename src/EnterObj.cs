@@ -6,7 +6,7 @@ public class EnterObj : DataObj2, InterfaceObj, InterfaceCrack, InterfaceDoor
    GameObject enterLink;//гейт скинается на нее
 	
 	protected GameObject door;//1 устройство
-	GameObject objOpened;//объект закрывающий вход
+	GameObject curtainObj;//объект закрывающий вход
 	
 	InterfaceDoor doorS;
 	
@@ -56,7 +56,7 @@ public class EnterObj : DataObj2, InterfaceObj, InterfaceCrack, InterfaceDoor
 		doorS = gameObject.GetComponent<InterfaceDoor>();
 		
 		door = transform.Find("DoorObj").gameObject;
-		objOpened = door.transform.Find("curtain1").gameObject;
+		curtainObj = door.transform.Find("curtain1").gameObject;
 
 		door.GetComponent<MouseLockConnect> ().face = gameObject.GetComponent<InterfaceObj> ();
 		door.GetComponent<MouseLockConnect> ().faceCrack = gameObject.GetComponent<InterfaceCrack> ();
@@ -160,7 +160,7 @@ public class EnterObj : DataObj2, InterfaceObj, InterfaceCrack, InterfaceDoor
    
    public void SetOpen(bool n)
    {
-    objOpened.SetActive(!n);
+    curtainObj.SetActive(!n);
     isResult = heroIsOutside()?n:true;
     opened = n;
     enterLink.SetActive(n);

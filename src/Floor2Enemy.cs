@@ -8,7 +8,7 @@ using UnityEngine;
 
 public class Floor2Enemy : MonoBehaviour
 {
-    private List<GameObject> arrDoors = new List<GameObject>();
+    private List<GameObject> arrGuards = new List<GameObject>();
     void Start()
     {
         int childC = gameObject.transform.childCount;
@@ -20,7 +20,7 @@ public class Floor2Enemy : MonoBehaviour
             {
                 if (gameObject.transform.GetChild(i).gameObject.transform.GetChild(0).gameObject.transform.GetChild(n).name == "guardMesh")
                 {
-                    arrDoors.Add(gameObject.transform.GetChild(i).gameObject.transform.GetChild(0).gameObject.transform.GetChild(n).gameObject);
+                    arrGuards.Add(gameObject.transform.GetChild(i).gameObject.transform.GetChild(0).gameObject.transform.GetChild(n).gameObject);
                     break;
                 }
             }
@@ -28,8 +28,8 @@ public class Floor2Enemy : MonoBehaviour
 
         var gpS = Main.gameplay;
 
-        for (int i = 0; i < arrDoors.Count; i++)
-            gpS.SetGuardianFloor2(arrDoors[i]);
+        for (int i = 0; i < arrGuards.Count; i++)
+            gpS.SetGuardianFloor2(arrGuards[i]);
     }
 
 }

@@ -89,7 +89,7 @@ public class Hero : MonoBehaviour {
 	int i;
 	int i2;
 	int i3;
-	Vector3 v3;
+	Vector3 clickPoint;
 	Vector3 destinationSave;
 	Vector3 screenPosition;
 	OffMeshLinkData dataOffMesh;
@@ -128,8 +128,7 @@ public class Hero : MonoBehaviour {
 		gamepadCopter.SetActive(false);
 		axe.SetActive(false);
 		agent.transform.eulerAngles=new Vector3(0.0f,-180.0f,0.0f);
-		GameObject eventOb=GameObject.Find("EventSystem");
-		eventS=eventOb.GetComponent<EventSystem>();
+		eventS=GameObject.Find("EventSystem").GetComponent<EventSystem>();
 		movePoint = Instantiate(Resources.Load("Prefabs/GameObj/Other/MovePoint")) as GameObject;
 		movePoint.SetActive(false);
 		moveMousePoint = Instantiate(Resources.Load("Prefabs/GameObj/Other/MovePoint2")) as GameObject;
@@ -198,9 +197,9 @@ public class Hero : MonoBehaviour {
 				if(moveMousePoint.activeSelf && movePointGreen.activeSelf){
 					goToPlace();
 				}else if(isMission){
-					v3=hit.point;
-					if(v3.x>pos1.x && v3.x<pos2.x &&
-						 v3.z>pos1.z && v3.z<pos2.z){
+					clickPoint=hit.point;
+					if(clickPoint.x>pos1.x && clickPoint.x<pos2.x &&
+						 clickPoint.z>pos1.z && clickPoint.z<pos2.z){
 						ToSay(19);
 					}else{
 						ToSay(55);

@@ -58,20 +58,20 @@ public class HeroTab : MonoBehaviour {
 
         cops.text = Singleton<Saves>.use.save ("policeCatch").ToString ();
 
-        int p = 0;
+        int perfectCount = 0;
         for (int i = 1; i <= 13; i++) {
             Main.missionID = i;
             Main.gameplay.levelCounts.CountResults ();
 
-            if (Main.gameplay.levelCounts.GerPt () >= 1 && Main.gameplay.levelCounts.GerPm () >= 1) {
-                p++;
+            if (Main.gameplay.levelCounts.GetThingsFraction () >= 1 && Main.gameplay.levelCounts.GetMoneyFraction () >= 1) {
+                perfectCount++;
             }
         }
 
-        perfect.text = p.ToString ();
+        perfect.text = perfectCount.ToString ();
 
-        foreach (DeviceSlot i in devices) {
-            i.UpdateSlot ();
+        foreach (DeviceSlot slot in devices) {
+            slot.UpdateSlot ();
         }
     }
 

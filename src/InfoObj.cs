@@ -26,20 +26,20 @@ public class InfoObj : MonoBehaviour
 	
 
 	infoTx.text = n;
-	float myPos = 0;
-	float myPosTransform = 300f;
+	float bgHeight = 0;
+	float bgWidth = 300f;
 	if(infoTx.preferredHeight > 120f){
-		myPos = 90f;
+		bgHeight = 90f;
 
 	}else if(infoTx.preferredHeight > 100f){
-		myPos = 70f;
+		bgHeight = 70f;
 
 	}else{
-		myPos = 40f;
-		myPosTransform = infoTx.text.Length * 15;
+		bgHeight = 40f;
+		bgWidth = infoTx.text.Length * 15;
 
 	}
-	bg.sizeDelta = new Vector2(50 + myPosTransform, myPos );
+	bg.sizeDelta = new Vector2(50 + bgWidth, bgHeight );
     }
 
     public void ToHide(){

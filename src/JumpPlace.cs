@@ -6,7 +6,7 @@ public class JumpPlace : DataObj, InterfaceObj
     float speed;
     bool isActionMode;
     Vector3 posTarget;
-    float timeG;
+    float jumpTime;
 
 
     void Start ()
@@ -33,7 +33,7 @@ public class JumpPlace : DataObj, InterfaceObj
         hero.SetAnCross ("Jumping3", 0.2f);
         status = 1;
         speed = 0.09f;
-        timeG = 0;
+        jumpTime = 0;
         
         posTarget =  gameObject.transform.Find("usePos2").gameObject.transform.position;
         
@@ -55,9 +55,9 @@ public class JumpPlace : DataObj, InterfaceObj
    {
    if (status == 1)
    {
-   timeG+=Time.deltaTime;
+   jumpTime+=Time.deltaTime;
    
-   if (timeG>1.25f){
+   if (jumpTime>1.25f){
     speed -= 0.24f*Time.deltaTime; 
    hero.agent.transform.position = Vector3.MoveTowards(hero.agent.transform.position, posTarget, speed);
  

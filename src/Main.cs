@@ -55,8 +55,8 @@ public static class Main {
    /// <summary>
    /// Returns true when the object has at least one component of type T.
    /// </summary>
-   public static bool HasComponent<T>(this GameObject flag) where T : Component {
-      return flag.GetComponent<T>() != null;
+   public static bool HasComponent<T>(this GameObject obj) where T : Component {
+      return obj.GetComponent<T>() != null;
    }
 
    #region Resolution

@@ -69,10 +69,10 @@ public class Menu: MonoBehaviour
 		gameObject.GetComponent<ChangeFont>().Init();
 		UpdateAllTexts();
 
-		// LoadDataQ reads resolutionS, so the component must be fetched first.
+		// LoadResolution reads resolutionS, so the component must be fetched first.
 		resolutionS = GetComponent<ResolutionManager>();
 
-		LoadDataQ();
+		LoadResolution();
 		// This is the inverse of the mapping in Update: a saved volume v puts the handle at lB +
 		// 320·v, so 0.5 gives x = 0.
 		sliders[0].localPosition = new Vector3(lB + distB * Singleton<Saves>.use.saveF("volumeSFX"), sliders[0].localPosition.y, 0);
@@ -181,7 +181,7 @@ public class Menu: MonoBehaviour
 		if (isNext)
 		{
 			Singleton<Saves>.use.keep("languageGame", Singleton<Saves>.use.save("languageGame")+1);
-			if (Singleton<Saves>.use.save("languageGame") > 5)
+			if (Singleton<Saves>.use.save("languageGame") > nOfLanguages)
             {
 				Singleton<Saves>.use.keep("languageGame", 1);
 			}
@@ -191,7 +191,7 @@ public class Menu: MonoBehaviour
 			Singleton<Saves>.use.keep("languageGame", Singleton<Saves>.use.save("languageGame") - 1);
 			if (Singleton<Saves>.use.save("languageGame") < 1)
 			{
-				Singleton<Saves>.use.keep("languageGame", 5);
+				Singleton<Saves>.use.keep("languageGame", nOfLanguages);
 			}
 		}
 
@@ -316,7 +316,7 @@ public class Menu: MonoBehaviour
 			
 	}
 
-	void LoadDataQ()
+	void LoadResolution()
 	{
 		if (Singleton<Saves>.use.save("settings_isFull") == 1)
 		{

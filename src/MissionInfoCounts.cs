@@ -123,14 +123,14 @@ public class MissionInfoCounts {
 		stolenMoney = Singleton<Saves>.use.save("money" + Main.missionID.ToString());
 	}
 
-    public float GerPm(){
+    public float GetMoneyFraction(){
 		if(overallMoney>0){
 			return stolenMoney/overallMoney;
 		}
 		return 1f;
 	}
 
-	public float GerPt(){
+	public float GetThingsFraction(){
 		if(overallThings>0){
 			return stolenThings/overallThings;
 		}

@@ -13,16 +13,16 @@ public class MoneyToHomeless : DataObj,InterfaceObj {
 		hero.SetAnCross("Sell",0.3f);
 		hero.isAnimation = true;
 		hero.AnimationName = "Sell";
-		Singleton<ManagerFunctions>.use.addFunction (CrackWoods);
+		Singleton<ManagerFunctions>.use.addFunction (WaitSell);
 	}
 	public void ShowInfo(){
 		gameplay.ShowInfo ("homeless");
 	}
-	void CrackWoods(){
+	void WaitSell(){
 		waitTime += Time.deltaTime;
 		if(waitTime >= 1){
 			Singleton<ManagerFunctions>.use.addFunction (homeless.FirstSpawn);
-			Singleton<ManagerFunctions>.use.removeFunction (CrackWoods);
+			Singleton<ManagerFunctions>.use.removeFunction (WaitSell);
 		}
 	}
 }

@@ -53,7 +53,7 @@ public class PauseMenu : MonoBehaviour {
 			endBT.SetActive (true);
 		}
 
-		ModeB (n);
+		ShowButtons (n);
 	}
 	public void BackToGame () {
 		Singleton<Sounds>.use.So("click");
@@ -71,7 +71,7 @@ public class PauseMenu : MonoBehaviour {
 			if (Main.missionMode) {
 				tableEnd.SetActive (true);
 				sureText.text = Singleton<TorvotoTranslate>.use.gMain (56);
-				ModeB (false);
+				ShowButtons (false);
 				sureEnd = true;
 			}
 		} else {
@@ -95,7 +95,7 @@ public class PauseMenu : MonoBehaviour {
 			if (Main.missionMode) {
 				tableEnd.SetActive(true);
 				sureText.text = Singleton<TorvotoTranslate>.use.gMain(121);
-				ModeB(false);
+				ShowButtons(false);
 				sureEnd = false;
 			} else {
 				if (!Main.officeMode) {
@@ -117,7 +117,7 @@ public class PauseMenu : MonoBehaviour {
 		}
 	}
 
-	private void ModeB (bool n) {
+	private void ShowButtons (bool n) {
 		allBT.SetActive (n);
 	}
 
@@ -125,7 +125,7 @@ public class PauseMenu : MonoBehaviour {
 	public void EndYes () {
 		Singleton<Sounds>.use.So ("click");
 		tableEnd.SetActive (false);
-		ModeB (true);
+		ShowButtons (true);
 		Main.gameplay.OpenPauseMenu();
 		if (sureEnd) {
 			Main.gameplay.MissionRejected ();
@@ -138,7 +138,7 @@ public class PauseMenu : MonoBehaviour {
 	public void EndNo () {
 		Singleton<Sounds>.use.So ("click");
 		tableEnd.SetActive (false);
-		ModeB (true);
+		ShowButtons (true);
 		Main.gameplay.OpenPauseMenu ();
 		SetMode (false);
 	}

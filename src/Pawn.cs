@@ -43,9 +43,9 @@ public class Pawn : MonoBehaviour, InterfaceOffice{
     private bool isWait;
 
 
-    private Vector3 posDevice;
+    private Vector3 deviceAngles;
 
-    private Vector3 posCam;
+    private Vector3 startAngles;
 
 
     private int deviceShow;
@@ -66,7 +66,7 @@ public class Pawn : MonoBehaviour, InterfaceOffice{
 
         pizza.SetActive(false);
 
-        posDevice = new Vector3(22.5f, 214, 0);
+        deviceAngles = new Vector3(22.5f, 214, 0);
         deviceAn.speed = 0;
 
 
@@ -433,7 +433,7 @@ public class Pawn : MonoBehaviour, InterfaceOffice{
 
 
 
-            posCam = Main.gameplay.world.transform.eulerAngles;
+            startAngles = Main.gameplay.world.transform.eulerAngles;
             Singleton<ManagerFunctions>.use.addFunction(GetNewDevice);
 
 
@@ -545,7 +545,7 @@ public class Pawn : MonoBehaviour, InterfaceOffice{
             if(j > 1f) j = 1f;
 
             Main.gameplay.world.cam.fieldOfView = Mathf.Lerp(60, 40, j);
-            Main.gameplay.world.transform.eulerAngles = Vector3.Lerp(posCam, posDevice, j);
+            Main.gameplay.world.transform.eulerAngles = Vector3.Lerp(startAngles, deviceAngles, j);
 
         }
     }

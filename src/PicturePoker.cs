@@ -9,7 +9,7 @@ public class PicturePoker : DataObj,InterfaceObj {
 	float speed;bool isActionMode;bool toCor1,toCor2,toCor3;
 	bool toAlarm;
 	Guard enemy1S,enemy2S,enemy3S;
-	float lightPower;int status;int numberOf;
+	float lightPower;int status;int flashCount;
 	void Start () {
 		init();BakePos();
 		typeObj = "alone";
@@ -52,7 +52,7 @@ public class PicturePoker : DataObj,InterfaceObj {
 				stripObj.GetComponent<Animator>().Play("SittingSleep",-1,0);
 				alarmAllObj.SetActive(true);
 				lightPower = 20f;
-				status = 1;numberOf = 0;
+				status = 1;flashCount = 0;
 				toAlarm = true;
 				isWaitAlarm = false;
 				Singleton<Sounds>.use.So("alarmStrip");
@@ -65,8 +65,8 @@ public class PicturePoker : DataObj,InterfaceObj {
 				lightPower -= 30f * Time.deltaTime;
 				alarmL.intensity = lightPower;
 				if(lightPower < 3f){
-					numberOf ++;
-					if(numberOf > 5){
+					flashCount ++;
+					if(flashCount > 5){
 						toAlarm = false;
 					}else{
 						status = 2;	

@@ -6,20 +6,20 @@ public class PlayerAudioObj : MonoBehaviour, InterfaceDistractObj
     public GameObject distractObj;
     public AudioSource audioSource;
     public Animator an;
-    private bool isActive;
-    private float constValue;
+    private bool isPaused;
+    private float maxVolume;
     void Start()
     {
         distractObj.GetComponent<Distract>().SetObj(this);
 
-        constValue = 0.5f * Singleton<Saves>.use.saveF("volumeSFX");
+        maxVolume = 0.5f * Singleton<Saves>.use.saveF("volumeSFX");
     }
 
     public void DoAction()
     {
-        if (!isActive)
+        if (!isPaused)
         {
-            isActive = true;
+            isPaused = true;
 
             an.speed = 0;
             audioSource.Pause();
@@ -29,7 +29,7 @@ public class PlayerAudioObj : MonoBehaviour, InterfaceDistractObj
             an.speed = 1;
             audioSource.Play();
 
-            isActive = false;
+            isPaused = false;
         }
     }
 
@@ -39,7 +39,7 @@ public class PlayerAudioObj : MonoBehaviour, InterfaceDistractObj
 
         if (dist < 10 && Mathf.Abs(transform.position.y - Main.gameplay.hero.transform.position.y) < 3f)
         {
-            audioSource.volume = constValue * ((10f - dist) * 0.1f);
+            audioSource.volume = maxVolume * ((10f - dist) * 0.1f);
         }
         else
         {

@@ -38,15 +38,15 @@ public class PreviewMission : MissionInfo {
         desTx.text = MissionDes ();
 
         Main.gameplay.levelCounts.CountResults ();
-        scale2.GetComponent<Image> ().fillAmount = Main.gameplay.levelCounts.GerPt ();
-        scale1.GetComponent<Image> ().fillAmount = Main.gameplay.levelCounts.GerPm ();
+        scale2.fillAmount = Main.gameplay.levelCounts.GetThingsFraction ();
+        scale1.fillAmount = Main.gameplay.levelCounts.GetMoneyFraction ();
 
-        if (Main.gameplay.levelCounts.GerPt () >= 1)
+        if (Main.gameplay.levelCounts.GetThingsFraction () >= 1)
             thingsTx.color = new Color (228 / 255f, 225 / 255f, 0);
         else
             thingsTx.color = new Color (255, 255, 255);
 
-        if (Main.gameplay.levelCounts.GerPm () >= 1)
+        if (Main.gameplay.levelCounts.GetMoneyFraction () >= 1)
             moneyTx.color = new Color (228 / 255f, 225 / 255f, 0);
         else
             moneyTx.color = new Color (255, 255, 255);

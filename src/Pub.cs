@@ -14,7 +14,7 @@ public class Pub : MonoBehaviour, InterfaceOffice{
     private CloseUI closeUi;
 
 
-    private float changeView;
+    private float viewTime;
     private int viewStep;
 
 
@@ -40,7 +40,7 @@ public class Pub : MonoBehaviour, InterfaceOffice{
 
         Singleton<ManagerFunctions>.use.addFunction(MainActions);
 
-        changeView = 0;
+        viewTime = 0;
         viewStep = 0;
 
         Main.gameplay.world.cam.transform.position = views[viewStep].localPosition;
@@ -63,14 +63,14 @@ public class Pub : MonoBehaviour, InterfaceOffice{
 
     private void MainActions(){
 
-        changeView += Time.deltaTime;
+        viewTime += Time.deltaTime;
 
-        if(changeView >= 5){
+        if(viewTime >= 5){
             viewStep+=1;
             if(viewStep >= views.Length){
                 viewStep = 0;
             }
-            changeView = 0;
+            viewTime = 0;
 
             Main.gameplay.world.cam.transform.position = views[viewStep].localPosition;
             Main.gameplay.world.cam.transform.eulerAngles = views[viewStep].localEulerAngles;

@@ -19,9 +19,9 @@ public class Relax : MonoBehaviour
     }
     private void Start()
     {
-        GameObject population = Instantiate(Resources.Load("Prefabs/UI/PauseMenu"), canvasUI.transform, false) as GameObject;
-        population.transform.localScale = new Vector3(1, 1, 0);
-        pauseS = population.GetComponent<PauseMenu>();
+        GameObject pauseObj = Instantiate(Resources.Load("Prefabs/UI/PauseMenu"), canvasUI.transform, false) as GameObject;
+        pauseObj.transform.localScale = new Vector3(1, 1, 0);
+        pauseS = pauseObj.GetComponent<PauseMenu>();
         pauseS.init(this.gameObject);
         
         this.gameObject.SetActive(true);
@@ -33,8 +33,8 @@ public class Relax : MonoBehaviour
         if (Singleton<Saves>.use.save("onFinalGo") == 1)
         {
             Singleton<Saves>.use.keep("onFinalGo", 2);
-            GameObject s = Instantiate(Resources.Load("Prefabs/UI/Office/FinalTitle"), canvasUI.transform, false) as GameObject;
-            s.transform.localScale = new Vector3(1, 1, 0);
+            GameObject finalTitle = Instantiate(Resources.Load("Prefabs/UI/Office/FinalTitle"), canvasUI.transform, false) as GameObject;
+            finalTitle.transform.localScale = new Vector3(1, 1, 0);
            
         }
 

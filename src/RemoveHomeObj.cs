@@ -3,16 +3,16 @@ using System.Collections.Generic;
 
 public class RemoveHomeObj : MonoBehaviour
 {
-   private int type;
+   private int thingId;
     void Start()
     {
-        string rt = this.gameObject.name;
-        if(rt.Length < 6)
+        string objName = this.gameObject.name;
+        if(objName.Length < 6)
         {
-            rt = rt.Remove(0, 2);
-            type = int.Parse(rt);
+            objName = objName.Remove(0, 2);
+            thingId = int.Parse(objName);
         }
-        if(Singleton<Saves>.use.save("homething" + type.ToString()) == 1)
+        if(Singleton<Saves>.use.save("homething" + thingId.ToString()) == 1)
         {
             Destroy(gameObject);
         }

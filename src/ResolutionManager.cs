@@ -6,7 +6,7 @@
  * sizes smaller than the largest one in both width and height, or all of them if none is. With no
  * sizes reported, the current Screen.width by Screen.height is the only entry. It then applies
  * the saved choice: "settings_isFull" picks the list, and "settings_currentRes" the index, out of
- * range values wrapping as Menu.LoadDataQ does. On the very first start ("settings_firstSaveRes"
+ * range values wrapping as Menu.LoadResolution does. On the very first start ("settings_firstSaveRes"
  * is 1) it takes the largest size instead, saves its index in "settings_currentRes" and clears
  * "settings_firstSaveRes". Later Awakes change nothing. currFullscreenRes and currWindowedRes are
  * the indexes last applied in each list, kept for the whole run, and start as the last entry.
@@ -99,7 +99,7 @@ public class ResolutionManager : MonoBehaviour {
          Saves.use.keep("settings_currentRes", index);
          Saves.use.keep("settings_firstSaveRes", 0);
       } else {
-         // The same fallbacks as Menu.LoadDataQ, so the menu's resLevel matches what is applied.
+         // The same fallbacks as Menu.LoadResolution, so the menu's resLevel matches what is applied.
          index = Saves.use.save("settings_currentRes");
          if (index < 0) {
             index = fullscreenIndex;

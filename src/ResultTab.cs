@@ -93,32 +93,32 @@ public class ResultTab : MissionInfo {
 
 			Singleton<ManagerFunctions>.use.addFunction (SetFill);
 
-			if (Main.gameplay.levelCounts.GerPm () >= 0.5f && Singleton<Saves> .use.save ("missionMoneyCrime50"+planID.ToString()) == 0) {
+			if (Main.gameplay.levelCounts.GetMoneyFraction () >= 0.5f && Singleton<Saves> .use.save ("missionMoneyCrime50"+planID.ToString()) == 0) {
 				Singleton<Saves> .use.keep ("missionMoneyCrime50"+planID.ToString(), 1);
 				UpCrime ();
 			}
 
-			if (Main.gameplay.levelCounts.GerPm () >= 1f && Singleton<Saves> .use.save ("missionMoneyCrime100"+planID.ToString()) == 0) {
+			if (Main.gameplay.levelCounts.GetMoneyFraction () >= 1f && Singleton<Saves> .use.save ("missionMoneyCrime100"+planID.ToString()) == 0) {
 				Singleton<Saves> .use.keep ("missionMoneyCrime100"+planID.ToString(), 1);
 				UpCrime ();
 			}
 
-			if (Main.gameplay.levelCounts.GerPt () >= 0.5f && Singleton<Saves> .use.save ("missionThingCrime50"+planID.ToString()) == 0) {
+			if (Main.gameplay.levelCounts.GetThingsFraction () >= 0.5f && Singleton<Saves> .use.save ("missionThingCrime50"+planID.ToString()) == 0) {
 				Singleton<Saves> .use.keep ("missionThingCrime50"+planID.ToString(), 1);
 				UpCrime ();
 			}
 
-			if (Main.gameplay.levelCounts.GerPt () >= 1f && Singleton<Saves> .use.save ("missionThingCrime100"+planID.ToString()) == 0) {
+			if (Main.gameplay.levelCounts.GetThingsFraction () >= 1f && Singleton<Saves> .use.save ("missionThingCrime100"+planID.ToString()) == 0) {
 				Singleton<Saves> .use.keep ("missionThingCrime100"+planID.ToString(), 1);
 				UpCrime ();
 			}
 
-			if (Main.gameplay.levelCounts.GerPm () >= 1f && Main.gameplay.levelCounts.GerPt () >= 1f) {
+			if (Main.gameplay.levelCounts.GetMoneyFraction () >= 1f && Main.gameplay.levelCounts.GetThingsFraction () >= 1f) {
 				Singleton<Saves> .use.keep ("goldMission"+planID.ToString(), 1);
 				Singleton<SteamF>.use.AddAch (10 + planID);
 			}
 
-			if (Main.gameplay.levelCounts.GerPm () >= 0.5f && Main.gameplay.levelCounts.GerPt () >= 0.5f && Singleton<Saves>.use.save("pawnshop") == Main.missionID) {
+			if (Main.gameplay.levelCounts.GetMoneyFraction () >= 0.5f && Main.gameplay.levelCounts.GetThingsFraction () >= 0.5f && Singleton<Saves>.use.save("pawnshop") == Main.missionID) {
 				if (Singleton<Saves>.use.save("pawnshop") != 13) {
 					Singleton<Saves>.use.keep ("pawnshopNext", 1);
 				} else {
@@ -129,8 +129,8 @@ public class ResultTab : MissionInfo {
 			}
 
 
-			aim1 = Main.gameplay.levelCounts.GerPm ();
-			aim2 = Main.gameplay.levelCounts.GerPt ();
+			aim1 = Main.gameplay.levelCounts.GetMoneyFraction ();
+			aim2 = Main.gameplay.levelCounts.GetThingsFraction ();
 			aimProfit1 = Main.gameplay.levelCounts.stolenMoney;
 			aimProfit2 = Main.gameplay.levelCounts.stolenThings;
 			waitTime = 0;

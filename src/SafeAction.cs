@@ -8,9 +8,9 @@ public class SafeAction : MonoBehaviour
 
     void Start()
     {
-        SafeObj btn = gameObject.GetComponent<SafeObj>();
-        btn.SetCrackValues(crack);
-        btn.needKey = needKey;
-        btn.locked = true;
+        SafeObj safe = gameObject.GetComponent<SafeObj>();
+        safe.SetCrackValues(crack);
+        safe.needKey = needKey;
+        safe.locked = true;
     }
 }

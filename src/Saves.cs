@@ -218,11 +218,11 @@ public class Saves : Singleton<Saves> {
       var valMusic = saveF("volumeMusic");
       var valSFX = saveF("volumeSFX");
 
-      var val1 = save("settings_firstSaveRes");
-      var val2 = save("settings_currentRes");
-      var val3 = save("settings_isFull");
+      var valFirstSaveRes = save("settings_firstSaveRes");
+      var valCurrentRes = save("settings_currentRes");
+      var valIsFull = save("settings_isFull");
 
-      var val4 = save("languageGame");
+      var valLanguage = save("languageGame");
 
       intData.Clear();
       floatData.Clear();
@@ -239,11 +239,11 @@ public class Saves : Singleton<Saves> {
 
       keepF("volumeMusic", valMusic);
       keepF("volumeSFX", valSFX);
-      keep("settings_firstSaveRes", val1);
-      keep("settings_currentRes", val2);
-      keep("settings_isFull", val3);
+      keep("settings_firstSaveRes", valFirstSaveRes);
+      keep("settings_currentRes", valCurrentRes);
+      keep("settings_isFull", valIsFull);
 
-      keep("languageGame", val4);
+      keep("languageGame", valLanguage);
    }
 
    /// <summary>
@@ -402,23 +402,23 @@ public class Saves : Singleton<Saves> {
          SaveBase data = SaveSystem.LoadData();
 
          for (i = 0; i < intKeys.Count; i++) {
-            string itemMK = intKeys[i];
-            if (data.intData.ContainsKey(itemMK)) {
-               intData[itemMK] = data.intData[itemMK];
+            string key = intKeys[i];
+            if (data.intData.ContainsKey(key)) {
+               intData[key] = data.intData[key];
             }
          }
 
          for (i = 0; i < floatKeys.Count; i++) {
-            string itemMK = floatKeys[i];
-            if (data.floatData.ContainsKey(itemMK)) {
-               floatData[itemMK] = data.floatData[itemMK];
+            string key = floatKeys[i];
+            if (data.floatData.ContainsKey(key)) {
+               floatData[key] = data.floatData[key];
             }
          }
 
          for (i = 0; i < stringKeys.Count; i++) {
-            string itemMK = stringKeys[i];
-            if (data.stringData.ContainsKey(itemMK)) {
-               stringData[itemMK] = data.stringData[itemMK];
+            string key = stringKeys[i];
+            if (data.stringData.ContainsKey(key)) {
+               stringData[key] = data.stringData[key];
             }
          }
       } else {

@@ -3,7 +3,7 @@ using UnityEngine;
 public class SecretRoom : DataObj,InterfaceObj,InterfaceCheckObj{
 	bool isMoved,isGo;
 	public GameObject doorObj,linkObj,lightObj;
-	float soundMode;
+	float soundTimer;
 	void Start () {
 		typeObj = "alone";
 		init ();BakePos();
@@ -26,7 +26,7 @@ public class SecretRoom : DataObj,InterfaceObj,InterfaceCheckObj{
 			isGo = true;
 			linkObj.SetActive (isMoved);
 			lightObj.SetActive(isMoved);
-			soundMode = 0;
+			soundTimer = 0;
 			transform.Find ("buttonOff").gameObject.SetActive (true);
 			transform.Find ("buttonOn").gameObject.SetActive (false);
 			Singleton<Sounds>.use.So("buttons");
@@ -37,9 +37,9 @@ public class SecretRoom : DataObj,InterfaceObj,InterfaceCheckObj{
 		gameplay.ShowInfo ("secretRoom");
 	}
 	void RuntimeAction(){
-		soundMode += Time.deltaTime;
-		if(soundMode > 0.5f){
-			soundMode = -100;
+		soundTimer += Time.deltaTime;
+		if(soundTimer > 0.5f){
+			soundTimer = -100;
 			Singleton<Sounds>.use.So("moveMilk");
 		}
 		if (isMoved) {

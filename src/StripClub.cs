@@ -13,7 +13,7 @@ public class StripClub : MonoBehaviour, InterfaceOffice{
     private CloseUI closeUi;
 
 
-    private float changeView;
+    private float viewTime;
     private int viewStep;
 
 
@@ -38,7 +38,7 @@ public class StripClub : MonoBehaviour, InterfaceOffice{
         Singleton<Music>.use.MusicStart("jazzMusic");
 
 
-        changeView = 0;
+        viewTime = 0;
         viewStep = 0;
 
         Main.gameplay.world.cam.transform.position = views[viewStep].localPosition;
@@ -61,14 +61,14 @@ public class StripClub : MonoBehaviour, InterfaceOffice{
 
     private void MainActions(){
 
-        changeView += Time.deltaTime;
+        viewTime += Time.deltaTime;
 
-        if(changeView >= 5){
+        if(viewTime >= 5){
             viewStep+=1;
             if(viewStep >= views.Length){
                 viewStep = 0;
             }
-            changeView = 0;
+            viewTime = 0;
 
             Main.gameplay.world.cam.transform.position = views[viewStep].localPosition;
             Main.gameplay.world.cam.transform.eulerAngles = views[viewStep].localEulerAngles;

@@ -58,10 +58,10 @@ public class ToiletPaper : DataObj, InterfaceObj
 	
 	public void CheckPaper()
 	{
-    foreach ( GameObject i in cars )
+    foreach ( GameObject carObj in cars )
     {
-    i.GetComponent<BoxCollider>().enabled = false;
-    i.SetActive(false);
+    carObj.GetComponent<BoxCollider>().enabled = false;
+    carObj.SetActive(false);
     }
 
     cars[Singleton<Saves>.use.save ("currentCar") - 1].SetActive(true);

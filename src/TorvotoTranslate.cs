@@ -35,11 +35,11 @@ public class TorvotoTranslate : Singleton<TorvotoTranslate> {
    InterfaceTranslate textIN;
    InterfaceTranslate dialogIN;
 
-   GameObject textOtherRu;
-   GameObject textOtherEn;
-   GameObject textOtherBra;
-   GameObject textOtherGer;
-   GameObject textOtherCh;
+   GameObject textMainRu;
+   GameObject textMainEn;
+   GameObject textMainBra;
+   GameObject textMainGer;
+   GameObject textMainCh;
    GameObject textDialogRu;
    GameObject textDialogEn;
    GameObject textDialogBra;
@@ -60,30 +60,30 @@ public class TorvotoTranslate : Singleton<TorvotoTranslate> {
       // Each table lives on its own child of this object and is found later through
       // GetComponent<InterfaceTranslate>, so every component added here must be an
       // InterfaceTranslate for that lookup to succeed.
-      textOtherEn = new GameObject();
-      textOtherEn.AddComponent<TextMainEn>();
-      textOtherEn.name = "[TEXT MAIN EN]";
-      textOtherEn.transform.SetParent(this.gameObject.transform, false);
+      textMainEn = new GameObject();
+      textMainEn.AddComponent<TextMainEn>();
+      textMainEn.name = "[TEXT MAIN EN]";
+      textMainEn.transform.SetParent(this.gameObject.transform, false);
 
-      textOtherRu = new GameObject();
-      textOtherRu.AddComponent<TextMainRus>();
-      textOtherRu.name = "[TEXT MAIN RU]";
-      textOtherRu.transform.SetParent(this.gameObject.transform, false);
+      textMainRu = new GameObject();
+      textMainRu.AddComponent<TextMainRus>();
+      textMainRu.name = "[TEXT MAIN RU]";
+      textMainRu.transform.SetParent(this.gameObject.transform, false);
 
-      textOtherBra = new GameObject();
-      textOtherBra.AddComponent<TextMainBra>();
-      textOtherBra.name = "[TEXT MAIN BRA]";
-      textOtherBra.transform.SetParent(this.gameObject.transform, false);
+      textMainBra = new GameObject();
+      textMainBra.AddComponent<TextMainBra>();
+      textMainBra.name = "[TEXT MAIN BRA]";
+      textMainBra.transform.SetParent(this.gameObject.transform, false);
 
-      textOtherGer = new GameObject();
-      textOtherGer.AddComponent<TextMainGer>();
-      textOtherGer.name = "[TEXT MAIN GER]";
-      textOtherGer.transform.SetParent(this.gameObject.transform, false);
+      textMainGer = new GameObject();
+      textMainGer.AddComponent<TextMainGer>();
+      textMainGer.name = "[TEXT MAIN GER]";
+      textMainGer.transform.SetParent(this.gameObject.transform, false);
 
-      textOtherCh = new GameObject();
-      textOtherCh.AddComponent<TextMainCh>();
-      textOtherCh.name = "[TEXT MAIN CH]";
-      textOtherCh.transform.SetParent(this.gameObject.transform, false);
+      textMainCh = new GameObject();
+      textMainCh.AddComponent<TextMainCh>();
+      textMainCh.name = "[TEXT MAIN CH]";
+      textMainCh.transform.SetParent(this.gameObject.transform, false);
 
       textDialogEn = new GameObject();
       textDialogEn.AddComponent<TextDialogEn>();
@@ -144,23 +144,23 @@ public class TorvotoTranslate : Singleton<TorvotoTranslate> {
       // A code outside these five cases leaves textIN and dialogIN as they were.
       switch (Main.typeLanguage) {
          case "En":
-            textIN = textOtherEn.GetComponent<InterfaceTranslate>();
+            textIN = textMainEn.GetComponent<InterfaceTranslate>();
             dialogIN = textDialogEn.GetComponent<InterfaceTranslate>();
             break;
          case "Ru":
-            textIN = textOtherRu.GetComponent<InterfaceTranslate>();
+            textIN = textMainRu.GetComponent<InterfaceTranslate>();
             dialogIN = textDialogRu.GetComponent<InterfaceTranslate>();
             break;
          case "Bra":
-            textIN = textOtherBra.GetComponent<InterfaceTranslate>();
+            textIN = textMainBra.GetComponent<InterfaceTranslate>();
             dialogIN = textDialogBra.GetComponent<InterfaceTranslate>();
             break;
          case "Ger":
-            textIN = textOtherGer.GetComponent<InterfaceTranslate>();
+            textIN = textMainGer.GetComponent<InterfaceTranslate>();
             dialogIN = textDialogGer.GetComponent<InterfaceTranslate>();
             break;
          case "Ch":
-            textIN = textOtherCh.GetComponent<InterfaceTranslate>();
+            textIN = textMainCh.GetComponent<InterfaceTranslate>();
             dialogIN = textDialogCh.GetComponent<InterfaceTranslate>();
             Main.isChina = true;
             break;

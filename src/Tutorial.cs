@@ -92,7 +92,7 @@ public class Tutorial : MonoBehaviour
         }
         else if(status == 5)
         {
-            if(Main.gameplay.levelCounts.GerPm() >= 0.5f && Main.gameplay.levelCounts.GerPt() >= 0.5f)
+            if(Main.gameplay.levelCounts.GetMoneyFraction() >= 0.5f && Main.gameplay.levelCounts.GetThingsFraction() >= 0.5f)
             {
                 Main.gameplay.car.gameObject.GetComponent<BoxCollider>().enabled = true;
                 status = 6;

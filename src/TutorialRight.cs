@@ -4,7 +4,7 @@ using TMPro;
 public class TutorialRight : MonoBehaviour {
 	public TextMeshProUGUI text1;
 
-	int timeOf;
+	int openCount;
 	bool isclicked;
 	string textIn = "asdqw";
 	
@@ -20,16 +20,16 @@ public class TutorialRight : MonoBehaviour {
 			}
 		} else {
 			if (Main.gameplay.infoS.gameObject.activeSelf == true) {
-				timeOf += 1;
+				openCount += 1;
 				isclicked = true;
 				textIn = Main.gameplay.infoS.infoTx.text;
-				if (timeOf > 2) {
+				if (openCount > 2) {
 					Singleton<Saves> .use.keep ("tutorial3", 1);
 				}
 			}
 		}
 
-		if (Main.missionMode == false || timeOf > 2) {
+		if (Main.missionMode == false || openCount > 2) {
 			Destroy (gameObject);
 		}
 	}

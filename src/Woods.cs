@@ -71,14 +71,14 @@ public class Woods : DataObj2, InterfaceObj, InterfaceCrack
             woodRbObj.SetActive(true);
             for (int i = 0; i < woodRbObj.transform.childCount; i++)
             {
-                GameObject bullet = woodRbObj.transform.GetChild(i).gameObject;
+                GameObject piece = woodRbObj.transform.GetChild(i).gameObject;
                 Vector3 force;
                 force = new Vector3();
                 force.x = -4 + 4 * Random.value;
                 force.y = 8 + 3 * Random.value;
                 force.z = 2 + 1 * Random.value;
-                bullet.GetComponent<Rigidbody>().AddForce(force, ForceMode.Impulse);
-                bullet.GetComponent<Rigidbody>().AddTorque((force) * 5f, ForceMode.Impulse);
+                piece.GetComponent<Rigidbody>().AddForce(force, ForceMode.Impulse);
+                piece.GetComponent<Rigidbody>().AddTorque((force) * 5f, ForceMode.Impulse);
             }
             gameObject.SetActive(false);
             Singleton<Sounds>.use.So2("crackWindow", 0.55f);

@@ -38,13 +38,13 @@ public class World : Data0
     private int i;
     private int i2;
     private int i3;
-    private int i4;
-    private float myX;
-    private float myYrotation;
+    private int defeatStage;
+    private float mouseStartX;
+    private float mouseStartY;
     private float posR;
     private float posR2;
     private float posRoffset;
-    private float posRoffset2;
+    private float radiusOffset;
     private float posToX;
     private float posToY;
     private float timeLerp;
@@ -86,7 +86,6 @@ public class World : Data0
     }
     public void Start()
     {
-        World main = this;
         cam = GetComponent<Camera>();
 
         renderPost = this.gameObject.GetComponent<PostProcessVolume>();
@@ -106,14 +105,14 @@ public class World : Data0
 
         posR = -2.581f;
         posRoffset = posR;
-        posRoffset2 = myRadius;
+        radiusOffset = myRadius;
         myY = 70f;
         Singleton<LoaderBg>.use.SetLoader();
 
         canvasS = gameplay.canvasIcons.transform.GetComponent<CanvasScaler>();
 
         heroS = hero.GetComponent<Hero>();
-        gameplay.init(main, heroS);
+        gameplay.init(this, heroS);
 
         SetMove();
 
@@ -432,7 +431,7 @@ public class World : Data0
         posR = p;
         posRoffset = posR;
         myRadius = r;
-        posRoffset2 = myRadius;
+        radiusOffset = myRadius;
         myY = 70f + (100f - myRadius) * 0.3f;
         SetMove();
     }
@@ -442,7 +441,7 @@ public class World : Data0
         {
             drag = false;
             posRoffset = posR;
-            posRoffset2 = myRadius;
+            radiusOffset = myRadius;
         }
     }
     public void BreakDrag2()
@@ -615,29 +614,29 @@ public class World : Data0
         
         nGo1 = cam.fieldOfView;
         nGo2 = 0f;
-        i4 = 1;
+        defeatStage = 1;
         Singleton<ManagerFunctions>.use.addFunction(Defeat);
     }
     private void Defeat()
     {
-        if (i4 == 1)
+        if (defeatStage == 1)
         {
             nGo2 += 1f * Time.deltaTime;
             cam.fieldOfView = Mathf.Lerp(nGo1, 8f, nGo2);
             if (nGo2 >= 1f)
             {
-                i4 = 2;
+                defeatStage = 2;
                 nGo1 = 14f;
             }
         }
-        else if (i4 == 2)
+        else if (defeatStage == 2)
         {
             ColorGradingDown();
             myRadius -= 50f * Time.deltaTime;
             if (myRadius <= 2f)
             {
                 myRadius = 2f;
-                i4 = 3;
+                defeatStage = 3;
                 catchMode = false;
             }
             myY = 70f + (100f - myRadius) * 0.3f;
@@ -682,8 +681,8 @@ public class World : Data0
                 drag = true;
                 dragMoved = false;
                 dragFree = false;
-                myX = Input.mousePosition.x;
-                myYrotation = Input.mousePosition.y;
+                mouseStartX = Input.mousePosition.x;
+                mouseStartY = Input.mousePosition.y;
                 BreakDrag2();
             }
             if (Input.GetMouseButtonUp(1))
@@ -694,11 +693,11 @@ public class World : Data0
 
             if (drag)
             {
-                posR = (myX - Input.mousePosition.x) * -0.007f + posRoffset;
-                myRadius = (myYrotation - Input.mousePosition.y) * -0.3f + posRoffset2;
+                posR = (mouseStartX - Input.mousePosition.x) * -0.007f + posRoffset;
+                myRadius = (mouseStartY - Input.mousePosition.y) * -0.3f + radiusOffset;
                 if (dragMoved == false)
                 {
-                    if (Mathf.Abs(Input.mousePosition.x - myX) > 3f || Mathf.Abs(Input.mousePosition.y - myYrotation) > 3f)
+                    if (Mathf.Abs(Input.mousePosition.x - mouseStartX) > 3f || Mathf.Abs(Input.mousePosition.y - mouseStartY) > 3f)
                     {
                         dragMoved = true;
                     }
