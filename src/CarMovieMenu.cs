@@ -39,15 +39,12 @@ public class CarMovieMenu : MonoBehaviour
 		{
 			transform.Translate(Vector3.forward * Time.deltaTime * speed);
 			wheels.WheelsRotate(50 * speed);
-			// Speed rises by 10 per second, so starting from 1 it passes 10 in about 0.9 s.
 			if (speed < 10)
 			{
 				speed += Time.deltaTime * 10;
 			}
 			if (rotateN < 90 && transform.position.z > 7)
 			{
-				// At 85 degrees per second the turn takes about 1.06 s. It then snaps to exactly
-				// 90 and allows the speed to climb to 20.
 				rotateN += Time.deltaTime * 85;
 				transform.eulerAngles = new Vector3(0, rotateN, 0);
 				if (rotateN >= 90)

@@ -23,7 +23,6 @@ public class CubeRotations : MonoBehaviour
         {
             posR += 0.01f;
         }
-        // The starting angle posR = 3 puts the object near (1.41, 5, -9.90).
         gameObject.transform.position = new Vector3(10 * Mathf.Sin(posR), 5, 10 * Mathf.Cos(posR));
         gameObject.transform.eulerAngles = new Vector3(10 * Mathf.Sin(posR), 5, 10 * Mathf.Cos(posR));
 

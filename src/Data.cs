@@ -14,17 +14,12 @@ using Facepunch.Steamworks;
 /// <summary>
 /// _timer sets the countdown length and resets the elapsed time. Each isTime call adds one frame's
 /// Time.deltaTime and returns true once elapsed time reaches the length, then keeps returning true
-/// until _timer is called again. With _timer(2) at 60 frames per second it turns true after about
-/// 120 calls, and calling isTime twice per frame halves that.
+/// until _timer is called again.
 /// </summary>
 public class Data0 : MonoBehaviour {
    float overallTime;
    float myTime;
 
-   /// <summary>
-   /// Floors Random.value scaled by n; for example, n 5 and value 0.73 give 3.65, which floors to
-   /// 3.
-   /// </summary>
    protected int _rnd( int n ) {
       return Mathf.FloorToInt( Random.value * n );
    }
@@ -79,9 +74,6 @@ public class DataObj : MonoBehaviour {
 public class DataObj2 : DataObj {
    protected InterfaceCrack faceCrack;
 
-   /// <summary>
-   /// Runs the base init before fetching InterfaceCrack from the same object.
-   /// </summary>
    protected void init2() {
       init();
       faceCrack = this.gameObject.GetComponent<InterfaceCrack>();

@@ -41,7 +41,6 @@ public class LoaderBg : Singleton<LoaderBg> {
 
    public void SetLoader() {
 
-      // Main-table entry 36 supplies the caption.
       loaderText.text = TorvotoTranslate.use.gMain(36);
 
       Cursor.visible = false;
@@ -51,8 +50,6 @@ public class LoaderBg : Singleton<LoaderBg> {
       for (int i = 0; i < pictures.Length; i++) {
          pictures[i].SetActive(false);
       }
-      // In mission mode the saved "currentCar" value is the picture index, so currentCar 3 shows
-      // pictures[3]. Otherwise pictures[0] is shown.
       if (Main.missionMode) {
          pictures[Saves.use.save("currentCar")].SetActive(true);
       } else {

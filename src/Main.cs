@@ -1,5 +1,5 @@
 /*
- * Static state shared across scenes, since static fields survive scene loads. It holds the
+ * Static state shared across scenes. It holds the
  * language code and Chinese flag written by TorvotoTranslate, mode flags such as missionMode read
  * by the loader, and the set-up flag checked by Preloader, plus two extension helpers.
  */

@@ -53,7 +53,6 @@ public class Menu: MonoBehaviour
 
 		Singleton<Music>.use.MusicStart("mainMenu");
         Singleton<Music>.use.SetFadeUp();
-		// The Continue button appears only when movieEnd is saved as 1.
 		if (Singleton<Saves>.use.save("movieEnd") == 1)
 		{
 			continieBT.SetActive(true);
@@ -74,7 +73,7 @@ public class Menu: MonoBehaviour
 
 		LoadResolution();
 		// This is the inverse of the mapping in Update: a saved volume v puts the handle at lB +
-		// 320·v, so 0.5 gives x = 0.
+		// 320·v.
 		sliders[0].localPosition = new Vector3(lB + distB * Singleton<Saves>.use.saveF("volumeSFX"), sliders[0].localPosition.y, 0);
 		sliders[1].localPosition = new Vector3(lB +distB * Singleton<Saves>.use.saveF("volumeMusic"), sliders[1].localPosition.y, 0);
 	}
@@ -98,8 +97,6 @@ public class Menu: MonoBehaviour
 		Singleton<LoaderBg>.use.SetLoader();
         Singleton<Music>.use.SetFadeDown();
 
-		// PlayGame runs 0.1 s later, after the loader has been shown and the music fade has been
-		// started.
 		Invoke("PlayGame", 0.1f);
 	}
 	public void SettingsBT()
@@ -152,7 +149,7 @@ public class Menu: MonoBehaviour
 	void PlayGame()
     {
 		// An onRelax value of 0 means normal play: the first start shows the Movie scene and later
-		// starts load Game. Any other value n loads the scene "Relax" + n, so 2 loads Relax2.
+		// starts load Game. Any other value n loads the scene "Relax" + n.
 		if (Singleton<Saves>.use.save("onRelax") == 0)
 		{
 			if (Singleton<Saves>.use.save("movieEnd") == 1)
@@ -176,8 +173,7 @@ public class Menu: MonoBehaviour
 
 	public void LanguageBT(bool isNext)
 	{
-		// Languages run from 1 to 5 and wrap around: next from 5 gives 1, and previous from 1
-		// gives 5.
+		// Languages run from 1 to nOfLanguages and wrap around.
 		if (isNext)
 		{
 			Singleton<Saves>.use.keep("languageGame", Singleton<Saves>.use.save("languageGame")+1);
@@ -211,9 +207,7 @@ public class Menu: MonoBehaviour
 
 	public void SwitchResBT(bool isNext)
     {
-		// Steps resLevel through the list for the current mode and wraps at both ends. With 4
-		// windowed entries, next from 3 gives 0 and previous from 0 gives 3. The index is then
-		// applied and saved.
+		// Steps resLevel through the list for the current mode and wraps at both ends.
 		if (isNext)
 		{
 			resLevel++;
@@ -278,7 +272,6 @@ public class Menu: MonoBehaviour
 
 		flags[Singleton<Saves>.use.save("languageGame") - 1].SetActive(true);
 
-        // The credits line spacing depends on Main.isChina: 10 when it is set and 21.4 otherwise.
         if (Main.isChina)
         {
 			creditsText.lineSpacing = 10;
@@ -436,7 +429,7 @@ public class Menu: MonoBehaviour
 			}
 
 			// Slider 0 controls sound effects and any other slider controls music. The volume is
-			// (x + 160) / 320, so x = 80 gives 0.75 and the left end gives 0.
+			// (x + 160) / 320.
 			if (sliderDragID == 0)
             {
                 if (rectT.anchoredPosition.x > lB)

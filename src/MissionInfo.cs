@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// subclasses for each mission
+/// Base of the screens that show a mission's title and description; planID picks the mission.
 /// </summary>
 public class MissionInfo : MonoBehaviour {
 

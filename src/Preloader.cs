@@ -27,8 +27,6 @@ public class Preloader : Singleton<Preloader> {
 
 	void Awake() {
 
-      // Main.managerDone is static and survives scene loads, so whenever it is already true the
-      // setup is skipped.
       if (!Main.managerDone) {
          ScriptableObject.CreateInstance<InitiatorGame>().Init();
       }

@@ -107,7 +107,6 @@ public static class SaveSystem {
             formatter.Binder = new SaveBinder();
             using FileStream stream = new FileStream(path, FileMode.Open);
 
-            // The as-cast yields null if the stored root object is not a SaveBase.
             SaveBase data = formatter.Deserialize(stream) as SaveBase;
             stream.Close();
 
@@ -134,8 +133,8 @@ public class Saves : Singleton<Saves> {
    int i;
 
    /// <summary>
-   /// Fifteen numbers used only as suffixes of "toiletPaper" keys; for example, 27 gives
-   /// "toiletPaper27".
+   /// The thing ids of the fifteen toilet-paper items; each also names a save key, for example 27
+   /// gives "toiletPaper27".
    /// </summary>
    public int[] paper;
 
@@ -360,7 +359,6 @@ public class Saves : Singleton<Saves> {
    private void SaveSettings() {
       //settings
       AddDataFloat("volumeMusic", 1f);
-      // languageGame 1 selects En in TorvotoTranslate.
       AddDataFloat("volumeSFX", 1f);
 
       AddDataInt("settings_firstSaveRes", 1);
@@ -368,6 +366,7 @@ public class Saves : Singleton<Saves> {
       AddDataInt("settings_isFull", 1);
 
 
+      // languageGame 1 selects En in TorvotoTranslate.
       AddDataInt("languageGame", 1);
    }
 

@@ -31,7 +31,7 @@ public class Sounds : Singleton<Sounds> {
    }
 
    /// <summary>
-   /// Plays the named effect once at n times currentVolume.
+   /// Plays the named effect once at n2 times currentVolume.
    /// </summary>
    public void So2(string n, float n2) {
       AudioClip clip = Resources.Load<AudioClip>("Sounds/" + n);

@@ -1,29 +1,13 @@
-/*
- * Maps a dialogue id to one fixed German line and leaves it in returnString instead of returning
- * it. A caller must call GetText and then read that field before the next call replaces it. The
- * class declares no fields of its own; returnString is inherited from TextBase, and GetText is the
- * member that fulfils InterfaceTranslate. Ids 1 to 98 each select one literal, and any other
- * integer stores the word "none", which is the same id range TextDialogRu answers. No other state
- * is read or written, so calls may come in any order and may repeat.
- */
 using UnityEngine;
 
 public class TextDialogGer : TextBase, InterfaceTranslate 
 {		
- 	/// <summary>
- 	/// Every path through the switch assigns returnString before its break, so each call writes
- 	/// exactly one value. For example, GetText(5) followed by a read of returnString gives the
- 	/// sewing-factory offer, while GetText(0), GetText(-3) or GetText(99) all leave "none" there.
- 	/// </summary>
  	public void GetText(int id)
 	{
-		// Each id may appear as a case label only once, because C# rejects a duplicate case label
-		// in one switch. A new line therefore needs an id not already used here.
 		switch(id)
 		{
 			// Ids 1 to 10 hold the first exchange, in which the contact offers the first job and a
-			// crowbar. The blank lines before id 11 only group the cases visually and have no
-			// effect on which literal is chosen.
+			// crowbar.
 			case 1:
 				returnString = 	"Hey, Pashkevich. Was läuft?";
 			break;
@@ -115,9 +99,7 @@ public class TextDialogGer : TextBase, InterfaceTranslate
 
 
 
-			// Ids 22 to 36 hold two job briefings in a row: the butcher's shop and the cinema. The
-			// numbering carries on across every blank gap without reuse, so every id from 1 to 98
-			// resolves to its own literal.
+			// Ids 22 to 36 hold two job briefings in a row: the butcher's shop and the cinema.
 			case 22:
 				returnString = 	"Hey Kumpel, großartige Arbeit. Jedenfalls sagen das die Zeitungen.";
 			break;
@@ -180,8 +162,7 @@ public class TextDialogGer : TextBase, InterfaceTranslate
 
 
 
-			// Ids 37 to 42 brief the dairy job. As in every case, the literal is assigned exactly
-			// as written, with no placeholders filled in or runtime values joined to it.
+			// Ids 37 to 42 brief the dairy job.
 			case 37:
 				returnString = 	"Du hast mal wieder bewiesen, dass du ein Profi bist. Lust auf eine kleine Mission?";
 			break;
@@ -209,8 +190,7 @@ public class TextDialogGer : TextBase, InterfaceTranslate
 
 
 			// Ids 43 to 47 brief the collector's loft and name the soldering iron needed for its
-			// cameras. The single quotes around the headline in id 43 need no escaping, because
-			// the literal is delimited by double quotes.
+			// cameras.
 			case 43:
 				returnString = 	"Deine letzte Mission steht im Rampenlicht. 'Profidieb noch immer ungefasst, Polizei frustriert!'";
 			break;
@@ -269,8 +249,7 @@ public class TextDialogGer : TextBase, InterfaceTranslate
 
 
 
-			// From id 56 on there are no blank-line separators, so ids 56 to 98 form one unbroken
-			// run. That run still spans several jobs: the clothing shop, the pizzeria, the bar,
+			// Ids 56 to 98 span several jobs: the clothing shop, the pizzeria, the bar,
 			// the hotel, the card club and the bike workshop.
 			case 56:
 				returnString = 	"Deine Instinkte trügen dich nicht, wie geht's weiter?";
@@ -312,8 +291,6 @@ public class TextDialogGer : TextBase, InterfaceTranslate
 				returnString = 	"Ich habe gehofft, du würdest wiederkommen. Warte mal";
 			break;
 
-			// Id 66 holds only three dots, a spoken pause. It is still a real line and not the
-			// "none" fallback; TextDialogRu stores a single ellipsis character at the same id.
 			case 66:
 				returnString = 	"...";
 			break;
@@ -444,15 +421,10 @@ public class TextDialogGer : TextBase, InterfaceTranslate
 				returnString = 	"Die Polizei hat ihn... Verdammt";
 			break;
 
-			// Id 98 is the highest id with a line. New dialogue must use 99 or above, or its case
-			// label would clash with an existing one.
 			case 98:
 				returnString = 	"Ich sollte verschwinden.";
 			break;
 			
-			// All ids outside 1 to 98, including zero and negatives, end up here. This branch
-			// stores the literal "none" rather than null or an empty string, so returnString never
-			// keeps the line from an earlier call after an unknown id.
 			default:
 				returnString = 	"none";
 			break;

@@ -1,30 +1,11 @@
-/*
- * Resolves a dialogue id to a fixed Russian line and stores it in returnString, a field this class
- * inherits from TextBase, instead of returning it. The id scheme and control flow match
- * TextDialogGer: ids 1 to 98 each pick one literal, and every other value stores "none". A caller
- * therefore calls GetText and then reads returnString, and must read it again after any later
- * call, because each call replaces the value. Nothing else is read or written, so calls can arrive
- * in any order.
- */
 using UnityEngine;
 
 public class TextDialogRu : TextBase, InterfaceTranslate
 {		
-	/// <summary>
-	/// The method has no return value, and its only observable effect is the single assignment to
-	/// returnString made by whichever case matches. For example, GetText(2) leaves the contact's
-	/// greeting in the field, and GetText(-1) leaves "none".
-	/// </summary>
 	public void GetText(int id)
 	{
-		// Case labels must be unique within this switch, because C# rejects duplicates at build
-		// time. Keeping the same id for the same story beat as the German table means a new line
-		// needs a matching case in both classes.
 		switch(id)
 		{
-			// The literals contain Cyrillic text directly in the source. They only survive if the
-			// file keeps an encoding that can hold those characters, such as UTF-8; saving it in a
-			// single-byte Western encoding would corrupt every line.
 			case 1:
 				returnString = 	"Привет Пашкевич, как дела, старина?";
 			break;
@@ -37,9 +18,6 @@ public class TextDialogRu : TextBase, InterfaceTranslate
 				returnString = 	"Нет. Я снова в деле. Завязал с мирной жизнью и мне нужна твоя помощь";
 			break;
 
-			// Several literals, including ids 4, 5, 19 and 34, end with a trailing space. The
-			// switch hands them back exactly as written, with no trimming, so any length check or
-			// string comparison on returnString sees that space.
 			case 4:
 				returnString = 	"Хм. Рад слышать! Значит тебя снова можно называть 'Отмычка' ? Сам я уже, как видишь давно отошел от дел. Тебе нужна наводка, я верно понял тебя? ";
 			break;
@@ -52,8 +30,6 @@ public class TextDialogRu : TextBase, InterfaceTranslate
 				returnString = 	"Отлично, а на что стоит обратить внимание?";
 			break;
 
-			// Id 7 contains two spaces in a row after the first sentence, and id 21 does the same.
-			// Like the trailing spaces, they are part of the stored value.
 			case 7:
 				returnString = 	"Они шьют платья из качественного японского хлопка.  Возможно повезет и ты найдешь пиджак. Шьют они их редко и только под индивидуальный заказ, поэтому стоить он должен прилично";
 			break;
@@ -186,8 +162,7 @@ public class TextDialogRu : TextBase, InterfaceTranslate
 
 
 
-			// Ids 37 to 42 brief the dairy job. The blank lines between groups are only visual and
-			// have no effect on which case matches.
+			// Ids 37 to 42 brief the dairy job.
 			case 37:
 				returnString = 	"Ты провернул отличное дельце, как насчет чего-то более камерного?";
 			break;
@@ -214,8 +189,7 @@ public class TextDialogRu : TextBase, InterfaceTranslate
 
 
 
-			// Ids 43 to 47 brief the collector's loft. As everywhere in the switch, each literal
-			// is assigned whole, with no formatting or values inserted at run time.
+			// Ids 43 to 47 brief the collector's loft.
 			case 43:
 				returnString = 	"Вся округа только и говорит о тебе! В городе завелся вор!";
 			break;
@@ -274,8 +248,7 @@ public class TextDialogRu : TextBase, InterfaceTranslate
 
 
 
-			// From id 56 on the cases run without blank separators up to id 98. That single block
-			// covers the clothing shop, the pizzeria, the bar, the motel, the card club and the
+			// Ids 56 to 98 cover the clothing shop, the pizzeria, the bar, the motel, the card club and the
 			// bike workshop.
 			case 56:
 				returnString = 	"Твой нюх тебя не подвел. Хорошо, что у нас дальше по плану?";
@@ -317,9 +290,6 @@ public class TextDialogRu : TextBase, InterfaceTranslate
 				returnString = 	"Я уже не знал, ждать тебя или нет… Минутку, дай подумать.";
 			break;
 
-			// Id 66 stores one ellipsis character, where TextDialogGer stores three separate dots.
-			// The two values differ in length, but both are real lines and not the "none"
-			// fallback.
 			case 66:
 				returnString = 	"…";
 			break;
@@ -372,8 +342,6 @@ public class TextDialogRu : TextBase, InterfaceTranslate
 				returnString = 	"Спасибо. Отдаю тебе должное, ты знаешь свое дело";
 			break;
 
-			// Id 79 ends with a space before the closing quote, one more instance of the trailing
-			// spaces that are kept in the returned text.
 			case 79:
 				returnString = 	"Сегодня я узнал про одно жуткое место… никогда бы не подумал, что стану обсуждать его в подобном качестве ";
 			break;
@@ -450,15 +418,10 @@ public class TextDialogRu : TextBase, InterfaceTranslate
 				returnString = 	"Копы все-таки добрались до него… проклятие! ";
 			break;
 
-			// Id 98 is the last id with a line. Anything added later must take 99 or above so that
-			// its case label stays unique.
 			case 98:
 				returnString = 	"Нужно завершать дела и делать ноги как можно скорее";
 			break;
 			
-			// Any id without a case, including zero, negatives and values above 98, stores the
-			// literal "none" here instead of null or an empty string. As a result, returnString
-			// never keeps the line from the previous call after an unknown id.
 			default:
 				returnString = 	"none";
 			break;

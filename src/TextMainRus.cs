@@ -1,7 +1,5 @@
 /*
- * Resolves a numeric text id to one fixed display string by writing it into the inherited
- * returnString field instead of returning it. A caller must call GetText and then read that field,
- * and the next call overwrites it. Every id from 1 through 277 has its own case, and any other
+ * Russian main texts. Every id from 1 through 277 has its own case, and any other
  * value, including 0 and negatives, falls to the default branch. Related ids are cross-linked only
  * by their position in the table: a venue name, its mission briefing and the items and hints for
  * that venue sit in separate numbered runs that pair up by fixed offsets noted below.
@@ -9,22 +7,10 @@
 using UnityEngine;
 
 
-/// <summary>
-/// The class declares no fields of its own, so returnString must come from TextBase or its
-/// ancestors. Each instance therefore keeps only one current result, and two lookups made back to
-/// back without reading between them lose the first string.
-/// </summary>
 public class TextMainRus :TextBase, InterfaceTranslate
 {
 
 
-    /// <summary>
-    /// Runs one switch with no computation, lookup table or caching. Ids are not range-checked
-    /// beyond the switch, so a bad id never throws and silently yields the fallback word instead.
-    /// Worked trace: GetText(4) matches case 4 and sets returnString to the cinema name;
-    /// GetText(125) sets the long cinema briefing; GetText(278) matches nothing and sets the
-    /// fallback. Cost is the same for every id, since only a single assignment runs.
-    /// </summary>
     public void GetText(int id)
     {
         switch(id)
@@ -125,8 +111,7 @@ public class TextMainRus :TextBase, InterfaceTranslate
 
                 break;
             // Id 22 is a failure message saying police have sealed the exit and the mission has
-            // failed. Id 23 is a prompt to go home and keep working. Both are full sentences
-            // rather than labels.
+            // failed. Id 23 is a prompt to go home and keep working.
             case 22:
                 returnString = "Полиция перекрыла выезд, миссия провалена";
 
@@ -166,8 +151,7 @@ public class TextMainRus :TextBase, InterfaceTranslate
 
                 break;
             // Ids 30 through 35 are lowercase tool names that follow the caption at 28. The
-            // capability phrases at 62 to 64 and the missing-tool label at 66 are separate ids, so
-            // the table itself holds no link between a tool and its capability.
+            // capability phrases are at 62 to 64 and the missing-tool label at 66.
             case 30:
                 returnString = "ломик";
 
@@ -193,8 +177,7 @@ public class TextMainRus :TextBase, InterfaceTranslate
 
                 break;
 
-            // Id 36 is the loading caption. It sits between the tool names and the collection
-            // strings with no grouping of its own.
+            // Id 36 is the loading caption.
             case 36:
                 returnString = "загрузка";
 
@@ -246,9 +229,7 @@ public class TextMainRus :TextBase, InterfaceTranslate
                 returnString = "Камера";
 
                 break;
-            // Ids 47, 53, 92 and 108 map to an empty string, which differs from the fallback: they
-            // count as known ids but display nothing. A check for the fallback word does not flag
-            // them.
+            // Ids 47, 53, 92 and 108 map to an empty string.
             case 47:
                 returnString = "";
 
@@ -283,7 +264,7 @@ public class TextMainRus :TextBase, InterfaceTranslate
                 break;
             // Ids 56, 61, 121 and 267 are confirmation questions for abandoning, finishing or
             // restarting a mission and for starting a new game. Only 56 adds a warning that
-            // progress is lost, and 267 starts with a capital letter while the other three do not.
+            // progress is lost.
             case 56:
                 returnString = "вы уверены, что хотите прервать миссию? Весь прогресс будет потерян";
                 break;
@@ -314,8 +295,7 @@ public class TextMainRus :TextBase, InterfaceTranslate
             case 64:
                 returnString = "нейтрализует сигнализации и камеры";
                 break;
-            // Ids 65 and 73 hold identical text, as do ids 46 and 104. Callers pick a string by id
-            // alone, so the duplicates never collide, but editing one does not change the other.
+            // Ids 65 and 73 hold identical text, as do ids 46 and 104.
             case 65:
                 returnString = "Деньги";
                 break;
@@ -349,7 +329,7 @@ public class TextMainRus :TextBase, InterfaceTranslate
                 returnString = "Найден";
                 break;
 
-            // Ids 75 through 112 are click-to-inspect descriptions for interactive objects:
+            // Ids 75 through 112 are mostly click-to-inspect descriptions for interactive objects:
             // switchboard, planning desk, doors, windows, the getaway car, alarms, safes, hiding
             // spots, lamps, camera panels and level-specific props. Several ids give the same kind
             // of object different wording, for example 80 and 87 for the car, so each placed
@@ -460,8 +440,7 @@ public class TextMainRus :TextBase, InterfaceTranslate
                 returnString = "";
                 break;
             // Ids 109 through 112 are further object descriptions: two light switches for
-            // different rooms, then a phone and a doorbell that both summon the concierge. They
-            // continue the 75–105 run after the style heading at 107 and the empty entry at 108.
+            // different rooms, then a phone and a doorbell that both summon the concierge.
             case 109:
                 returnString = "Рубильник управляющий светом в гараже";
                 break;
@@ -505,8 +484,7 @@ public class TextMainRus :TextBase, InterfaceTranslate
                 returnString = "вы уверены, что хотите перезапустить миссию?";
                 break;
             // Ids 122 through 134 are the mission briefings for venues 1 through 13, in the same
-            // order. Each is a single string, so any line breaks in the displayed text come from
-            // the interface, since the strings themselves contain none.
+            // order.
             case 122:
                 returnString = "Кукольный домик соседей был выбран моей первой целью. У меня нет отмычек, но я видел, что они хранят запасной ключ в клумбе рядом с домом. ";
                 break;
@@ -556,7 +534,7 @@ public class TextMainRus :TextBase, InterfaceTranslate
                 returnString = "Добавлено слабительное";
                 break;
             // Ids 137 through 139 are the bystander's name label, a drive-home action and a
-            // click-to-continue prompt. The prompt at 139 advances the dialogue lines that follow.
+            // click-to-continue prompt.
             case 137:
                 returnString = "Бездомный";
                 break;
@@ -568,7 +546,7 @@ public class TextMainRus :TextBase, InterfaceTranslate
                 break;
             // Ids 140 through 143 are one exchange in strict alternation: the offer at 140, the
             // wary answer at 141, the plan to distract the pub's guard at 142 and the demand for
-            // payment first at 143. Showing them out of order breaks the conversation.
+            // payment first at 143.
             case 140:
                 returnString = "Эй, приятель, желаешь заработать хрустящую соточку?";
                 break;
@@ -582,8 +560,7 @@ public class TextMainRus :TextBase, InterfaceTranslate
                 returnString = "Хорошо, только деньги вперед";
                 break;
             // Ids 144 and 145 are first-person tutorial remarks about the planning desk and the
-            // town map. Id 145 says missions are marked in green, a visual rule the text only
-            // announces.
+            // town map. Id 145 says missions are marked in green.
             case 144:
                 returnString = "Мой рабочий стол отлично подойдет для планирования ограблений";
                 break;
@@ -624,8 +601,7 @@ public class TextMainRus :TextBase, InterfaceTranslate
             case 154:
                 returnString = "Топор";
                 break;
-            // Ids 155, 157, 159, 162 and 171 all read as the same $500 money stack. The amount is
-            // part of the text, not a value the code computes.
+            // Ids 155, 157, 159, 162 and 171 all read as the same $500 money stack.
             case 155:
                 returnString = "пачка денег $500";
                 break;
@@ -677,8 +653,7 @@ public class TextMainRus :TextBase, InterfaceTranslate
             case 171:
                 returnString = "пачка денег $500";
                 break;
-            // Id 172 names a case holding $10 000. Like the stacks above, the figure is fixed text
-            // and nothing here adds it to any total.
+            // Id 172 names a case holding $10 000.
             case 172:
                 returnString = "портфель с деньгами $10 000";
                 break;
@@ -948,8 +923,7 @@ public class TextMainRus :TextBase, InterfaceTranslate
             case 258:
                 returnString = "Роскошная вилла, расположенная на побережье Атлантического океана";
                 break;
-            // Id 259 is a price caption and carries no amount. Whatever sits beside it supplies
-            // the number.
+            // Id 259 is a price caption and carries no amount.
             case 259:
                 returnString = "Цена:";
                 break;
@@ -978,8 +952,7 @@ public class TextMainRus :TextBase, InterfaceTranslate
                 break;
             // Ids 267 through 277 are main-menu and settings captions: new-game confirmation and
             // button, credits, sound, music, screen resolution, fullscreen, a
-            // highlight-all-objects hint and the action and camera control labels. Id 277 is the
-            // highest id with its own case.
+            // highlight-all-objects hint and the action and camera control labels.
             case 267:
                 returnString = "Вы уверены, что хотите начать новую игру?";
                 break;
@@ -1013,9 +986,6 @@ public class TextMainRus :TextBase, InterfaceTranslate
             case 277:
                 returnString = "вращение камеры";
                 break;
-            // Reached for every id outside 1–277, including 0 and negative values. Worked example:
-            // GetText(300) sets the fallback word, so a missing entry shows that word on screen
-            // instead of raising an error.
             default:
                 returnString = "none";
                 break;

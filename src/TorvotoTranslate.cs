@@ -47,8 +47,7 @@ public class TorvotoTranslate : Singleton<TorvotoTranslate> {
    GameObject textDialogCh;
 
    /// <summary>
-   /// Both fonts are loaded from Resources in Init, and the as-cast leaves a field null if the
-   /// asset at that path is not a TMP_FontAsset.
+   /// Both fonts are loaded from Resources in Init.
    /// </summary>
    internal TMP_FontAsset chinaFont;
    internal TMP_FontAsset mainFont;
@@ -58,8 +57,7 @@ public class TorvotoTranslate : Singleton<TorvotoTranslate> {
       this.gameObject.name = "[TRANSLATE]";
 
       // Each table lives on its own child of this object and is found later through
-      // GetComponent<InterfaceTranslate>, so every component added here must be an
-      // InterfaceTranslate for that lookup to succeed.
+      // GetComponent<InterfaceTranslate>.
       textMainEn = new GameObject();
       textMainEn.AddComponent<TextMainEn>();
       textMainEn.name = "[TEXT MAIN EN]";
@@ -95,8 +93,6 @@ public class TorvotoTranslate : Singleton<TorvotoTranslate> {
       textDialogRu.name = "[TEXT DIALOG RU]";
       textDialogRu.transform.SetParent(this.gameObject.transform, false);
 
-      // Passing the name to the constructor gives the same result as setting name afterwards, as
-      // the children above do.
       textDialogBra = new GameObject("[TEXT DIALOG BRA]");
       textDialogBra.AddComponent<TextDialogBra>();
       textDialogBra.transform.SetParent(this.gameObject.transform, false);
@@ -119,7 +115,7 @@ public class TorvotoTranslate : Singleton<TorvotoTranslate> {
 
    public void LoadLanguage() {
       // The saved number maps to a code: 1 is En, 2 is Ru, 3 is Bra, 4 is Ger and 5 is Ch, while
-      // any other value, such as 0 or 7, falls back to En. Each branch reads the save again.
+      // any other value falls back to En.
       if (Saves.use.save("languageGame") == 1) {
          Main.typeLanguage = "En";
       } else if (Saves.use.save("languageGame") == 2) {
@@ -138,10 +134,8 @@ public class TorvotoTranslate : Singleton<TorvotoTranslate> {
 
    private void SetLanguage() {
       // isChina is cleared first so that switching from Ch to another language resets it, and only
-      // the Ch case sets it back. For example, with languageGame 4 the Ger case picks the German
-      // tables and isChina stays false.
+      // the Ch case sets it back.
       Main.isChina = false;
-      // A code outside these five cases leaves textIN and dialogIN as they were.
       switch (Main.typeLanguage) {
          case "En":
             textIN = textMainEn.GetComponent<InterfaceTranslate>();
