@@ -20,7 +20,6 @@ using DG.Tweening.Plugins.Core;
 using DG.Tweening.Plugins.Options;
 using DG.Tweening.Core.Enums;
 using DG.Tweening.Plugins;
-using UnityEngine.EventSystems;
 using Facepunch.Steamworks;
 
 public class LoaderBg : Singleton<LoaderBg> {

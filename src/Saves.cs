@@ -26,7 +26,6 @@ using DG.Tweening.Plugins.Options;
 using DG.Tweening.Core.Enums;
 using DG.Tweening.Plugins;
 using Facepunch.Steamworks;
-using UnityEngine.EventSystems;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
