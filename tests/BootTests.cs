@@ -9,7 +9,7 @@ using Xunit;
 
 public class BootTests {
    [Fact]
-   public void J1_PreloaderShowsLoaderAndAsksForMenu() {
+   public void PreloaderShowsLoaderAndAsksForMenu() {
       Kit.Booted();
       string english = TorvotoTranslate.use.gMain(36);
       Saves.use.keep("languageGame", 2);
@@ -35,7 +35,7 @@ public class BootTests {
    }
 
    [Fact]
-   public void J2_InitSaveWritesDefaultsAndKeptValuesComeBack() {
+   public void InitSaveWritesDefaultsAndKeptValuesComeBack() {
       string dir = Kit.Fresh();
       ScriptableObject.CreateInstance<InitiatorGame>().Init();
       Assert.True(File.Exists(Path.Combine(dir, "playerData.deq")));
@@ -54,7 +54,7 @@ public class BootTests {
    }
 
    [Fact]
-   public void J2_ClearDataKeepsSettingsAndResetsProgress() {
+   public void ClearDataKeepsSettingsAndResetsProgress() {
       Kit.Booted();
       Saves.use.keep("overallmoney", 900);
       Saves.use.keep("languageGame", 3);
@@ -66,7 +66,7 @@ public class BootTests {
    }
 
    [Fact]
-   public void J2_QuitWritesTheFileAndAForeignTypeIsRefused() {
+   public void QuitWritesTheFileAndAForeignTypeIsRefused() {
       string dir = Kit.Fresh();
       ScriptableObject.CreateInstance<InitiatorGame>().Init();
       Saves.use.keep("crime", 7);
@@ -81,7 +81,7 @@ public class BootTests {
    }
 
    [Fact]
-   public void J3_LanguagesAnswerInTheirOwnTables() {
+   public void LanguagesAnswerInTheirOwnTables() {
       Kit.Booted();
       Assert.Equal("En", Main.typeLanguage);
       string english = TorvotoTranslate.use.gMain(36);
@@ -111,7 +111,7 @@ public class BootTests {
    }
 
    [Fact]
-   public void J4_LoaderShowsTheCarPictureInMissionMode() {
+   public void LoaderShowsTheCarPictureInMissionMode() {
       Kit.Booted();
       GameObject[] pics = LoaderBg.use.pictures;
       Assert.True(pics[0].activeSelf);
@@ -154,7 +154,7 @@ public class BootTests {
    }
 
    [Fact]
-   public void J11_AchievementUnlocksOnce() {
+   public void AchievementUnlocksOnce() {
       Kit.Booted();
       SteamF.use.AddAch(3);
       SteamF.use.AddAch(3);

@@ -44,7 +44,7 @@ public class GuardTests {
    }
 
    [Fact]
-   public void J31_AGuardWhoSeesTheHeroChasesKicksAndTheMissionIsLost() {
+   public void AGuardWhoSeesTheHeroChasesKicksAndTheMissionIsLost() {
       WorldKit.Boot();
       WorldKit.EnterMission(1, t => {
          Guard g = WorldKit.Guard(t, new Vector3(-8f, 0f, 8f));
@@ -112,7 +112,7 @@ public class GuardTests {
    }
 
    [Fact]
-   public void J31_ARouterBrokenWhileTheGuardStandsSendsHimOffAndHisZoneIsOffTillHeIsBack() {
+   public void ARouterBrokenWhileTheGuardStandsSendsHimOffAndHisZoneIsOffTillHeIsBack() {
       WorldKit.Boot();
       WorldKit.EnterMission(1, t => {
          Guard g = WorldKit.Guard(t, new Vector3(-8f, 0f, 8f));
@@ -168,7 +168,7 @@ public class GuardTests {
    }
 
    [Fact]
-   public void J32_AGuardFindsTheCrackedSafeCallsThePoliceWhoArriveAndPatrol() {
+   public void AGuardFindsTheCrackedSafeCallsThePoliceWhoArriveAndPatrol() {
       WorldKit.Boot(() => Saves.use.keep("device3", 5));
       WorldKit.EnterMission(6, t => {
          SafeObj safe = WorldKit.Usable<SafeObj>(t, "Safe", new Vector3(4f, 0.5f, 4f));
@@ -208,7 +208,7 @@ public class GuardTests {
    }
 
    [Fact]
-   public void J35_EscapingByCarSavesTheBestResultAndRaisesCrimeAt50And100Percent() {
+   public void EscapingByCarSavesTheBestResultAndRaisesCrimeAt50And100Percent() {
       WorldKit.Boot();
       Saves.use.keep("money3", 3000);
       Saves.use.keep("overallmoney", 1000);
@@ -250,7 +250,7 @@ public class GuardTests {
    }
 
    [Fact]
-   public void J34_TheBikeIsStolenOnceTheGateIsOpenAndTheKeysAreTaken() {
+   public void TheBikeIsStolenOnceTheGateIsOpenAndTheKeysAreTaken() {
       WorldKit.Boot();
       WorldKit.EnterMission(13, t => {
          Bike bike = WorldKit.Usable<Bike>(t, "Bike", new Vector3(0f, 0.5f, 5f), typeof(MouseConnect));
@@ -286,7 +286,7 @@ public class GuardTests {
    }
 
    [Fact]
-   public void J34_ThePaidHomelessComesInOnceTheDoorIsBrokenAndDistractsTheGuard() {
+   public void ThePaidHomelessComesInOnceTheDoorIsBrokenAndDistractsTheGuard() {
       WorldKit.Boot(() => { Saves.use.keep("homeless", 1); Saves.use.keep("device1", 5); });
       WorldKit.EnterMission(10, Pub);
       Guard guard = Object.FindObjectOfType<Guard>();
@@ -310,7 +310,7 @@ public class GuardTests {
    }
 
    [Fact]
-   public void J34_RobbersCalledByTheHeroArriveAndThePoliceCalledThenComeForThem() {
+   public void RobbersCalledByTheHeroArriveAndThePoliceCalledThenComeForThem() {
       WorldKit.Boot();
       WorldKit.EnterMission(7, t => {
          Robbers rob = WorldKit.Add<Robbers>(t, "Robbers");
@@ -359,7 +359,7 @@ public class GuardTests {
    }
 
    [Fact]
-   public void J34_WithBothBombsPlacedTheHeroBlowsUpTheLairAndIsBackHomeWithTheResults() {
+   public void WithBothBombsPlacedTheHeroBlowsUpTheLairAndIsBackHomeWithTheResults() {
       WorldKit.Boot();
       WorldKit.EnterMission(12, t => {
          WorldKit.Usable<Money>(t, "Money", new Vector3(3f, 0.3f, 3f)).numberOfMoney = 2500;
@@ -400,7 +400,7 @@ public class GuardTests {
    }
 
    [Fact]
-   public void J34_TheStripGirlRightClickedCallsTheBikerToTheKitchenAndGoesThereToo() {
+   public void TheStripGirlRightClickedCallsTheBikerToTheKitchenAndGoesThereToo() {
       WorldKit.Boot(() => Saves.use.keep("stripGirl", 1)); // as a save that holds it: no script of the game sets it
       Vector3 stage = new Vector3(4f, 0f, 6f), kitchen = new Vector3(-6f, 0f, -4f);
       WorldKit.EnterMission(12, t => {

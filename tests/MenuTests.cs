@@ -1,4 +1,4 @@
-// The main menu, its settings, background, logo intro, intro movie, music and sounds (J5-J10),
+// The main menu, its settings, background, logo intro, intro movie, music and sounds,
 // each started as its scene starts it.
 using System.Linq;
 using System.Reflection;
@@ -29,7 +29,7 @@ public class MenuTests {
    }
 
    [Fact]
-   public void J5_MenuStartsOnTheButtonsAndItsButtonsSwitchPanels() {
+   public void MenuStartsOnTheButtonsAndItsButtonsSwitchPanels() {
       Kit.Booted();
       Menu m = MenuScene();
       Assert.False(LoaderBg.use.gameObject.activeSelf);
@@ -51,7 +51,7 @@ public class MenuTests {
    }
 
    [Fact]
-   public void J5_PlayWithProgressAsksFirstAndYesClearsProgressButKeepsSettings() {
+   public void PlayWithProgressAsksFirstAndYesClearsProgressButKeepsSettings() {
       Kit.Booted();
       Saves.use.keep("movieEnd", 1);
       Saves.use.keep("overallmoney", 500);
@@ -75,7 +75,7 @@ public class MenuTests {
    }
 
    [Fact]
-   public void J5_PlayGameChoosesTheMovieFirstThenTheGameOrTheRelaxScene() {
+   public void PlayGameChoosesTheMovieFirstThenTheGameOrTheRelaxScene() {
       Kit.Booted();
       MenuScene().PlayBT();
       Kit.Run(0.12f);
@@ -89,7 +89,7 @@ public class MenuTests {
    }
 
    [Fact]
-   public void J6_LanguagePastTheFifthWrapsToTheFirstAndTheChineseFontFollows() {
+   public void LanguagePastTheFifthWrapsToTheFirstAndTheChineseFontFollows() {
       Kit.Fresh();
       TMP_FontAsset mainFont = ScriptableObject.CreateInstance<TMP_FontAsset>();
       TMP_FontAsset chinaFont = ScriptableObject.CreateInstance<TMP_FontAsset>();
@@ -116,7 +116,7 @@ public class MenuTests {
    }
 
    [Fact]
-   public void J6_ResolutionStepsWrapAtBothEndsAndFullScreenSwitchesTheList() {
+   public void ResolutionStepsWrapAtBothEndsAndFullScreenSwitchesTheList() {
       Kit.Booted();
       Menu m = MenuScene();
       Assert.Equal("1920x1080", m.resText.text);
@@ -147,7 +147,7 @@ public class MenuTests {
    }
 
    [Fact]
-   public void J6_SlidersDraggedToTheLeftEndGiveVolumeZero() {
+   public void SlidersDraggedToTheLeftEndGiveVolumeZero() {
       Kit.Booted();
       Menu m = MenuScene();
       AudioSource other = Obj("Ambience").AddComponent<AudioSource>();
@@ -171,7 +171,7 @@ public class MenuTests {
    }
 
    [Fact]
-   public void J7_BackgroundSwitchesCrowdSetsAndTheCarDrivesOff() {
+   public void BackgroundSwitchesCrowdSetsAndTheCarDrivesOff() {
       Kit.Booted();
       GameObject o = Obj("MenuAn");
       o.SetActive(false);
@@ -240,7 +240,7 @@ public class MenuTests {
    }
 
    [Fact]
-   public void J8_LogoIntroPlaysThroughAndAsksForTheMenu() {
+   public void LogoIntroPlaysThroughAndAsksForTheMenu() {
       Kit.Fresh();
       TorvotoAn t = LogoScene();
       Assert.False(LoaderBg.use.gameObject.activeSelf);
@@ -260,7 +260,7 @@ public class MenuTests {
    }
 
    [Fact]
-   public void J8_TwoClicksOrCancelSkipTheLogoToTheMenu() {
+   public void TwoClicksOrCancelSkipTheLogoToTheMenu() {
       Kit.Fresh();
       TorvotoAn t = LogoScene();
       for (int click = 1; click <= 2; click++) {
@@ -280,7 +280,7 @@ public class MenuTests {
    }
 
    [Fact]
-   public void J9_MovieEventsShowTextsPlaySoundsAndEndInTheGame() {
+   public void MovieEventsShowTextsPlaySoundsAndEndInTheGame() {
       Kit.Booted();
       GameObject o = Obj("MovieCamera");
       o.SetActive(false);
@@ -319,7 +319,7 @@ public class MenuTests {
    }
 
    [Fact]
-   public void J10_MenuMusicRisesToTheSavedVolumeAndFadesOutOnPlay() {
+   public void MenuMusicRisesToTheSavedVolumeAndFadesOutOnPlay() {
       Kit.Booted();
       Saves.use.keepF("volumeMusic", 0.5f);
       Saves.use.keepF("volumeSFX", 0.4f);

@@ -79,7 +79,7 @@ public class MissionTests {
    }
 
    [Fact]
-   public void J27_ClickedDoorOpensRebuildsTheNavMeshAndClosesOnTheNextClick() {
+   public void ClickedDoorOpensRebuildsTheNavMeshAndClosesOnTheNextClick() {
       Boot();
       EnterMission(1, l => { RoomDoor(l, new Vector3(3f, 1f, 5f)); RoomDoor(l, new Vector3(-3f, 1f, 5f), plate: true); });
       Door door = System.Array.Find(Object.FindObjectsOfType<Door>(), d => !(d is DoorPlate));
@@ -107,7 +107,7 @@ public class MissionTests {
    }
 
    [Fact]
-   public void J27_AnOpenedDoorClosesByItselfOnceTheHeroIsMoreThan12AwayUnlessLockAutoClose() {
+   public void AnOpenedDoorClosesByItselfOnceTheHeroIsMoreThan12AwayUnlessLockAutoClose() {
       Boot();
       EnterMission(1, l => { RoomDoor(l, new Vector3(3f, 1f, 5f)); RoomDoor(l, new Vector3(-3f, 1f, 5f)).lockAutoClose = true; });
       Door[] doors = System.Array.ConvertAll(new[] { 3f, -3f }, x => System.Array.Find(Object.FindObjectsOfType<Door>(), d => d.transform.position.x == x));
@@ -126,7 +126,7 @@ public class MissionTests {
    }
 
    [Fact]
-   public void J27_WindowLetsTheHeroClimbThroughAndACurtainClosesBehindHim() {
+   public void WindowLetsTheHeroClimbThroughAndACurtainClosesBehindHim() {
       Boot();
       EnterMission(1, l => {
          WindowDoor w = Add<WindowDoor>(l, "Window", new Vector3(-4f, 1f, 4f));
@@ -164,7 +164,7 @@ public class MissionTests {
    }
 
    [Fact]
-   public void J28_CrackingALockedDoorFillsTheCrackBarUnlocksItAndRaisesTheSkill() {
+   public void CrackingALockedDoorFillsTheCrackBarUnlocksItAndRaisesTheSkill() {
       Boot(() => { Saves.use.keep("device1", 1); Saves.use.keepF("heroState1exp", 9f); });
       EnterMission(1, l => RoomDoor(l, new Vector3(3f, 1f, 5f), crack: 5f));
       Door door = One<Door>();
@@ -185,7 +185,7 @@ public class MissionTests {
    }
 
    [Fact]
-   public void J28_ALockForKeyOneMakesTheHeroSayText16AndOpensWithTheKey() {
+   public void ALockForKeyOneMakesTheHeroSayText16AndOpensWithTheKey() {
       Boot();
       EnterMission(1, l => { RoomDoor(l, new Vector3(3f, 1f, 5f), key: 1); Item(l, 1, new Vector3(-3f, 0.5f, -3f)); });
       Door door = One<Door>();
@@ -207,7 +207,7 @@ public class MissionTests {
    }
 
    [Fact]
-   public void J28_TheAxeCutsTheWoodsAndThePillGoesIntoTheWater() {
+   public void TheAxeCutsTheWoodsAndThePillGoesIntoTheWater() {
       Boot();
       EnterMission(10, l => {
          Woods w = Usable<Woods>(l, "Woods", new Vector3(-5f, 1f, 5f), typeof(MouseConnect));
@@ -241,7 +241,7 @@ public class MissionTests {
    }
 
    [Fact]
-   public void J29_CrackedSafeOpensAndWhatTheHeroTakesFillsTheMissionBars() {
+   public void CrackedSafeOpensAndWhatTheHeroTakesFillsTheMissionBars() {
       Boot(() => Saves.use.keep("device3", 1));
       EnterMission(1, l => {
          Vector3 at = new Vector3(4f, 1f, 4f);
@@ -278,7 +278,7 @@ public class MissionTests {
    }
 
    [Fact]
-   public void J29_AOneTimeThingIsRememberedAndUnlocksItsAchievementButIsNotCounted() {
+   public void AOneTimeThingIsRememberedAndUnlocksItsAchievementButIsNotCounted() {
       Boot();
       EnterMission(1, l => {
          ThingJust j = Usable<ThingJust>(l, "Popcorn", new Vector3(4f, 0.5f, 4f));
@@ -295,7 +295,7 @@ public class MissionTests {
    }
 
    [Fact]
-   public void J30_CrackingAnAlarmedDoorRunsTheAlertCountdownAndCallsThePolice() {
+   public void CrackingAnAlarmedDoorRunsTheAlertCountdownAndCallsThePolice() {
       Boot(() => Saves.use.keep("device1", 1));
       EnterMission(5, l => RoomDoor(l, new Vector3(3f, 1f, 5f), crack: 10f, alarm: Alarm(l, new Vector3(-5f, 1f, 5f)).gameObject));
       Door door = One<Door>();
@@ -315,7 +315,7 @@ public class MissionTests {
    }
 
    [Fact]
-   public void J30_AStoppedCrackOrACrackedAlarmFirstCallsNoPolice() {
+   public void AStoppedCrackOrACrackedAlarmFirstCallsNoPolice() {
       Boot(() => { Saves.use.keep("device1", 1); Saves.use.keep("device2", 1); });
       EnterMission(5, l => RoomDoor(l, new Vector3(3f, 1f, 5f), crack: 10f, alarm: Alarm(l, new Vector3(-5f, 1f, 5f)).gameObject));
       Door door = One<Door>();
@@ -340,7 +340,7 @@ public class MissionTests {
    }
 
    [Fact]
-   public void J30_TheHeroSeenByACameraIsCountedDownAndThePoliceCalled() {
+   public void TheHeroSeenByACameraIsCountedDownAndThePoliceCalled() {
       Boot();
       EnterMission(5, l => SecurityCamera(l, new Vector3(-5f, 1f, -5f), new Vector3(5f, 1f, 5f)));
       GameObject alert = AlertPanel();
@@ -356,7 +356,7 @@ public class MissionTests {
    }
 
    [Fact]
-   public void J30_ACameraSwitchedOffByItsCrackedButtonSeesNoOne() {
+   public void ACameraSwitchedOffByItsCrackedButtonSeesNoOne() {
       Boot(() => Saves.use.keep("device2", 1));
       EnterMission(5, l => SecurityCamera(l, new Vector3(-5f, 1f, -5f), new Vector3(5f, 1f, 5f)));
       Click(new Vector3(5f, 1f, 5f));
@@ -371,7 +371,7 @@ public class MissionTests {
    }
 
    [Fact]
-   public void J33_TheHeroHidesInACabinetOutOfReachAndComesOutOnTheNextClick() {
+   public void TheHeroHidesInACabinetOutOfReachAndComesOutOnTheNextClick() {
       Boot();
       EnterMission(1, l => {
          Vector3 at = new Vector3(4f, 1f, 4f);
@@ -400,7 +400,7 @@ public class MissionTests {
    }
 
    [Fact]
-   public void J33_TheHeroJumpsDownFromAJumpPlace() {
+   public void TheHeroJumpsDownFromAJumpPlace() {
       Boot();
       EnterMission(1, l => {
          JumpPlace j = Usable<JumpPlace>(l, "Jump", new Vector3(4f, 0.5f, 4f), typeof(MouseConnect));
@@ -417,7 +417,7 @@ public class MissionTests {
    }
 
    [Fact]
-   public void J33_GadgetsOpenTheGarageAndTheSecretRoomSwitchTheLampAndDropThePicture() {
+   public void GadgetsOpenTheGarageAndTheSecretRoomSwitchTheLampAndDropThePicture() {
       Boot();
       EnterMission(1, l => {
          ElectroButton e = Usable<ElectroButton>(l, "Electro", new Vector3(-6f, 1f, 6f), typeof(MouseConnect));

@@ -6,7 +6,7 @@ public class OfficeTests {
    static T Find<T>() where T : Object { return Object.FindObjectOfType<T>(); }
 
    [Fact]
-   public void J18_CarDealerSellsACarThatWaitsAtHome() {
+   public void CarDealerSellsACarThatWaitsAtHome() {
       WorldKit.Boot(WorldKit.Offices);
       Saves.use.keep("overallmoney", 30000);
       WorldKit.EnterOffice("AUTO");
@@ -152,7 +152,7 @@ public class OfficeTests {
    }
 
    [Fact]
-   public void J19_RelaxShowsTheFinalTitleOnceAndGoesBackToWork() {
+   public void RelaxShowsTheFinalTitleOnceAndGoesBackToWork() {
       Kit.Booted();
       WorldKit.Prefabs();
       WorldKit.Offices();
@@ -216,7 +216,7 @@ public class OfficeTests {
    }
 
    [Fact]
-   public void J20_HeroTabShowsRecordsAndEachToolWithItsOwnSkillLevel() {
+   public void HeroTabShowsRecordsAndEachToolWithItsOwnSkillLevel() {
       WorldKit.Boot();
       Saves s = Saves.use;
       s.keep("overallmoney", 12345); s.keep("crime", 7); s.keep("policeCatch", 2);
@@ -242,7 +242,7 @@ public class OfficeTests {
    }
 
    [Fact]
-   public void J21_HomeItemsPayBonusesCollectPaperAndUnlockAchievements() {
+   public void HomeItemsPayBonusesCollectPaperAndUnlockAchievements() {
       Thing cash = null, paper = null;
       WorldKit.Boot(() => {
          foreach (int n in new[] { 6, 8, 10, 13, 18, 19, 21, 22 }) Saves.use.keep("homething" + n, 1);
@@ -283,7 +283,7 @@ public class OfficeTests {
    }
 
    [Fact]
-   public void J22_CityLivesTheHomelessManTalksAndTheHeroStepsOffTheRoad() {
+   public void CityLivesTheHomelessManTalksAndTheHeroStepsOffTheRoad() {
       Random.InitState(7);
       WorldKit.Boot(() => { WorldKit.Offices(); Saves.use.keep("slotMission10", 1); });
       Man caller = Find<Man>();
@@ -320,7 +320,7 @@ public class OfficeTests {
    }
 
    [Fact]
-   public void J24_ActionFeedKeepsSixMessagesDropsTheOldestExpiresAndClearsForTheMap() {
+   public void ActionFeedKeepsSixMessagesDropsTheOldestExpiresAndClearsForTheMap() {
       WorldKit.Boot();
       Gameplay g = WorldKit.gameplay;
       for (int i = 1; i <= 7; i++) g.AddActionInfo(4, 100 * i);
@@ -364,7 +364,7 @@ public class OfficeTests {
    }
 
    [Fact]
-   public void J23_TutorialLeadsFromTheDeskThroughTheFirstMissionAndHome() {
+   public void TutorialLeadsFromTheDeskThroughTheFirstMissionAndHome() {
       WorldKit.Boot(() => { WorldKit.Offices(); new GameObject("Tutorial").AddComponent<Tutorial>(); });
       Gameplay g = WorldKit.gameplay;
       Dialog2 tip = Find<Dialog2>();

@@ -7,7 +7,7 @@ using Xunit;
 
 public class ScreenshotTests {
    [Fact]
-   public void J36_HKeyWritesTransparentPngsInScreenshotsAndAnyKeyShowsTheNextCar() {
+   public void HKeyWritesTransparentPngsInScreenshotsAndAnyKeyShowsTheNextCar() {
       Kit.Booted();
       string was = Directory.GetCurrentDirectory();
       int width = Screen.width, height = Screen.height;

@@ -3,7 +3,7 @@ using Xunit;
 
 public class WorldTests {
    [Fact]
-   public void J12_WorldBootBuildsTheHomePlacesTheHeroAndPlaysWorldMusic() {
+   public void WorldBootBuildsTheHomePlacesTheHeroAndPlaysWorldMusic() {
       WorldKit.Boot();
       Gameplay g = Main.gameplay;
       Kit.NoErrors();
@@ -23,7 +23,7 @@ public class WorldTests {
    }
 
    [Fact]
-   public void J15_ClickOnTheFloorSendsTheHeroWalkingThere() {
+   public void ClickOnTheFloorSendsTheHeroWalkingThere() {
       WorldKit.Boot();
       Hero h = WorldKit.hero;
       Vector3 to = h.transform.position + new Vector3(4f, 0f, 3f);
@@ -58,7 +58,7 @@ public class WorldTests {
    }
 
    [Fact]
-   public void J16_ClickedMoneyIsTakenByTheHeroAndRightClickShowsInfo() {
+   public void ClickedMoneyIsTakenByTheHeroAndRightClickShowsInfo() {
       WorldKit.Boot();
       WorldKit.EnterMission(1, t => WorldKit.Usable<Money>(t, "Money", new Vector3(3f, 0.3f, 3f)).numberOfMoney = 250);
       Money money = Object.FindObjectOfType<Money>();
@@ -81,7 +81,7 @@ public class WorldTests {
    }
 
    [Fact]
-   public void J17_DeskOpensTheMapAndAPickedMissionIsBuilt() {
+   public void DeskOpensTheMapAndAPickedMissionIsBuilt() {
       WorldKit.Boot();
       WorldKit.Level("TOM");
       Map map = Main.gameplay.map;
@@ -124,7 +124,7 @@ public class WorldTests {
    }
 
    [Fact]
-   public void J14_HotkeysOpenTheHeroTabAndPauseAndQuitGoesToTheMenu() {
+   public void HotkeysOpenTheHeroTabAndPauseAndQuitGoesToTheMenu() {
       WorldKit.Boot();
       Gameplay g = Main.gameplay;
       Saves.use.keep("overallmoney", 1500);
@@ -189,7 +189,7 @@ public class WorldTests {
    static void Near(Vector3 want, Vector3 got) { Assert.True(Vector3.Distance(want, got) < 0.05f, want + " != " + got); }
 
    [Fact]
-   public void J13_CameraFollowsTheHeroZoomsAndOrbitsByTheMouse() {
+   public void CameraFollowsTheHeroZoomsAndOrbitsByTheMouse() {
       WorldKit.Boot();
       Transform cam = WorldKit.Cam.transform, hero = WorldKit.hero.transform;
       Near(hero.position + Orbit(100f, -2.581f), cam.position);
@@ -237,7 +237,7 @@ public class WorldTests {
    }
 
    [Fact]
-   public void J25_CopterModeByEShowsEveryOutlineAndAClickLeavesIt() {
+   public void CopterModeByEShowsEveryOutlineAndAClickLeavesIt() {
       WorldKit.Boot();
       WorldKit.EnterMission(1, t => {
          CameraSecure cs = WorldKit.Add<CameraSecure>(t, "CameraSecure", new Vector3(-5f, 3f, 5f));
@@ -272,7 +272,7 @@ public class WorldTests {
    }
 
    [Fact]
-   public void J26_UpperFloorAndItsGuardsAndDoorsShowOnlyWhileTheHeroIsUpThere() {
+   public void UpperFloorAndItsGuardsAndDoorsShowOnlyWhileTheHeroIsUpThere() {
       WorldKit.Boot();
       WorldKit.EnterMission(1, t => {
          WorldKit.Add<Floor2Mode>(t, "Floor2Mode").guards = new[] { WorldKit.Child(t, "Guard2") };
@@ -293,7 +293,7 @@ public class WorldTests {
    }
 
    [Fact]
-   public void J26_AnUpperFloorWithNoGuardsAfterAMissionWhoseHadTwoShowsWithoutErrors() {
+   public void AnUpperFloorWithNoGuardsAfterAMissionWhoseHadTwoShowsWithoutErrors() {
       WorldKit.Boot();
       WorldKit.EnterMission(1, t => WorldKit.Add<Floor2Mode>(t, "Floor2Mode").guards = new[] { WorldKit.Child(t, "Guard2"), WorldKit.Child(t, "Guard3") });
       Kit.Press(KeyCode.Escape);
